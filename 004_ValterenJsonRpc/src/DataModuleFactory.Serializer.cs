@@ -1,0 +1,153 @@
+using System.Collections.Generic;
+using System.Text.Json;
+using System.Text.Json.Nodes;
+using System.Text.Json.Serialization;
+using System.Text.Json.Serialization.Metadata;
+using Valteren.Blockchain.Find;
+using Valteren.Blockchain.FullPruning;
+using Valteren.Blockchain.Tracing.GethStyle;
+using Valteren.Consensus.Stateless;
+using Valteren.Core;
+using Valteren.Core.Collections;
+using Valteren.Core.Crypto;
+using Valteren.Evm;
+using Valteren.Facade.Eth;
+using Valteren.Facade.Eth.RpcTransaction;
+using Valteren.Facade.Filters;
+using Valteren.Facade.Proxy.Models.Simulate;
+using Valteren.Int256;
+using Valteren.JsonRpc.Data;
+using Valteren.JsonRpc.Modules.Admin;
+using Valteren.JsonRpc.Modules.Admin.Models;
+using Valteren.JsonRpc.Modules.DebugModule;
+using Valteren.JsonRpc.Modules.Eth;
+using Valteren.JsonRpc.Modules.LogIndex;
+using Valteren.JsonRpc.Modules.Overlay;
+using Valteren.JsonRpc.Modules.Parity;
+using Valteren.JsonRpc.Modules.Proof;
+using Valteren.JsonRpc.Modules.Subscribe;
+using Valteren.JsonRpc.Modules.Trace;
+using Valteren.JsonRpc.Modules.TxPool;
+using Valteren.Network.Enr;
+using Valteren.Serialization.Json;
+using Valteren.State.Proofs;
+using Valteren.Synchronization.Reporting;
+using TxPoolInspection = Valteren.JsonRpc.Modules.TxPool.TxPoolInspection;
+
+namespace Valteren.JsonRpc;
+
+// Source-generated System.Text.Json context. The generator fills in this partial class with
+// metadata for every type listed below and for the types reachable from their members, so these
+// shapes are handled without runtime reflection.
+[JsonSourceGenerationOptions(
+    GenerationMode = JsonSourceGenerationMode.Metadata,
+    PropertyNamingPolicy = JsonKnownNamingPolicy.CamelCase,
+    PropertyNameCaseInsensitive = true,
+    DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull,
+    IncludeFields = true
+)]
+[JsonSerializable(typeof(Witness))]
+[JsonSerializable(typeof(TxPoolStatus))]
+[JsonSerializable(typeof(TxPoolInspection))]
+[JsonSerializable(typeof(OwnedByteMemory))]
+[JsonSerializable(typeof(SerializedJson))]
+[JsonSerializable(typeof(BlockParameter))]
+[JsonSerializable(typeof(ArrayPoolList<byte>))]
+[JsonSerializable(typeof(ArrayPoolList<object>))]
+[JsonSerializable(typeof(Address))]
+[JsonSerializable(typeof(Address[]))]
+[JsonSerializable(typeof(AccountAccessForRpc[]))]
+[JsonSerializable(typeof(Hash256))]
+[JsonSerializable(typeof(Signature))]
+[JsonSerializable(typeof(HexBytes))]
+[JsonSerializable(typeof(BlockOverride))]
+[JsonSerializable(typeof(AccessListResultForRpc?))]
+[JsonSerializable(typeof(BlockForRpc))]
+[JsonSerializable(typeof(BlockHeaderForRpc))]
+[JsonSerializable(typeof(SignableTransactionForRpc))]
+[JsonSerializable(typeof(TransactionForRpc))]
+[JsonSerializable(typeof(TransactionForRpc[]))]
+[JsonSerializable(typeof(UInt256))]
+[JsonSerializable(typeof(UInt256?))]
+[JsonSerializable(typeof(SyncingResult))]
+[JsonSerializable(typeof(FilterLog))]
+[JsonSerializable(typeof(IEnumerable<string>))]
+[JsonSerializable(typeof(IReadOnlyCollection<Hash256>))]
+[JsonSerializable(typeof(IEnumerable<Address>))]
+[JsonSerializable(typeof(IEnumerable<FilterLog>))]
+[JsonSerializable(typeof(string[]))]
+[JsonSerializable(typeof(IReadOnlyCollection<GethLikeTxTrace>))]
+[JsonSerializable(typeof(IEnumerable<IEnumerable<GethLikeTxTrace>>))]
+[JsonSerializable(typeof(IReadOnlyList<SimulateBlockResult<GethLikeTxTrace>>))]
+[JsonSerializable(typeof(IReadOnlyList<SimulateBlockResult<SimulateCallResult>>))]
+[JsonSerializable(typeof(IReadOnlyList<SimulateBlockResult<Valteren.Blockchain.Tracing.ParityStyle.ParityLikeTxTrace>>))]
+[JsonSerializable(typeof(SimulatePayload<TransactionForRpc>))]
+[JsonSerializable(typeof(ReceiptForRpc))]
+[JsonSerializable(typeof(ReceiptForRpc[]))]
+[JsonSerializable(typeof(IEnumerable<ReceiptForRpc>))]
+[JsonSerializable(typeof(IEnumerable<BadBlock>))]
+[JsonSerializable(typeof(IEnumerable<ParityTxTraceFromReplay>))]
+[JsonSerializable(typeof(IEnumerable<ParityTxTraceFromStore>))]
+[JsonSerializable(typeof(IEnumerable<long>))]
+[JsonSerializable(typeof(IEnumerable<object>))]
+[JsonSerializable(typeof(Modules.Admin.PeerInfo), TypeInfoPropertyName = "Valteren_JsonRpc_Modules_Admin_PeerInfo")]
+[JsonSerializable(typeof(Modules.Parity.PeerInfo[]), TypeInfoPropertyName = "Valteren_JsonRpc_Modules_Parity_PeerInfoArray")]
+[JsonSerializable(typeof(Modules.Admin.PeerInfo[]), TypeInfoPropertyName = "Valteren_JsonRpc_Modules_Admin_PeerInfoArray")]
+[JsonSerializable(typeof(Dictionary<string, Modules.Admin.Models.EthProtocolInfo>), TypeInfoPropertyName = "System_Collections_Generic_Dictionary_System_String__Valteren_JsonRpc_Modules_Admin_Models_EthProtocolInfo_")]
+[JsonSerializable(typeof(Dictionary<string, Modules.Parity.EthProtocolInfo>), TypeInfoPropertyName = "System_Collections_Generic_Dictionary_System_String__Valteren_JsonRpc_Modules_Parity_EthProtocolInfo_")]
+[JsonSerializable(typeof(Modules.Admin.Models.EthProtocolInfo), TypeInfoPropertyName = "Valteren_JsonRpc_Modules_Admin_Models_EthProtocolInfo")]
+[JsonSerializable(typeof(Modules.Parity.EthProtocolInfo), TypeInfoPropertyName = "Valteren_JsonRpc_Modules_Parity_EthProtocolInfo")]
+[JsonSerializable(typeof(IDictionary<string, string>))]
+[JsonSerializable(typeof(ParityNetPeers))]
+[JsonSerializable(typeof(ReceiptWithProof))]
+[JsonSerializable(typeof(TransactionForRpcWithProof))]
+[JsonSerializable(typeof(CallResultWithProof))]
+[JsonSerializable(typeof(AccountProofWithMeta))]
+[JsonSerializable(typeof(long[]))]
+[JsonSerializable(typeof(TraceCallManyRequest))]
+[JsonSerializable(typeof(TraceFilterForRpc))]
+[JsonSerializable(typeof(NodeInfo))]
+[JsonSerializable(typeof(Valteren.Serialization.Json.StorageIndex))]
+[JsonSerializable(typeof(Error), TypeInfoPropertyName = "Valteren_JsonRpc_Error")]
+[JsonSerializable(typeof(FeeHistoryResults))]
+[JsonSerializable(typeof(Filter))]
+[JsonSerializable(typeof(SyncReportSummary))]
+[JsonSerializable(typeof(TxPoolContent))]
+[JsonSerializable(typeof(TxPoolContentFrom))]
+[JsonSerializable(typeof(ParityTransaction[]))]
+[JsonSerializable(typeof(RawReceiptsResult))]
+[JsonSerializable(typeof(FillTransactionResult))]
+[JsonSerializable(typeof(SignTransactionResult))]
+[JsonSerializable(typeof(EthCapabilities))]
+[JsonSerializable(typeof(OverlayCreationCode))]
+[JsonSerializable(typeof(ChainLevelForRpc))]
+[JsonSerializable(typeof(AccountForRpc?))]
+[JsonSerializable(typeof(string))]
+[JsonSerializable(typeof(StorageValuesRequest))]
+[JsonSerializable(typeof(StorageValuesResult))]
+[JsonSerializable(typeof(AccountInfoForRpc?))]
+[JsonSerializable(typeof(StorageRangeResult))]
+[JsonSerializable(typeof(TransactionBundle[]))]
+[JsonSerializable(typeof(LogIndexStatus))]
+[JsonSerializable(typeof(double[]))]
+[JsonSerializable(typeof(PruningStatus))]
+[JsonSerializable(typeof(JsonNode))]
+[JsonSerializable(typeof(Valteren.Facade.Proxy.Models.Simulate.Error), TypeInfoPropertyName = "Valteren_Facade_Proxy_Models_Simulate_Error")]
+[JsonSerializable(typeof(Modules.Parity.PeerInfo), TypeInfoPropertyName = "Valteren_JsonRpc_Modules_Parity_PeerInfo")]
+[JsonSerializable(typeof(GethLikeTxTrace))]
+[JsonSerializable(typeof(GethTraceOptions))]
+[JsonSerializable(typeof(PeerEventResponse))]
+[JsonSerializable(typeof(Valteren.Serialization.Json.StorageKeys))]
+[JsonSerializable(typeof(AccountProof))]
+[JsonSerializable(typeof(Dictionary<Address, AccountOverride>))]
+[JsonSerializable(typeof(bool))]
+[JsonSerializable(typeof(bool?))]
+[JsonSerializable(typeof(byte[]))]
+[JsonSerializable(typeof(int))]
+[JsonSerializable(typeof(long))]
+[JsonSerializable(typeof(object))]
+[JsonSerializable(typeof(ulong))]
+[JsonSerializable(typeof(ulong?))]
+internal partial class GeneratedRpcJsonContext : JsonSerializerContext
+{
+}

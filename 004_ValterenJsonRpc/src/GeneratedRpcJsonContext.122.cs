@@ -1,0 +1,153 @@
+using System.Collections.Generic;
+using System.Text.Json.Serialization;
+using Valteren.Serialization.Json;
+using Valteren.Blockchain.Find;
+using Valteren.Blockchain.FullPruning;
+using Valteren.Blockchain.Tracing.GethStyle;
+using Valteren.Blockchain.Tracing.ParityStyle;
+using Valteren.Consensus.Stateless;
+using Valteren.Core;
+using Valteren.Core.Crypto;
+using Valteren.Core.Collections;
+using Valteren.Evm;
+using Valteren.Facade.Eth;
+using Valteren.Facade.Eth.RpcTransaction;
+using Valteren.Facade.Filters;
+using Valteren.Facade.Proxy.Models;
+using Valteren.Facade.Proxy.Models.Simulate;
+using Valteren.Int256;
+using Valteren.JsonRpc.Data;
+using Valteren.JsonRpc.Modules.Admin;
+using Valteren.JsonRpc.Modules.DebugModule;
+using Valteren.JsonRpc.Modules.Eth;
+using Valteren.JsonRpc.Modules.LogIndex;
+using Valteren.JsonRpc.Modules.Overlay;
+using Valteren.JsonRpc.Modules.Parity;
+using Valteren.JsonRpc.Modules.Parity.Types;
+using Valteren.JsonRpc.Modules.Proof;
+using Valteren.JsonRpc.Modules.Subscribe;
+using Valteren.JsonRpc.Modules.Trace;
+using Valteren.JsonRpc.Modules.TxPool;
+using Valteren.Serialization.Json;
+using Valteren.State.Proofs;
+using Valteren.Synchronization.Reporting;
+using System.Text.Json.Nodes;
+namespace Valteren.JsonRpc;
+[JsonSourceGenerationOptions(PropertyNamingPolicy = JsonKnownNamingPolicy.CamelCase, GenerationMode = JsonSourceGenerationMode.Metadata, PropertyNameCaseInsensitive = true, DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull, IncludeFields = true)]
+[JsonSerializable(typeof(BlockParameter))]
+[JsonSerializable(typeof(PruningStatus))]
+[JsonSerializable(typeof(GethLikeTxTrace))]
+[JsonSerializable(typeof(GethTraceOptions))]
+[JsonSerializable(typeof(Witness))]
+[JsonSerializable(typeof(Address))]
+[JsonSerializable(typeof(Address[]))]
+[JsonSerializable(typeof(ArrayPoolList<byte>))]
+[JsonSerializable(typeof(ArrayPoolList<object?>))]
+[JsonSerializable(typeof(Hash256))]
+[JsonSerializable(typeof(Signature))]
+[JsonSerializable(typeof(HexBytes))]
+[JsonSerializable(typeof(BlockOverride))]
+[JsonSerializable(typeof(BlockForRpc))]
+[JsonSerializable(typeof(BlockHeaderForRpc))]
+[JsonSerializable(typeof(SignableTransactionForRpc))]
+[JsonSerializable(typeof(TransactionForRpc))]
+[JsonSerializable(typeof(TransactionForRpc[]))]
+[JsonSerializable(typeof(SyncingResult))]
+[JsonSerializable(typeof(FilterLog))]
+[JsonSerializable(typeof(Valteren.Facade.Proxy.Models.Simulate.Error), TypeInfoPropertyName = "Valteren_Facade_Proxy_Models_Simulate_Error")]
+[JsonSerializable(typeof(SimulatePayload<TransactionForRpc>))]
+[JsonSerializable(typeof(UInt256))]
+[JsonSerializable(typeof(UInt256?))]
+[JsonSerializable(typeof(AccessListResultForRpc?))]
+[JsonSerializable(typeof(AccountAccessForRpc[]))]
+[JsonSerializable(typeof(AccountForRpc?))]
+[JsonSerializable(typeof(AccountInfoForRpc?))]
+[JsonSerializable(typeof(FillTransactionResult))]
+[JsonSerializable(typeof(RawReceiptsResult))]
+[JsonSerializable(typeof(ReceiptForRpc))]
+[JsonSerializable(typeof(ReceiptForRpc[]))]
+[JsonSerializable(typeof(SignTransactionResult))]
+[JsonSerializable(typeof(TraceCallManyRequest))]
+// Admin module
+[JsonSerializable(typeof(Error), TypeInfoPropertyName = "Valteren_JsonRpc_Error")]
+[JsonSerializable(typeof(Modules.Admin.Models.EthProtocolInfo), TypeInfoPropertyName = "Valteren_JsonRpc_Modules_Admin_Models_EthProtocolInfo")]
+[JsonSerializable(typeof(NodeInfo))]
+[JsonSerializable(typeof(Modules.Admin.PeerInfo), TypeInfoPropertyName = "Valteren_JsonRpc_Modules_Admin_PeerInfo")]
+[JsonSerializable(typeof(Modules.Admin.PeerInfo[]), TypeInfoPropertyName = "Valteren_JsonRpc_Modules_Admin_PeerInfoArray")]
+[JsonSerializable(typeof(Dictionary<string, Modules.Admin.Models.EthProtocolInfo>), TypeInfoPropertyName = "System_Collections_Generic_Dictionary_System_String__Valteren_JsonRpc_Modules_Admin_Models_EthProtocolInfo_")]
+// Debug module
+[JsonSerializable(typeof(ChainLevelForRpc))]
+[JsonSerializable(typeof(StorageRangeResult))]
+[JsonSerializable(typeof(TransactionBundle[]))]
+// Eth module
+[JsonSerializable(typeof(EthCapabilities))]
+[JsonSerializable(typeof(FeeHistoryResults))]
+[JsonSerializable(typeof(Filter))]
+[JsonSerializable(typeof(StorageValuesRequest))]
+[JsonSerializable(typeof(StorageValuesResult))]
+// LogIndex module
+[JsonSerializable(typeof(LogIndexStatus))]
+// Overlay module
+[JsonSerializable(typeof(OverlayCreationCode))]
+// Parity module
+[JsonSerializable(typeof(Modules.Parity.EthProtocolInfo), TypeInfoPropertyName = "Valteren_JsonRpc_Modules_Parity_EthProtocolInfo")]
+[JsonSerializable(typeof(Modules.Parity.PeerInfo), TypeInfoPropertyName = "Valteren_JsonRpc_Modules_Parity_PeerInfo")]
+[JsonSerializable(typeof(Modules.Parity.PeerInfo[]), TypeInfoPropertyName = "Valteren_JsonRpc_Modules_Parity_PeerInfoArray")]
+[JsonSerializable(typeof(Dictionary<string, Modules.Parity.EthProtocolInfo>), TypeInfoPropertyName = "System_Collections_Generic_Dictionary_System_String__Valteren_JsonRpc_Modules_Parity_EthProtocolInfo_")]
+[JsonSerializable(typeof(ParityNetPeers))]
+[JsonSerializable(typeof(ParityTransaction[]))]
+// Proof module
+[JsonSerializable(typeof(AccountProofWithMeta))]
+[JsonSerializable(typeof(CallResultWithProof))]
+[JsonSerializable(typeof(ReceiptWithProof))]
+[JsonSerializable(typeof(TransactionForRpcWithProof))]
+// Subscribe module
+[JsonSerializable(typeof(PeerEventResponse))]
+// Trace module
+[JsonSerializable(typeof(ParityTxTraceFromReplay))]
+[JsonSerializable(typeof(ParityTxTraceFromStore))]
+[JsonSerializable(typeof(TraceFilterForRpc))]
+// TxPool module
+[JsonSerializable(typeof(TxPoolContent))]
+[JsonSerializable(typeof(TxPoolContentFrom))]
+[JsonSerializable(typeof(TxPoolInspection))]
+[JsonSerializable(typeof(TxPoolStatus))]
+[JsonSerializable(typeof(OwnedByteMemory))]
+[JsonSerializable(typeof(SerializedJson))]
+[JsonSerializable(typeof(StorageIndex))]
+[JsonSerializable(typeof(StorageKeys))]
+[JsonSerializable(typeof(AccountProof))]
+[JsonSerializable(typeof(SyncReportSummary))]
+[JsonSerializable(typeof(bool))]
+[JsonSerializable(typeof(bool?))]
+[JsonSerializable(typeof(byte[]))]
+[JsonSerializable(typeof(Dictionary<Address, AccountOverride>))]
+[JsonSerializable(typeof(IDictionary<string, string>))]
+[JsonSerializable(typeof(IEnumerable<Address>))]
+[JsonSerializable(typeof(IEnumerable<FilterLog>))]
+[JsonSerializable(typeof(IEnumerable<ReceiptForRpc>))]
+[JsonSerializable(typeof(IEnumerable<BadBlock>))]
+[JsonSerializable(typeof(IEnumerable<ParityTxTraceFromReplay>))]
+[JsonSerializable(typeof(IEnumerable<ParityTxTraceFromStore>))]
+[JsonSerializable(typeof(IEnumerable<IEnumerable<GethLikeTxTrace>>))]
+[JsonSerializable(typeof(IReadOnlyCollection<GethLikeTxTrace>))]
+[JsonSerializable(typeof(IReadOnlyList<SimulateBlockResult<GethLikeTxTrace>>))]
+[JsonSerializable(typeof(IReadOnlyList<SimulateBlockResult<ParityLikeTxTrace>>))]
+[JsonSerializable(typeof(IReadOnlyList<SimulateBlockResult<SimulateCallResult>>))]
+[JsonSerializable(typeof(IReadOnlyCollection<Hash256>))]
+[JsonSerializable(typeof(double[]))]
+[JsonSerializable(typeof(int))]
+[JsonSerializable(typeof(long))]
+[JsonSerializable(typeof(long[]))]
+[JsonSerializable(typeof(object))]
+[JsonSerializable(typeof(string))]
+[JsonSerializable(typeof(string[]))]
+[JsonSerializable(typeof(JsonNode))]
+[JsonSerializable(typeof(ulong))]
+[JsonSerializable(typeof(ulong?))]
+[JsonSerializable(typeof(IEnumerable<long>))]
+[JsonSerializable(typeof(IEnumerable<object>))]
+[JsonSerializable(typeof(IEnumerable<string>))]
+internal partial class GeneratedRpcJsonContext : JsonSerializerContext
+{
+}

@@ -1,0 +1,146 @@
+using System.Collections.Generic;
+using System.Text.Json.Serialization;
+using Valteren.Blockchain.Find;
+using Valteren.Blockchain.FullPruning;
+using Valteren.Blockchain.Tracing.GethStyle;
+using Valteren.Blockchain.Tracing.ParityStyle;
+using Valteren.Consensus.Stateless;
+using Valteren.Core;
+using Valteren.Core.Collections;
+using Valteren.Core.Crypto;
+using Valteren.Evm;
+using Valteren.Facade.Eth;
+using Valteren.Facade.Eth.RpcTransaction;
+using Valteren.Facade.Filters;
+using Valteren.Facade.Proxy.Models.Simulate;
+using Valteren.Int256;
+using Valteren.JsonRpc.Data;
+using Valteren.JsonRpc.Modules.Admin;
+using Valteren.JsonRpc.Modules.Admin.Models;
+using Valteren.JsonRpc.Modules.DebugModule;
+using Valteren.JsonRpc.Modules.Eth;
+using Valteren.JsonRpc.Modules.LogIndex;
+using Valteren.JsonRpc.Modules.Overlay;
+using Valteren.JsonRpc.Modules.Parity;
+using Valteren.JsonRpc.Modules.Proof;
+using Valteren.JsonRpc.Modules.Subscribe;
+using Valteren.JsonRpc.Modules.Trace;
+using Valteren.JsonRpc.Modules.TxPool;
+using Valteren.Serialization.Json;
+using Valteren.State.Proofs;
+using Valteren.Synchronization.Reporting;
+
+namespace Valteren.JsonRpc
+{
+    // Each listed type is a root this context can read or write. A request or response type
+    // missing from the list has no metadata here, so a new RPC parameter or return type must be
+    // added before it can round-trip through this context.
+    [JsonSourceGenerationOptions(GenerationMode = JsonSourceGenerationMode.Metadata, PropertyNamingPolicy = JsonKnownNamingPolicy.CamelCase, PropertyNameCaseInsensitive = true, DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull, IncludeFields = true)]
+    [JsonSerializable(typeof(AccountProof))]
+    [JsonSerializable(typeof(ArrayPoolList<byte>))]
+    [JsonSerializable(typeof(ArrayPoolList<object>))]
+    [JsonSerializable(typeof(Address))]
+    [JsonSerializable(typeof(Address[]))]
+    [JsonSerializable(typeof(BlockParameter))]
+    [JsonSerializable(typeof(bool))]
+    [JsonSerializable(typeof(bool?))]
+    [JsonSerializable(typeof(BlockForRpc))]
+    [JsonSerializable(typeof(BlockHeaderForRpc))]
+    [JsonSerializable(typeof(int))]
+    [JsonSerializable(typeof(long))]
+    [JsonSerializable(typeof(long[]))]
+    [JsonSerializable(typeof(EthCapabilities))]
+    [JsonSerializable(typeof(FeeHistoryResults))]
+    [JsonSerializable(typeof(Filter))]
+    [JsonSerializable(typeof(FillTransactionResult))]
+    [JsonSerializable(typeof(GethLikeTxTrace))]
+    [JsonSerializable(typeof(GethTraceOptions))]
+    [JsonSerializable(typeof(double[]))]
+    [JsonSerializable(typeof(RawReceiptsResult))]
+    [JsonSerializable(typeof(ReceiptForRpc))]
+    [JsonSerializable(typeof(ReceiptForRpc[]))]
+    [JsonSerializable(typeof(Hash256))]
+    [JsonSerializable(typeof(HexBytes))]
+    [JsonSerializable(typeof(IDictionary<string, string>))]
+    [JsonSerializable(typeof(IEnumerable<Address>))]
+    [JsonSerializable(typeof(IEnumerable<FilterLog>))]
+    [JsonSerializable(typeof(IEnumerable<ReceiptForRpc>))]
+    [JsonSerializable(typeof(IEnumerable<object>))]
+    [JsonSerializable(typeof(IEnumerable<string>))]
+    [JsonSerializable(typeof(IEnumerable<IEnumerable<GethLikeTxTrace>>))]
+    [JsonSerializable(typeof(IEnumerable<long>))]
+    [JsonSerializable(typeof(Signature))]
+    [JsonSerializable(typeof(object))]
+    [JsonSerializable(typeof(BlockOverride))]
+    [JsonSerializable(typeof(string))]
+    [JsonSerializable(typeof(string[]))]
+    [JsonSerializable(typeof(System.Text.Json.Nodes.JsonNode))]
+    [JsonSerializable(typeof(ReceiptWithProof))]
+    [JsonSerializable(typeof(SyncReportSummary))]
+    [JsonSerializable(typeof(TraceFilterForRpc))]
+    [JsonSerializable(typeof(TraceCallManyRequest))]
+    [JsonSerializable(typeof(ulong))]
+    [JsonSerializable(typeof(ulong?))]
+    [JsonSerializable(typeof(UInt256))]
+    [JsonSerializable(typeof(UInt256?))]
+    [JsonSerializable(typeof(IEnumerable<BadBlock>))]
+    [JsonSerializable(typeof(Error), TypeInfoPropertyName = "Valteren_JsonRpc_Error")]
+    [JsonSerializable(typeof(NodeInfo))]
+    [JsonSerializable(typeof(Valteren.JsonRpc.Modules.Parity.EthProtocolInfo), TypeInfoPropertyName = "Valteren_JsonRpc_Modules_Parity_EthProtocolInfo")]
+    [JsonSerializable(typeof(Modules.Parity.PeerInfo), TypeInfoPropertyName = "Valteren_JsonRpc_Modules_Parity_PeerInfo")]
+    [JsonSerializable(typeof(Modules.Parity.PeerInfo[]), TypeInfoPropertyName = "Valteren_JsonRpc_Modules_Parity_PeerInfoArray")]
+    [JsonSerializable(typeof(Modules.Admin.PeerInfo[]), TypeInfoPropertyName = "Valteren_JsonRpc_Modules_Admin_PeerInfoArray")]
+    [JsonSerializable(typeof(Modules.Admin.PeerInfo), TypeInfoPropertyName = "Valteren_JsonRpc_Modules_Admin_PeerInfo")]
+    [JsonSerializable(typeof(AccountAccessForRpc[]))]
+    [JsonSerializable(typeof(AccessListResultForRpc?))]
+    [JsonSerializable(typeof(AccountForRpc?))]
+    [JsonSerializable(typeof(AccountInfoForRpc?))]
+    [JsonSerializable(typeof(ChainLevelForRpc))]
+    [JsonSerializable(typeof(PruningStatus))]
+    [JsonSerializable(typeof(StorageIndex))]
+    [JsonSerializable(typeof(StorageKeys))]
+    [JsonSerializable(typeof(StorageRangeResult))]
+    [JsonSerializable(typeof(TransactionBundle[]))]
+    [JsonSerializable(typeof(SyncingResult))]
+    [JsonSerializable(typeof(IReadOnlyList<SimulateBlockResult<GethLikeTxTrace>>))]
+    [JsonSerializable(typeof(SimulatePayload<TransactionForRpc>))]
+    [JsonSerializable(typeof(IReadOnlyList<SimulateBlockResult<ParityLikeTxTrace>>))]
+    [JsonSerializable(typeof(IReadOnlyList<SimulateBlockResult<SimulateCallResult>>))]
+    [JsonSerializable(typeof(Valteren.JsonRpc.Modules.Admin.Models.EthProtocolInfo), TypeInfoPropertyName = "Valteren_JsonRpc_Modules_Admin_Models_EthProtocolInfo")]
+    [JsonSerializable(typeof(Dictionary<string, Valteren.JsonRpc.Modules.Admin.Models.EthProtocolInfo>), TypeInfoPropertyName = "System_Collections_Generic_Dictionary_System_String__Valteren_JsonRpc_Modules_Admin_Models_EthProtocolInfo_")]
+    [JsonSerializable(typeof(Dictionary<string, Valteren.JsonRpc.Modules.Parity.EthProtocolInfo>), TypeInfoPropertyName = "System_Collections_Generic_Dictionary_System_String__Valteren_JsonRpc_Modules_Parity_EthProtocolInfo_")]
+    [JsonSerializable(typeof(AccountProofWithMeta))]
+    [JsonSerializable(typeof(CallResultWithProof))]
+    [JsonSerializable(typeof(ParityTransaction[]))]
+    [JsonSerializable(typeof(ParityNetPeers))]
+    [JsonSerializable(typeof(OwnedByteMemory))]
+    [JsonSerializable(typeof(SerializedJson))]
+    [JsonSerializable(typeof(PeerEventResponse))]
+    [JsonSerializable(typeof(TransactionForRpcWithProof))]
+    [JsonSerializable(typeof(ParityTxTraceFromReplay))]
+    [JsonSerializable(typeof(ParityTxTraceFromStore))]
+    [JsonSerializable(typeof(IEnumerable<ParityTxTraceFromReplay>))]
+    [JsonSerializable(typeof(IEnumerable<ParityTxTraceFromStore>))]
+    [JsonSerializable(typeof(IReadOnlyCollection<GethLikeTxTrace>))]
+    [JsonSerializable(typeof(IReadOnlyCollection<Hash256>))]
+    [JsonSerializable(typeof(SignTransactionResult))]
+    [JsonSerializable(typeof(TxPoolContent))]
+    [JsonSerializable(typeof(TxPoolContentFrom))]
+    [JsonSerializable(typeof(TxPoolInspection))]
+    [JsonSerializable(typeof(TxPoolStatus))]
+    [JsonSerializable(typeof(byte[]))]
+    [JsonSerializable(typeof(Witness))]
+    [JsonSerializable(typeof(SignableTransactionForRpc))]
+    [JsonSerializable(typeof(TransactionForRpc[]))]
+    [JsonSerializable(typeof(TransactionForRpc))]
+    [JsonSerializable(typeof(FilterLog))]
+    [JsonSerializable(typeof(OverlayCreationCode))]
+    [JsonSerializable(typeof(LogIndexStatus))]
+    [JsonSerializable(typeof(StorageValuesRequest))]
+    [JsonSerializable(typeof(StorageValuesResult))]
+    [JsonSerializable(typeof(Valteren.Facade.Proxy.Models.Simulate.Error), TypeInfoPropertyName = "Valteren_Facade_Proxy_Models_Simulate_Error")]
+    [JsonSerializable(typeof(Dictionary<Address, AccountOverride>))]
+    internal partial class GeneratedRpcJsonContext : JsonSerializerContext
+    {
+    }
+}

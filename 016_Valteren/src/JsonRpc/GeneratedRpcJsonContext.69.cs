@@ -1,0 +1,119 @@
+using System.CodeDom.Compiler;
+using System.Collections.Generic;
+using System.Text.Json;
+using System.Text.Json.Nodes;
+using System.Text.Json.Serialization;
+using System.Text.Json.Serialization.Metadata;
+using Valteren.Blockchain.Find;
+using Valteren.Core;
+using Valteren.Core.Collections;
+using Valteren.Core.Crypto;
+using Valteren.Evm;
+using Valteren.Facade.Eth;
+using Valteren.Facade.Eth.RpcTransaction;
+using Valteren.Facade.Filters;
+using Valteren.Facade.Proxy.Models.Simulate;
+using Valteren.Int256;
+using Valteren.JsonRpc.Data;
+using Valteren.JsonRpc.Modules.Eth;
+using Valteren.JsonRpc.Modules.Proof;
+using Valteren.Merge.Plugin.Data;
+using Valteren.Optimism;
+using Valteren.Optimism.Cl.Rpc;
+using Valteren.Optimism.ProtocolVersion;
+using Valteren.Optimism.Rpc;
+using Valteren.Serialization.Json;
+using Valteren.State.Proofs;
+
+namespace Valteren.JsonRpc;
+
+[JsonSourceGenerationOptions(
+    GenerationMode = JsonSourceGenerationMode.Metadata,
+    PropertyNamingPolicy = JsonKnownNamingPolicy.CamelCase,
+    DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull,
+    IncludeFields = true,
+    PropertyNameCaseInsensitive = true)]
+
+[JsonSerializable(typeof(BlockParameter))]
+[JsonSerializable(typeof(Address))]
+[JsonSerializable(typeof(ArrayPoolList<byte>))]
+[JsonSerializable(typeof(Hash256))]
+[JsonSerializable(typeof(Hash256[]))]
+[JsonSerializable(typeof(Signature))]
+[JsonSerializable(typeof(HexBytes))]
+[JsonSerializable(typeof(BlockOverride))]
+[JsonSerializable(typeof(BlockForRpc))]
+[JsonSerializable(typeof(BlockHeaderForRpc))]
+[JsonSerializable(typeof(SignableTransactionForRpc))]
+[JsonSerializable(typeof(TransactionForRpc))]
+[JsonSerializable(typeof(TransactionForRpc[]))]
+[JsonSerializable(typeof(SyncingResult))]
+[JsonSerializable(typeof(Valteren.Facade.Proxy.Models.Simulate.Error), TypeInfoPropertyName = "Valteren_Facade_Proxy_Models_Simulate_Error")]
+[JsonSerializable(typeof(SimulatePayload<TransactionForRpc>))]
+[JsonSerializable(typeof(UInt256))]
+[JsonSerializable(typeof(UInt256?))]
+[JsonSerializable(typeof(AccessListResultForRpc?))]
+[JsonSerializable(typeof(AccountAccessForRpc[]))]
+[JsonSerializable(typeof(AccountForRpc?))]
+[JsonSerializable(typeof(AccountInfoForRpc?))]
+[JsonSerializable(typeof(FillTransactionResult))]
+[JsonSerializable(typeof(ReceiptForRpc))]
+[JsonSerializable(typeof(SignTransactionResult))]
+[JsonSerializable(typeof(Error), TypeInfoPropertyName = "Valteren_JsonRpc_Error")]
+[JsonSerializable(typeof(EthCapabilities))]
+[JsonSerializable(typeof(FeeHistoryResults))]
+[JsonSerializable(typeof(Filter))]
+[JsonSerializable(typeof(StorageValuesRequest))]
+[JsonSerializable(typeof(AccountProofWithMeta))]
+[JsonSerializable(typeof(CallResultWithProof))]
+[JsonSerializable(typeof(ReceiptWithProof))]
+[JsonSerializable(typeof(TransactionForRpcWithProof))]
+[JsonSerializable(typeof(ExecutionPayload))]
+[JsonSerializable(typeof(ExecutionPayloadV3))]
+[JsonSerializable(typeof(ForkchoiceStateV1))]
+[JsonSerializable(typeof(ForkchoiceUpdatedV1Result))]
+[JsonSerializable(typeof(GetPayloadV2Result))]
+[JsonSerializable(typeof(PayloadStatusV1))]
+[JsonSerializable(typeof(OptimismOutputAtBlock))]
+[JsonSerializable(typeof(OptimismRollupConfig))]
+[JsonSerializable(typeof(OptimismSyncStatus))]
+[JsonSerializable(typeof(OptimismExecutionPayloadV3))]
+[JsonSerializable(typeof(OptimismSignalSuperchainV1Result))]
+[JsonSerializable(typeof(OptimismSuperchainSignal))]
+[JsonSerializable(typeof(OptimismGetPayloadV3Result))]
+[JsonSerializable(typeof(OptimismGetPayloadV4Result))]
+[JsonSerializable(typeof(OptimismPayloadAttributes))]
+[JsonSerializable(typeof(StorageIndex))]
+[JsonSerializable(typeof(StorageKeys))]
+[JsonSerializable(typeof(AccountProof))]
+[JsonSerializable(typeof(bool))]
+[JsonSerializable(typeof(bool?))]
+[JsonSerializable(typeof(byte[]))]
+[JsonSerializable(typeof(byte[][]))]
+[JsonSerializable(typeof(IEnumerable<Address>))]
+[JsonSerializable(typeof(IEnumerable<FilterLog>))]
+[JsonSerializable(typeof(IEnumerable<ReceiptForRpc>))]
+[JsonSerializable(typeof(IEnumerable<object>))]
+[JsonSerializable(typeof(IReadOnlyList<SimulateBlockResult<SimulateCallResult>>))]
+[JsonSerializable(typeof(double[]))]
+[JsonSerializable(typeof(string))]
+[JsonSerializable(typeof(ulong))]
+[JsonSerializable(typeof(ulong?))]
+[JsonSerializable(typeof(JsonNode))]
+[JsonSerializable(typeof(Dictionary<Address, AccountOverride>))]
+[GeneratedCode("System.Text.Json.SourceGeneration", "11.0.15.3018")]
+internal partial class GeneratedRpcJsonContext : JsonSerializerContext, IJsonTypeInfoResolver
+{
+    private static readonly JsonSerializerOptions s_defaultOptions = new()
+    {
+        DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull,
+        IncludeFields = true,
+        PropertyNameCaseInsensitive = true,
+        PropertyNamingPolicy = JsonNamingPolicy.CamelCase
+    };
+
+    /// <summary>
+    /// The default <see cref="JsonSerializerOptions"/> and rules that were used to generate this context.
+    /// </summary>
+    public static GeneratedRpcJsonContext Default { get; } = new(new JsonSerializerOptions(s_defaultOptions));
+}

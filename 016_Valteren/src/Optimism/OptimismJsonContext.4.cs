@@ -1,0 +1,22 @@
+using System.Text.Json;
+using System.Text.Json.Serialization;
+using Valteren.JsonRpc.Client;
+using Valteren.Optimism.CL;
+using Valteren.Optimism.Rpc;
+using Valteren.JsonRpc;
+using Valteren.Core.Crypto;
+using Valteren.JsonRpc.Data;
+
+namespace Valteren.Optimism;
+
+[JsonSourceGenerationOptions(GenerationMode = JsonSourceGenerationMode.Metadata)]
+[JsonSerializable(typeof(DepositTransactionForRpc))]
+[JsonSerializable(typeof(OptimismReceiptForRpc))]
+[JsonSerializable(typeof(ReceiptsForRpc<OptimismReceiptForRpc>))]
+[JsonSerializable(typeof(JsonRpcResponse<Hash256>))]
+[JsonSerializable(typeof(OptimismChainSpecEngineParameters))]
+[JsonSerializable(typeof(CLChainSpecEngineParameters))]
+internal partial class OptimismJsonContext : JsonSerializerContext
+{
+
+}

@@ -1,0 +1,57 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.Text.Json.Serialization;
+using Valteren.Consensus.Producers;
+using Valteren.Core.Crypto;
+using Valteren.Merge.Plugin.Data;
+using Valteren.Merge.Plugin.Handlers;
+
+namespace Valteren.JsonRpc;
+
+// Source-generated metadata for the engine API types. This context knows only the types listed
+// below, in the exact shape they are declared. Hash256[] and IReadOnlyList<Hash256> each need
+// their own entry, and serializing an unlisted type through this context fails at runtime. Null
+// members are left out when writing, names are read regardless of case, and public fields are
+// serialized alongside properties.
+[JsonSourceGenerationOptions(
+    GenerationMode = JsonSourceGenerationMode.Metadata,
+    PropertyNamingPolicy = JsonKnownNamingPolicy.CamelCase,
+    PropertyNameCaseInsensitive = true,
+    DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull,
+    IncludeFields = true)]
+[JsonSerializable(typeof(PayloadAttributes))]
+[JsonSerializable(typeof(Hash256))]
+[JsonSerializable(typeof(Hash256[]))]
+[JsonSerializable(typeof(ClientVersionV1))]
+[JsonSerializable(typeof(ClientVersionV1[]))]
+[JsonSerializable(typeof(ExecutionPayload))]
+[JsonSerializable(typeof(ExecutionPayloadV3))]
+[JsonSerializable(typeof(ExecutionPayloadV4))]
+[JsonSerializable(typeof(ForkchoiceStateV1))]
+[JsonSerializable(typeof(ForkchoiceUpdatedV1Result))]
+[JsonSerializable(typeof(ForkchoiceUpdatedV2Result))]
+[JsonSerializable(typeof(GetPayloadV2Result))]
+[JsonSerializable(typeof(GetPayloadV3Result))]
+[JsonSerializable(typeof(GetPayloadV4Result))]
+[JsonSerializable(typeof(GetPayloadV5Result))]
+[JsonSerializable(typeof(GetPayloadV6Result))]
+[JsonSerializable(typeof(NewPayloadWithWitnessV1Result))]
+[JsonSerializable(typeof(PayloadStatusV1))]
+[JsonSerializable(typeof(PayloadStatusV2))]
+[JsonSerializable(typeof(TransitionConfigurationV1))]
+[JsonSerializable(typeof(InclusionListBytes))]
+[JsonSerializable(typeof(byte[]))]
+[JsonSerializable(typeof(byte[][]))]
+[JsonSerializable(typeof(BitArray))]
+[JsonSerializable(typeof(IEnumerable<byte[]>))]
+[JsonSerializable(typeof(IEnumerable<string>))]
+[JsonSerializable(typeof(IReadOnlyList<Hash256>))]
+[JsonSerializable(typeof(IReadOnlyList<BlobAndProofV1>))]
+[JsonSerializable(typeof(IReadOnlyList<BlobAndProofV2>))]
+[JsonSerializable(typeof(IReadOnlyList<BlobCellsAndProofs>))]
+[JsonSerializable(typeof(IReadOnlyList<ExecutionPayloadBodyV1Result>))]
+[JsonSerializable(typeof(IReadOnlyList<ExecutionPayloadBodyV2Result>))]
+[JsonSerializable(typeof(IReadOnlyList<string>))]
+[JsonSerializable(typeof(object))]
+[JsonSerializable(typeof(ulong))]
+internal partial class GeneratedRpcJsonContext : JsonSerializerContext;
