@@ -44,6 +44,7 @@ namespace Valteren.JsonRpc
 
         public bool IsMissing { get; } = element.ValueKind == JsonValueKind.Undefined;
         public bool IsNull { get; } = element.ValueKind == JsonValueKind.Null;
+        public JsonElement Value { get; } = element;
     }
 
     [JsonPolymorphic]
@@ -62,6 +63,7 @@ namespace Valteren.JsonRpc
         public JsonRpcId Id { get; set; }
 
         [JsonPropertyName("jsonrpc")]
+        [JsonInclude]
         public readonly string JsonRpc = Valteren.JsonRpc.Request.JsonRpc.Version;
 
         public JsonRpcResponse(Action? action = null)

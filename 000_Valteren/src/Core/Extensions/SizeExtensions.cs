@@ -1,0 +1,19 @@
+namespace Valteren.Core.Extensions;
+
+/// <summary>Byte sizes: <c>1.MiB</c> is 1,048,576.</summary>
+public static class SizeExtensions
+{
+    extension(int value)
+    {
+        public long KiB => value * 1024L;
+        public long MiB => value * 1024L * 1024L;
+        public long GiB => value * 1024L * 1024L * 1024L;
+    }
+
+    extension(long value)
+    {
+        public long KiB => value * 1024L;
+        public long MiB => value * 1024L * 1024L;
+        public long GiB => value * 1024L * 1024L * 1024L;
+    }
+}
