@@ -42,8 +42,8 @@ namespace Valteren.JsonRpc
         /// </summary>
         public JsonRpcId(int intValue) : this(JsonSerializer.SerializeToElement(intValue, EthereumJsonSerializer.JsonOptionsAllowBigIntegers)) { }
 
-        public bool IsMissing { get; } = element.ValueKind == JsonValueKind.Undefined;
-        public bool IsNull { get; } = element.ValueKind == JsonValueKind.Null;
+        public bool IsMissing => Value.ValueKind == JsonValueKind.Undefined;
+        public bool IsNull => Value.ValueKind == JsonValueKind.Null;
         public JsonElement Value { get; } = element;
     }
 
