@@ -49,6 +49,7 @@ namespace Valteren.JsonRpc
 
     [JsonPolymorphic]
     [JsonDerivedType(typeof(JsonRpcResponse))]
+    [JsonDerivedType(typeof(JsonRpcSuccessResponse))]
     [JsonDerivedType(typeof(JsonRpcErrorResponse))]
     [JsonDerivedType(typeof(JsonRpcSubscriptionResponse))]
     public class JsonRpcResponse

@@ -61,7 +61,7 @@ public class UnsentResponseCounterTests
     public async Task Reply_over_the_node_limit_is_refused()
     {
         await using NodeHost node = await NodeHost.StartAsync(new() { ["JsonRpc:UnsentResponseLimit"] = "10" });
-        System.Text.Json.JsonElement reply = await node.PostAsync("""{"jsonrpc":"2.0","id":1,"method":"nope"}""");
+        System.Text.Json.JsonElement reply = await node.PostAsync("""{"jsonrpc":"2.0","id":1,"method":"nope"}""", System.Net.HttpStatusCode.ServiceUnavailable);
         Assert.Equal(ErrorCodes.LimitExceeded, reply.GetProperty("error").GetProperty("code").GetInt32());
     }
 }
