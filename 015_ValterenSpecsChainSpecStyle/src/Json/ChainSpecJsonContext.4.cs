@@ -11,7 +11,6 @@ namespace Valteren.Specs.ChainSpecStyle.Json
     [global::System.Text.Json.Serialization.JsonSerializableAttribute(typeof(global::Valteren.Specs.ChainSpecStyle.Json.ChainSpecJson))]
     [global::System.Text.Json.Serialization.JsonSerializableAttribute(typeof(global::Valteren.Specs.ChainSpecStyle.Json.GethGenesisJson))]
     [global::System.Text.Json.Serialization.JsonSerializableAttribute(typeof(global::System.UInt64))]
-    [global::System.CodeDom.Compiler.GeneratedCode("System.Text.Json.SourceGeneration", "11.0.15.3018")]
     internal partial class ChainSpecJsonContext : global::System.Text.Json.Serialization.JsonSerializerContext, global::System.Text.Json.Serialization.Metadata.IJsonTypeInfoResolver
     {
     }

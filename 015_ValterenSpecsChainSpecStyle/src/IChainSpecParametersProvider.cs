@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace Valteren.Specs.ChainSpecStyle;
+
+/// <summary>The consensus engine of a chain spec and its parameters.</summary>
+public interface IChainSpecParametersProvider
+{
+    string SealEngineType { get; }
+
+    IEnumerable<IChainSpecEngineParameters> AllChainSpecParameters { get; }
+}

@@ -1,0 +1,6 @@
+namespace Valteren.Specs.ChainSpecStyle.Json;
+
+// The committed contract gives no members for the genesis section.
+public class ChainSpecGenesisJson
+{
+}
