@@ -4,8 +4,16 @@ using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.Extensions.DependencyInjection;
 using Valteren.Core.Specs;
+using Valteren.EthStats.Senders;
+using Valteren.Logging;
 using Valteren.Runner.JsonRpc;
 using Valteren.Specs.ChainSpecStyle;
+
+if (args.Length > 0 && args[0] == "ethstats-server")
+{
+    await Valteren.Stubs.EthStatsServer.RunAsync(args.Length > 1 ? int.Parse(args[1]) : 3000, Console.Out, System.Threading.CancellationToken.None);
+    return 0;
+}
 
 WebApplicationBuilder builder = WebApplication.CreateBuilder(args);
 if (builder.Configuration["urls"] is null) builder.WebHost.UseUrls("http://127.0.0.1:8545");
@@ -27,5 +35,14 @@ Startup startup = new(builder.Configuration);
 startup.ConfigureServices(builder.Services);
 WebApplication app = builder.Build();
 startup.Configure(app);
+Websocket.Client.IWebsocketClient? ethStats = null;
+if (builder.Configuration["ethstats"] is string ethStatsUrl)
+{
+    ethStats = await EthStatsStarter.StartAsync(new Uri(ethStatsUrl), builder.Configuration["ethstats-name"] ?? "valteren",
+        $"Valteren/{typeof(EthStatsStarter).Assembly.GetName().Version}", specProvider.NetworkId,
+        builder.Configuration["ethstats-secret"], new ConsoleLogManager());
+}
+
 app.Run();
+ethStats?.Dispose();
 return 0;

@@ -1,4 +1,6 @@
+using System.Buffers;
 using System.Collections.Generic;
+using System.Text;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using Microsoft.IO;
@@ -6,6 +8,7 @@ using Valteren.EthStats.Interfaces;
 using Valteren.EthStats.Messages;
 using Valteren.Logging;
 using Valteren.Serialization.Json;
+using Websocket.Client;
 
 namespace Valteren.EthStats.Senders;
 
@@ -18,6 +21,19 @@ public partial class MessageSender : IMessageSender
     {
         _instanceId = instanceId;
         _logger = logManager.GetClassLogger<MessageSender>();
+    }
+
+    private static readonly RecyclableMemoryStreamManager StreamManager = new();
+
+    public bool Send<T>(IWebsocketClient client, T message, string type = null) where T : IMessage
+    {
+        (EmitMessage emitMessage, string messageType) = CreateMessage(message, type);
+        using RecyclableMemoryStream stream = StreamManager.GetStream(nameof(MessageSender));
+        JsonSerializer.Serialize(stream, emitMessage, MessageJsonContext.Default.EmitMessage);
+        // The client queues the frame and sends it later, so it gets a copy, not the pooled buffer.
+        byte[] payload = stream.GetReadOnlySequence().ToArray();
+        if (_logger.IsTrace) _logger.Trace($"Sending ethstats message '{messageType}': {Encoding.UTF8.GetString(payload)}");
+        return client.SendAsText(payload);
     }
 
     private (EmitMessage, string) CreateMessage<T>(T message, string type = null) where T : IMessage

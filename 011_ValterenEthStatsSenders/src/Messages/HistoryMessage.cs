@@ -1,0 +1,6 @@
+namespace Valteren.EthStats.Messages;
+
+public class HistoryMessage : IMessage
+{
+    public string Id { get; set; }
+}

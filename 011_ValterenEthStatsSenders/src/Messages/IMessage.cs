@@ -1,0 +1,6 @@
+namespace Valteren.EthStats.Messages;
+
+public interface IMessage
+{
+    string Id { get; set; }
+}

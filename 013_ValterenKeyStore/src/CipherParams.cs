@@ -1,0 +1,6 @@
+namespace Valteren.KeyStore;
+
+public class CipherParams
+{
+    public string Iv { get; set; }
+}
