@@ -5,6 +5,8 @@ using Microsoft.AspNetCore.Hosting;
 using Microsoft.Extensions.DependencyInjection;
 using Valteren.Core.Specs;
 using Valteren.EthStats.Senders;
+using Valteren.Libp2p.Core;
+using Valteren.Optimism.CL.P2P;
 using Valteren.Logging;
 using Valteren.Runner.JsonRpc;
 using Valteren.Specs.ChainSpecStyle;
@@ -41,6 +43,12 @@ if (builder.Configuration["ethstats"] is string ethStatsUrl)
     ethStats = await EthStatsStarter.StartAsync(new Uri(ethStatsUrl), builder.Configuration["ethstats-name"] ?? "valteren",
         $"Valteren/{typeof(EthStatsStarter).Assembly.GetName().Version}", specProvider.NetworkId,
         builder.Configuration["ethstats-secret"], new ConsoleLogManager());
+}
+
+if (builder.Configuration["P2P:ListenAddress"] is string p2pListen)
+{
+    LocalPeer p2pPeer = GossipHost.Start(p2pListen, (from, message) => Console.WriteLine($"P2P: gossip from {from}, {message.Length} bytes"));
+    Console.WriteLine($"P2P: peer {p2pPeer.Identity} listening on {p2pListen}");
 }
 
 app.Run();

@@ -120,7 +120,7 @@ internal sealed class BoundedGossipProtocol(ISessionProtocol inner, GossipStream
             {
                 return await _inner.ReadAsync(length, blockingMode, deadline.Token);
             }
-            catch (OperationCanceledException) when (deadline.IsCancellationRequested)
+            catch (OperationCanceledException) when (deadline.IsCancellationRequested && !token.IsCancellationRequested)
             {
                 await _inner.CloseAsync();
                 throw new ChannelClosedException();
