@@ -20,6 +20,14 @@ public sealed class ArrayPoolList<T> : IList<T>, IOwnedReadOnlyList<T>
         foreach (T item in items) Add(item);
     }
 
+    /// <summary>A list of <paramref name="count"/> default items, to be filled through <see cref="AsSpan"/>.</summary>
+    public ArrayPoolList(int capacity, int count) : this(Math.Max(capacity, count))
+    {
+        ArgumentOutOfRangeException.ThrowIfNegative(count);
+        Array.Clear(_array, 0, count);
+        _count = count;
+    }
+
     public static ArrayPoolList<T> Empty() => new(0);
 
     public int Count => _count;
@@ -36,7 +44,9 @@ public sealed class ArrayPoolList<T> : IList<T>, IOwnedReadOnlyList<T>
         }
     }
 
-    public ReadOnlySpan<T> AsSpan() => _array.AsSpan(0, _count);
+    public Span<T> AsSpan() => _array.AsSpan(0, _count);
+
+    ReadOnlySpan<T> IOwnedReadOnlyList<T>.AsSpan() => AsSpan();
 
     public void Add(T item)
     {

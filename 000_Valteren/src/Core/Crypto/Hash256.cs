@@ -1,9 +1,12 @@
 using System;
+using System.Text.Json.Serialization;
 using Valteren.Core.Extensions;
+using Valteren.Serialization.Json;
 
 namespace Valteren.Core.Crypto;
 
 /// <summary>A 32-byte hash (Keccak-256 of a block, transaction, …) held by reference.</summary>
+[JsonConverter(typeof(Hash256Converter))]
 public sealed class Hash256 : IEquatable<Hash256>, IComparable<Hash256>
 {
     public const int Size = 32;

@@ -10,7 +10,7 @@ using Valteren.Int256;
 using Valteren.Serialization;
 using Valteren.Serialization.Ssz;
 using Valteren.Serialization.Ssz.Merkleization;
-using Valteren.Serialization.Ssz.SszBasicTypeConverters;
+using static Valteren.Serialization.Ssz.SszBasicTypeConverters;
 
 namespace Valteren.Stateless.Execution.IO;
 
@@ -195,7 +195,7 @@ public struct BuilderExitRequest : ISszCodec<BuilderExitRequest>
         AddressSszVectorTypeConverter.Feed(ref merkleizer, container.SourceAddress);
         SszCodecHelpers.MerkleizeBasicVector<byte>(container.PublicKey.Span, 1, 48, out UInt256 field0);
         merkleizer.Feed(field0);
-        merkleizer.CalculateRoot(ref root);
+        merkleizer.CalculateRoot(out root);
     }
 
     public static void MerkleizeVector(ReadOnlySpan<BuilderExitRequest> container, out UInt256 root)
@@ -210,7 +210,7 @@ public struct BuilderExitRequest : ISszCodec<BuilderExitRequest>
             {
                 Merkleize(container[i], out leafChunks[i]);
             }
-            Merkle.Merkleize(ref root, leafChunks.AsSpan(0, count), 0);
+            Merkle.Merkleize(out root, leafChunks.AsSpan(0, count), 0);
         }
         finally
         {
@@ -228,7 +228,7 @@ public struct BuilderExitRequest : ISszCodec<BuilderExitRequest>
             {
                 Merkleize(container[i], out leafChunks[i]);
             }
-            Merkle.Merkleize(ref root, leafChunks.AsSpan(0, count), limit);
+            Merkle.Merkleize(out root, leafChunks.AsSpan(0, count), limit);
         }
         finally
         {
@@ -248,7 +248,7 @@ public struct BuilderExitRequest : ISszCodec<BuilderExitRequest>
             {
                 Merkleize(container[i], out leafChunks[i]);
             }
-            Merkle.MerkleizeProgressive(ref root, leafChunks.AsSpan(0, count), 1);
+            Merkle.MerkleizeProgressive(out root, leafChunks.AsSpan(0, count), 1);
         }
         finally
         {

@@ -10,7 +10,7 @@ using Valteren.Int256;
 using Valteren.Serialization;
 using Valteren.Serialization.Ssz;
 using Valteren.Serialization.Ssz.Merkleization;
-using Valteren.Serialization.Ssz.SszBasicTypeConverters;
+using static Valteren.Serialization.Ssz.SszBasicTypeConverters;
 
 namespace Valteren.Stateless.Execution.IO;
 
@@ -216,7 +216,7 @@ public struct DepositRequest : ISszCodec<DepositRequest>
         SszCodecHelpers.MerkleizeBasicVector<byte>(container.Signature.Span, 1, 96, out UInt256 field1);
         merkleizer.Feed(field1);
         UInt64SszBasicTypeConverter.Feed(ref merkleizer, container.Index);
-        merkleizer.CalculateRoot(ref root);
+        merkleizer.CalculateRoot(out root);
     }
 
     public static void MerkleizeVector(ReadOnlySpan<DepositRequest> container, out UInt256 root)
@@ -231,7 +231,7 @@ public struct DepositRequest : ISszCodec<DepositRequest>
             {
                 Merkleize(container[i], out leafChunks[i]);
             }
-            Merkle.Merkleize(ref root, leafChunks.AsSpan(0, count), 0);
+            Merkle.Merkleize(out root, leafChunks.AsSpan(0, count), 0);
         }
         finally
         {
@@ -249,7 +249,7 @@ public struct DepositRequest : ISszCodec<DepositRequest>
             {
                 Merkleize(container[i], out leafChunks[i]);
             }
-            Merkle.Merkleize(ref root, leafChunks.AsSpan(0, count), limit);
+            Merkle.Merkleize(out root, leafChunks.AsSpan(0, count), limit);
         }
         finally
         {
@@ -273,7 +273,7 @@ public struct DepositRequest : ISszCodec<DepositRequest>
             {
                 Merkleize(container[i], out leafChunks[i]);
             }
-            Merkle.MerkleizeProgressive(ref root, leafChunks.AsSpan(0, count), 1);
+            Merkle.MerkleizeProgressive(out root, leafChunks.AsSpan(0, count), 1);
         }
         finally
         {

@@ -5,7 +5,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 using Valteren.Core.Collections;
-using Valteren.Core.ContainerDeserializationOptimizations;
 using Valteren.Core.Crypto;
 using Valteren.Core.Extensions;
 using Valteren.Int256;

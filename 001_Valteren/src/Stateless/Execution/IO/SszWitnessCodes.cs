@@ -3,7 +3,6 @@ using System.Collections.Immutable;
 using System.Runtime.CompilerServices;
 
 using Valteren.Core.Collections;
-using Valteren.Core.ContainerDeserializationOptimizations;
 using Valteren.Core.Crypto;
 using Valteren.Core.Extensions;
 using Valteren.Int256;
@@ -33,8 +32,8 @@ public struct SszWitnessCodes : ISszCodec<SszWitnessCodes>
 
     public static int GetLength(SszWitnessCodes container)
     {
-        SszCodecHelpers.ValidateSszListLimit(container.Bytes.AsSpan().Length, BytesLimit, "SszWitnessCodes", "Bytes");
-        return container.Bytes.AsSpan().Length;
+        SszCodecHelpers.ValidateSszListLimit(container.Bytes?.Code.Length ?? 0, BytesLimit, "SszWitnessCodes", "Bytes");
+        return container.Bytes?.Code.Length ?? 0;
     }
 
     public static int GetLength(ReadOnlySpan<SszWitnessCodes> container)
@@ -53,7 +52,7 @@ public struct SszWitnessCodes : ISszCodec<SszWitnessCodes>
 
     public static void Encode(Span<byte> data, SszWitnessCodes container)
     {
-        SszCodecHelpers.ValidateSszListLimit(container.Bytes.AsSpan().Length, BytesLimit, "SszWitnessCodes", "Bytes");
+        SszCodecHelpers.ValidateSszListLimit(container.Bytes?.Code.Length ?? 0, BytesLimit, "SszWitnessCodes", "Bytes");
         // With no Bytes nothing is written, leaving the zero-length slot untouched.
         if (container.Bytes != null)
         {
@@ -152,10 +151,10 @@ public struct SszWitnessCodes : ISszCodec<SszWitnessCodes>
 
     public static void Merkleize(SszWitnessCodes container, out UInt256 root)
     {
-        SszCodecHelpers.ValidateSszListLimit(container.Bytes.AsSpan().Length, BytesLimit, "SszWitnessCodes", "Bytes");
+        SszCodecHelpers.ValidateSszListLimit(container.Bytes?.Code.Length ?? 0, BytesLimit, "SszWitnessCodes", "Bytes");
         // The root depends on BytesLimit as well as on the bytes. Changing 65536 changes every
         // code root even when the code is unchanged.
-        SszCodecHelpers.MerkleizeBasicList<byte>(container.Bytes.AsSpan(), 1, BytesLimit, out root);
+        SszCodecHelpers.MerkleizeBasicList<byte>(container.Bytes is null ? default : container.Bytes.AsSpan(), 1, BytesLimit, out root);
     }
 
     public static void MerkleizeVector(ReadOnlySpan<SszWitnessCodes> container, out UInt256 root)

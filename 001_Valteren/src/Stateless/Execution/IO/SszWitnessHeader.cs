@@ -196,7 +196,7 @@ public struct SszWitnessHeader : ISszCodec<SszWitnessHeader>
                 Merkleize(container[i], out roots[i]);
             }
 
-            Merkle.Merkleize(ref root, roots.AsSpan(0, count));
+            Merkle.Merkleize(out root, roots.AsSpan(0, count));
         }
         finally
         {
@@ -219,7 +219,7 @@ public struct SszWitnessHeader : ISszCodec<SszWitnessHeader>
                 Merkleize(container[i], out roots[i]);
             }
 
-            Merkle.Merkleize(ref root, roots.AsSpan(0, count), limit);
+            Merkle.Merkleize(out root, roots.AsSpan(0, count), limit);
         }
         finally
         {
@@ -243,7 +243,7 @@ public struct SszWitnessHeader : ISszCodec<SszWitnessHeader>
                 Merkleize(container[i], out roots[i]);
             }
 
-            Merkle.MerkleizeProgressive(ref root, roots.AsSpan(0, count));
+            Merkle.MerkleizeProgressive(out root, roots.AsSpan(0, count));
         }
         finally
         {

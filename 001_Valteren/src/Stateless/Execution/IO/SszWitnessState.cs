@@ -200,7 +200,7 @@ public struct SszWitnessState : ISszCodec<SszWitnessState>
                 Merkleize(container[i], out roots[i]);
             }
 
-            Merkle.Merkleize(ref root, roots.AsSpan(0, count));
+            Merkle.Merkleize(out root, roots.AsSpan(0, count));
         }
         finally
         {
@@ -223,7 +223,7 @@ public struct SszWitnessState : ISszCodec<SszWitnessState>
                 Merkleize(container[i], out roots[i]);
             }
 
-            Merkle.Merkleize(ref root, roots.AsSpan(0, count), limit);
+            Merkle.Merkleize(out root, roots.AsSpan(0, count), limit);
         }
         finally
         {
@@ -247,7 +247,7 @@ public struct SszWitnessState : ISszCodec<SszWitnessState>
                 Merkleize(container[i], out roots[i]);
             }
 
-            Merkle.MerkleizeProgressive(ref root, roots.AsSpan(0, count));
+            Merkle.MerkleizeProgressive(out root, roots.AsSpan(0, count));
         }
         finally
         {

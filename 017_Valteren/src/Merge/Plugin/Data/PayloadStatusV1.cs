@@ -21,7 +21,7 @@ public class PayloadStatusV1
     /// This uses the default serializer options, so names come out PascalCase rather than in the
     /// RPC context's camelCase.
     /// </summary>
-    public string? ToString()
+    public override string? ToString()
     {
         return JsonSerializer.Serialize(this);
     }

@@ -13,7 +13,7 @@ public class PayloadStatusV2 : PayloadStatusV1
     /// This serializes as PayloadStatusV2, so ExecutionWitness is included, which the base version
     /// omits.
     /// </summary>
-    public new string? ToString()
+    public override string? ToString()
     {
         return JsonSerializer.Serialize(this);
     }

@@ -341,7 +341,7 @@ namespace Valteren.Merge.Plugin.SszRest
                 SszBlob.MerkleizeList(container.Blobs.AsSpan(), 4096, out var vectorRoot_2);
                 merkleizer.Feed(vectorRoot_2);
             }
-            merkleizer.CalculateRoot(ref root);
+            merkleizer.CalculateRoot(out root);
         }
 
         /// <summary>
@@ -363,7 +363,7 @@ namespace Valteren.Merge.Plugin.SszRest
 
                 // A limit of 0 merkleizes the roots as a vector sized by count, with no length
                 // mixed in.
-                Merkle.Merkleize(ref root, roots.AsSpan(0, count), 0);
+                Merkle.Merkleize(out root, roots.AsSpan(0, count), 0);
             }
             finally
             {
@@ -389,7 +389,7 @@ namespace Valteren.Merge.Plugin.SszRest
 
                 // The tree depth follows limit, not count, and the count is mixed in afterwards.
                 // This keeps lists with the same roots but different lengths distinct.
-                Merkle.Merkleize(ref root, roots.AsSpan(0, count), limit);
+                Merkle.Merkleize(out root, roots.AsSpan(0, count), limit);
             }
             finally
             {
@@ -417,7 +417,7 @@ namespace Valteren.Merge.Plugin.SszRest
 
                 // The progressive layout grows its subtrees as the count rises instead of padding
                 // to a fixed limit. The length is still mixed in below.
-                Merkle.MerkleizeProgressive(ref root, roots.AsSpan(0, count), 1);
+                Merkle.MerkleizeProgressive(out root, roots.AsSpan(0, count), 1);
             }
             finally
             {

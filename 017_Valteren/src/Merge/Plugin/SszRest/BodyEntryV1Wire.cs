@@ -1,4 +1,5 @@
 using Valteren.Int256;
+using Valteren.Serialization;
 using Valteren.Serialization.Ssz;
 using Valteren.Serialization.Ssz.Merkleization;
 using System;

@@ -141,7 +141,7 @@ public static void Merkleize(BodyEntryV2Wire container, out UInt256 root)
   Merkleizer merkleizer = new Merkleizer(chunks);
   SszBasicTypeConverters.BooleanSszBasicTypeConverter.Feed(ref merkleizer, container.Available);
   ExecutionPayloadBodyV2Wire.Merkleize(container.Body, out UInt256 bodyRoot);merkleizer.Feed(bodyRoot);
-  merkleizer.CalculateRoot(ref root);
+  merkleizer.CalculateRoot(out root);
 }
 
 public static void MerkleizeVector(scoped ReadOnlySpan<BodyEntryV2Wire> container, out UInt256 root)
@@ -156,7 +156,7 @@ public static void MerkleizeVector(scoped ReadOnlySpan<BodyEntryV2Wire> containe
     }
 
     // No length is mixed in here, unlike MerkleizeList.
-    Merkle.Merkleize(ref root, new ReadOnlySpan<UInt256>(chunkPoolLease, 0, itemCount), (ulong)0);
+    Merkle.Merkleize(out root, new ReadOnlySpan<UInt256>(chunkPoolLease, 0, itemCount), (ulong)0);
   }
   finally
   {
@@ -176,7 +176,7 @@ public static void MerkleizeList(scoped ReadOnlySpan<BodyEntryV2Wire> container,
       Merkleize(container[i], out chunkPoolLease[i]);
     }
 
-    Merkle.Merkleize(ref root, new ReadOnlySpan<UInt256>(chunkPoolLease, 0, itemCount), limit);
+    Merkle.Merkleize(out root, new ReadOnlySpan<UInt256>(chunkPoolLease, 0, itemCount), limit);
   }
   finally
   {
@@ -199,7 +199,7 @@ public static void MerkleizeProgressiveList(scoped ReadOnlySpan<BodyEntryV2Wire>
       Merkleize(container[i], out chunkPoolLease[i]);
     }
 
-    Merkle.MerkleizeProgressive(ref root, new ReadOnlySpan<UInt256>(chunkPoolLease, 0, itemCount), 1);
+    Merkle.MerkleizeProgressive(out root, new ReadOnlySpan<UInt256>(chunkPoolLease, 0, itemCount), 1);
   }
   finally
   {

@@ -110,14 +110,14 @@ namespace Valteren.Merge.Plugin.SszRest
 			int transactionsListCount = SszCodecHelpers.DecodeSszOffset(data.Slice(transactionsOffset, withdrawalsOffset - transactionsOffset).Slice(0, 4)) / 4;
 			if (transactionsListCount > 1048576) throw new InvalidDataException($"{nameof(ExecutionPayloadBodyV1Wire)}.{nameof(ExecutionPayloadBodyV1Wire.Transactions)}: list count {transactionsListCount} exceeds SSZ limit {1048576}");
 		}
-		SszTransaction.Decode(data.Slice(transactionsOffset, withdrawalsOffset - transactionsOffset), out var ___Transactions);
+		SszTransaction.Decode(data.Slice(transactionsOffset, withdrawalsOffset - transactionsOffset), out SszTransaction[] ___Transactions);
 		container.Transactions = ___Transactions;
         if (container.Transactions is not null) SszCodecHelpers.ValidateSszListLimit(container.Transactions.AsSpan().Length, 1048576, nameof(ExecutionPayloadBodyV1Wire), nameof(ExecutionPayloadBodyV1Wire.Transactions));
 		// Withdrawals are fixed-size at 44 bytes each, so the count comes from the byte length.
 		// The limit of 16 allows at most 704 bytes.
 		int withdrawalsListCount = data.Slice(withdrawalsOffset, data.Length - withdrawalsOffset).Length / 44;
 		if (withdrawalsListCount > 16) throw new InvalidDataException($"{nameof(ExecutionPayloadBodyV1Wire)}.{nameof(ExecutionPayloadBodyV1Wire.Withdrawals)}: list count {withdrawalsListCount} exceeds SSZ limit {16}");
-		SszWithdrawal.Decode(data.Slice(withdrawalsOffset, data.Length - withdrawalsOffset), out var ___Withdrawals);
+		SszWithdrawal.Decode(data.Slice(withdrawalsOffset, data.Length - withdrawalsOffset), out SszWithdrawal[] ___Withdrawals);
 		container.Withdrawals = ___Withdrawals;
         if (container.Withdrawals is not null) SszCodecHelpers.ValidateSszListLimit(container.Withdrawals.AsSpan().Length, 16, nameof(ExecutionPayloadBodyV1Wire), nameof(ExecutionPayloadBodyV1Wire.Withdrawals));
 	}
@@ -183,7 +183,7 @@ namespace Valteren.Merge.Plugin.SszRest
 		// same root.
 		UInt256 _transactionsRoot; if (container.Transactions is null) SszTransaction.MerkleizeList(ReadOnlySpan<SszTransaction>.Empty, 1048576, out _transactionsRoot); else SszTransaction.MerkleizeList(container.Transactions.AsSpan(), 1048576, out _transactionsRoot); _m.Feed(_transactionsRoot);
 		UInt256 _withdrawalsRoot; if (container.Withdrawals is null) SszWithdrawal.MerkleizeList(ReadOnlySpan<SszWithdrawal>.Empty, 16, out _withdrawalsRoot); else SszWithdrawal.MerkleizeList(container.Withdrawals.AsSpan(), 16, out _withdrawalsRoot); _m.Feed(_withdrawalsRoot);
-		_m.CalculateRoot(ref root);
+		_m.CalculateRoot(out root);
 	}
 
 	public static void MerkleizeVector(System.ReadOnlySpan<ExecutionPayloadBodyV1Wire> container, out UInt256 root)
@@ -197,7 +197,7 @@ namespace Valteren.Merge.Plugin.SszRest
 			{
 				Merkleize(container[i], out rootBuffer[i]);
 			}
-			Merkle.Merkleize(ref root, new System.ReadOnlySpan<UInt256>(rootBuffer, 0, count));
+			Merkle.Merkleize(out root, new System.ReadOnlySpan<UInt256>(rootBuffer, 0, count));
 		}
 		finally
 		{
@@ -215,7 +215,7 @@ namespace Valteren.Merge.Plugin.SszRest
 			{
 				Merkleize(container[i], out rootBuffer[i]);
 			}
-			Merkle.Merkleize(ref root, new System.ReadOnlySpan<UInt256>(rootBuffer, 0, count), limit);
+			Merkle.Merkleize(out root, new System.ReadOnlySpan<UInt256>(rootBuffer, 0, count), limit);
 		}
 		finally
 		{
@@ -236,7 +236,7 @@ namespace Valteren.Merge.Plugin.SszRest
 			{
 				Merkleize(container[i], out rootBuffer[i]);
 			}
-			Merkle.MerkleizeProgressive(ref root, new System.ReadOnlySpan<UInt256>(rootBuffer, 0, count));
+			Merkle.MerkleizeProgressive(out root, new System.ReadOnlySpan<UInt256>(rootBuffer, 0, count));
 		}
 		finally
 		{

@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 using Valteren.Core.Crypto;
 using Valteren.Serialization;
 using Valteren.Serialization.Ssz;
-using Valteren.Serialization.Ssz.SszBasicTypeConverters;
+using static Valteren.Serialization.Ssz.SszBasicTypeConverters;
 using Valteren.Int256;
 
 namespace Valteren.Merge.Plugin.SszRest;
@@ -223,7 +223,7 @@ public struct ExecutionPayloadBodyV2Wire: ISszCodec<ExecutionPayloadBodyV2Wire>
         // 1073741824 items.
         if (container.BlockAccessList is null) SszCodecHelpers.MerkleizeBasicListWithConverter<byte>([], 1, 1073741824, ByteSszBasicTypeConverter.ToSpan, out _container_BlockAccessList_root); else SszCodecHelpers.MerkleizeBasicList<byte>(container.BlockAccessList.AsSpan(), 1, 1073741824, out _container_BlockAccessList_root);
         merkleizer.Feed(_container_BlockAccessList_root);
-        merkleizer.CalculateRoot(ref root);
+        merkleizer.CalculateRoot(out root);
     }
 
     public static void MerkleizeVector(ReadOnlySpan<ExecutionPayloadBodyV2Wire> container, out UInt256 root)
@@ -238,7 +238,7 @@ public struct ExecutionPayloadBodyV2Wire: ISszCodec<ExecutionPayloadBodyV2Wire>
                 Merkleize(container[i], out items[i]);
             }
 
-            Valteren.Serialization.Ssz.Merkleization.Merkle.Merkleize(ref root, items.AsSpan(0, container.Length));
+            Valteren.Serialization.Ssz.Merkleization.Merkle.Merkleize(out root, items.AsSpan(0, container.Length));
         }
         finally
         {
@@ -257,7 +257,7 @@ public struct ExecutionPayloadBodyV2Wire: ISszCodec<ExecutionPayloadBodyV2Wire>
                 Merkleize(container[i], out items[i]);
             }
 
-            Valteren.Serialization.Ssz.Merkleization.Merkle.Merkleize(ref root, items.AsSpan(0, length), limit);
+            Valteren.Serialization.Ssz.Merkleization.Merkle.Merkleize(out root, items.AsSpan(0, length), limit);
         }
         finally
         {
@@ -280,7 +280,7 @@ public struct ExecutionPayloadBodyV2Wire: ISszCodec<ExecutionPayloadBodyV2Wire>
                 Merkleize(container[i], out items[i]);
             }
 
-            Valteren.Serialization.Ssz.Merkleization.Merkle.MerkleizeProgressive(ref root, items.AsSpan(0, length));
+            Valteren.Serialization.Ssz.Merkleization.Merkle.MerkleizeProgressive(out root, items.AsSpan(0, length));
         }
         finally
         {

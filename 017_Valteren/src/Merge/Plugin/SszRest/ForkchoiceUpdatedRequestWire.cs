@@ -224,7 +224,7 @@ public struct ForkchoiceUpdatedRequestWire : ISszCodec<ForkchoiceUpdatedRequestW
         if (container.CustodyColumns is null) SszCustodyColumns.MerkleizeList(ReadOnlySpan<SszCustodyColumns>.Empty, 1, out _rootCustodyColumns);
         else SszCustodyColumns.MerkleizeList(container.CustodyColumns, 1, out _rootCustodyColumns);
         merkleizer.Feed(_rootCustodyColumns);
-        merkleizer.CalculateRoot(ref root);
+        merkleizer.CalculateRoot(out root);
     }
 
     public static void MerkleizeVector(ReadOnlySpan<ForkchoiceUpdatedRequestWire> container, out UInt256 root)
@@ -239,7 +239,7 @@ public struct ForkchoiceUpdatedRequestWire : ISszCodec<ForkchoiceUpdatedRequestW
             {
                 Merkleize(container[i], out chunks[i]);
             }
-            Merkle.Merkleize(ref root, chunks.AsSpan(0, elementCount));
+            Merkle.Merkleize(out root, chunks.AsSpan(0, elementCount));
         }
         finally
         {
@@ -258,7 +258,7 @@ public struct ForkchoiceUpdatedRequestWire : ISszCodec<ForkchoiceUpdatedRequestW
                 Merkleize(container[i], out chunks[i]);
             }
             // The tree is padded to the limit's capacity, then the item count is mixed in.
-            Merkle.Merkleize(ref root, chunks.AsSpan(0, elementCount), limit);
+            Merkle.Merkleize(out root, chunks.AsSpan(0, elementCount), limit);
         }
         finally
         {
@@ -278,7 +278,7 @@ public struct ForkchoiceUpdatedRequestWire : ISszCodec<ForkchoiceUpdatedRequestW
                 Merkleize(container[i], out chunks[i]);
             }
             // There is no fixed limit here, but the length is still mixed in.
-            Merkle.MerkleizeProgressive(ref root, chunks.AsSpan(0, elementCount));
+            Merkle.MerkleizeProgressive(out root, chunks.AsSpan(0, elementCount));
         }
         finally
         {

@@ -103,7 +103,7 @@ public struct ForkchoiceUpdatedResponseWireV2 : ISszCodec<ForkchoiceUpdatedRespo
         // Both offsets are checked against the data and the 8-byte fixed part before they are used
         // to slice.
         SszCodecHelpers.ValidateSszDynamicOffsets(data, 8, nameof(ForkchoiceUpdatedResponseWireV2), [startOffsetPayloadStatus, startOffsetPayloadId]);
-        PayloadStatusV2Wire.Decode(data[startOffsetPayloadStatus..startOffsetPayloadId], out var payloadStatusNm);
+        PayloadStatusV2Wire.Decode(data[startOffsetPayloadStatus..startOffsetPayloadId], out PayloadStatusV2Wire payloadStatusNm);
         container.PayloadStatus = payloadStatusNm;
         // PayloadId runs to the end of the buffer at 8 bytes per id. The limit of 1 is enforced
         // before decoding, so 16 trailing bytes (count 2) are rejected.
@@ -112,7 +112,7 @@ public struct ForkchoiceUpdatedResponseWireV2 : ISszCodec<ForkchoiceUpdatedRespo
         {
             throw new InvalidDataException($"{nameof(ForkchoiceUpdatedResponseWireV2)}.{nameof(PayloadId)}: list count {payloadIdCount} exceeds SSZ limit 1");
         }
-        SszPayloadId.Decode(data.Slice(startOffsetPayloadId, data.Length - startOffsetPayloadId), out var payloadId);
+        SszPayloadId.Decode(data.Slice(startOffsetPayloadId, data.Length - startOffsetPayloadId), out SszPayloadId[] payloadId);
         container.PayloadId = payloadId;
         if (container.PayloadId is not null)
         {
@@ -197,7 +197,7 @@ public struct ForkchoiceUpdatedResponseWireV2 : ISszCodec<ForkchoiceUpdatedRespo
             SszPayloadId.MerkleizeList(container.PayloadId.AsSpan(), 1UL, out var payloadIdMerkle);
             merkleizer.Feed(payloadIdMerkle);
         }
-        merkleizer.CalculateRoot(ref root);
+        merkleizer.CalculateRoot(out root);
     }
 
     public static void MerkleizeVector(ReadOnlySpan<ForkchoiceUpdatedResponseWireV2> container, out UInt256 root)
@@ -213,7 +213,7 @@ public struct ForkchoiceUpdatedResponseWireV2 : ISszCodec<ForkchoiceUpdatedRespo
             }
             // A limit of 0 is passed for a vector, and no length is mixed in, unlike
             // MerkleizeList.
-            Merkle.Merkleize(ref root, elements.AsSpan(..count), 0UL);
+            Merkle.Merkleize(out root, elements.AsSpan(..count), 0UL);
         }
         finally
         {
@@ -231,7 +231,7 @@ public struct ForkchoiceUpdatedResponseWireV2 : ISszCodec<ForkchoiceUpdatedRespo
             {
                 Merkleize(container[i], out elements[i]);
             }
-            Merkle.Merkleize(ref root, elements.AsSpan(..count), limit);
+            Merkle.Merkleize(out root, elements.AsSpan(..count), limit);
         }
         finally
         {
@@ -251,7 +251,7 @@ public struct ForkchoiceUpdatedResponseWireV2 : ISszCodec<ForkchoiceUpdatedRespo
             {
                 Merkleize(container[i], out elements[i]);
             }
-            Merkle.MerkleizeProgressive(ref root, elements.AsSpan(..count), 1UL);
+            Merkle.MerkleizeProgressive(out root, elements.AsSpan(..count), 1UL);
         }
         finally
         {

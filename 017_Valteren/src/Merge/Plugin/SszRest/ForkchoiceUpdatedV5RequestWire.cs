@@ -218,7 +218,7 @@ public struct ForkchoiceUpdatedV5RequestWire : ISszCodec<ForkchoiceUpdatedV5Requ
         if (container.CustodyColumns is null) SszCustodyColumns.MerkleizeList(ReadOnlySpan<SszCustodyColumns>.Empty, 1, out _rootCustodyColumns);
         else SszCustodyColumns.MerkleizeList(container.CustodyColumns, 1, out _rootCustodyColumns);
         merkleizer.Feed(_rootCustodyColumns);
-        merkleizer.CalculateRoot(ref root);
+        merkleizer.CalculateRoot(out root);
     }
 
     public static void MerkleizeVector(ReadOnlySpan<ForkchoiceUpdatedV5RequestWire> container, out UInt256 root)
@@ -232,7 +232,7 @@ public struct ForkchoiceUpdatedV5RequestWire : ISszCodec<ForkchoiceUpdatedV5Requ
             {
                 Merkleize(container[i], out chunks[i]);
             }
-            Merkle.Merkleize(ref root, chunks.AsSpan(0, elementCount));
+            Merkle.Merkleize(out root, chunks.AsSpan(0, elementCount));
         }
         finally
         {
@@ -251,7 +251,7 @@ public struct ForkchoiceUpdatedV5RequestWire : ISszCodec<ForkchoiceUpdatedV5Requ
                 Merkleize(container[i], out chunks[i]);
             }
             // Padding follows the limit, and then the item count is mixed in.
-            Merkle.Merkleize(ref root, chunks.AsSpan(0, elementCount), limit);
+            Merkle.Merkleize(out root, chunks.AsSpan(0, elementCount), limit);
         }
         finally
         {
@@ -271,7 +271,7 @@ public struct ForkchoiceUpdatedV5RequestWire : ISszCodec<ForkchoiceUpdatedV5Requ
                 Merkleize(container[i], out chunks[i]);
             }
             // No limit applies here, yet the length is still mixed in.
-            Merkle.MerkleizeProgressive(ref root, chunks.AsSpan(0, elementCount));
+            Merkle.MerkleizeProgressive(out root, chunks.AsSpan(0, elementCount));
         }
         finally
         {

@@ -198,7 +198,7 @@ public struct GetBlobsRequestWire
             global::Valteren.Serialization.SszCodecHelpers.MerkleizeCompositeListWithConverter<Hash256>(__listSpan_VersionedHashes, 128UL, Hash256SszVectorTypeConverter.Feed, out fieldRoot_VersionedHashes);
         }
         m.Feed(fieldRoot_VersionedHashes);
-        m.CalculateRoot(ref root);
+        m.CalculateRoot(out root);
     }
 
     public static void MerkleizeVector(ReadOnlySpan<GetBlobsRequestWire> container, out UInt256 root)

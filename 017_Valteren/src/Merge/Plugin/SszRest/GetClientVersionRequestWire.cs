@@ -87,7 +87,7 @@ public partial struct GetClientVersionRequestWire : ISszCodec<GetClientVersionRe
         container = new();
         var requiredOffset_ClientVersion = SszCodecHelpers.DecodeSszOffset(data.Slice(0, 4));
         SszCodecHelpers.ValidateSszDynamicOffsets(data, 4, "GetClientVersionRequestWire", requiredOffset_ClientVersion);
-        ClientVersionWire.Decode(data.Slice(requiredOffset_ClientVersion, data.Length - requiredOffset_ClientVersion), out var __requiredClientVersion);
+        ClientVersionWire.Decode(data.Slice(requiredOffset_ClientVersion, data.Length - requiredOffset_ClientVersion), out ClientVersionWire __requiredClientVersion);
         container.ClientVersion = __requiredClientVersion;
     }
     public static void Decode(ReadOnlySequence<byte> data, out GetClientVersionRequestWire container)

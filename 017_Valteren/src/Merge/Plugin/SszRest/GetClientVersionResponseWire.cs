@@ -101,7 +101,7 @@ namespace Valteren.Merge.Plugin.SszRest
 			int versionsListCount = SszCodecHelpers.DecodeSszOffset(data.Slice(versionsOffset, data.Length - versionsOffset).Slice(0, 4)) / 4;
 			if (versionsListCount > 4) throw new InvalidDataException($"{nameof(GetClientVersionResponseWire)}.{nameof(GetClientVersionResponseWire.Versions)}: list count {versionsListCount} exceeds SSZ limit {4}");
 		}
-		ClientVersionWire.Decode(data.Slice(versionsOffset, data.Length - versionsOffset), out var ___Versions);
+		ClientVersionWire.Decode(data.Slice(versionsOffset, data.Length - versionsOffset), out ClientVersionWire[] ___Versions);
 		container.Versions = ___Versions;
         if (container.Versions is not null) SszCodecHelpers.ValidateSszListLimit(container.Versions.AsSpan().Length, 4, nameof(GetClientVersionResponseWire), nameof(GetClientVersionResponseWire.Versions));
 	}
@@ -164,7 +164,7 @@ namespace Valteren.Merge.Plugin.SszRest
 		// A null list is hashed as an empty list with the same limit of 4, so null and empty give
 		// the same root.
 		UInt256 _versionsRoot; if (container.Versions is null) ClientVersionWire.MerkleizeList(ReadOnlySpan<ClientVersionWire>.Empty, 4, out _versionsRoot); else ClientVersionWire.MerkleizeList(container.Versions.AsSpan(), 4, out _versionsRoot); _m.Feed(_versionsRoot);
-		_m.CalculateRoot(ref root);
+		_m.CalculateRoot(out root);
 	}
 
 	public static void MerkleizeVector(System.ReadOnlySpan<GetClientVersionResponseWire> container, out UInt256 root)
@@ -178,7 +178,7 @@ namespace Valteren.Merge.Plugin.SszRest
 			{
 				Merkleize(container[i], out rootBuffer[i]);
 			}
-			Merkle.Merkleize(ref root, new System.ReadOnlySpan<UInt256>(rootBuffer, 0, count));
+			Merkle.Merkleize(out root, new System.ReadOnlySpan<UInt256>(rootBuffer, 0, count));
 		}
 		finally
 		{
@@ -196,7 +196,7 @@ namespace Valteren.Merge.Plugin.SszRest
 			{
 				Merkleize(container[i], out rootBuffer[i]);
 			}
-			Merkle.Merkleize(ref root, new System.ReadOnlySpan<UInt256>(rootBuffer, 0, count), limit);
+			Merkle.Merkleize(out root, new System.ReadOnlySpan<UInt256>(rootBuffer, 0, count), limit);
 		}
 		finally
 		{
@@ -217,7 +217,7 @@ namespace Valteren.Merge.Plugin.SszRest
 			{
 				Merkleize(container[i], out rootBuffer[i]);
 			}
-			Merkle.MerkleizeProgressive(ref root, new System.ReadOnlySpan<UInt256>(rootBuffer, 0, count));
+			Merkle.MerkleizeProgressive(out root, new System.ReadOnlySpan<UInt256>(rootBuffer, 0, count));
 		}
 		finally
 		{

@@ -175,7 +175,7 @@ public struct GetPayloadBodiesByHashRequestWire: ISszCodec<GetPayloadBodiesByHas
         // A null list hashes the same as an empty one, taken against the limit of 32.
         SszCodecHelpers.MerkleizeCompositeListWithConverter(container.BlockHashes is null ? [] : container.BlockHashes.AsSpan(), 32, Hash256SszVectorTypeConverter.Feed, out UInt256 _container_BlockHashes_root);
         merkleizer.Feed(_container_BlockHashes_root);
-        merkleizer.CalculateRoot(ref root);
+        merkleizer.CalculateRoot(out root);
     }
 
     public static void MerkleizeVector(ReadOnlySpan<GetPayloadBodiesByHashRequestWire> container, out UInt256 root)
@@ -190,7 +190,7 @@ public struct GetPayloadBodiesByHashRequestWire: ISszCodec<GetPayloadBodiesByHas
                 Merkleize(container[i], out items[i]);
             }
 
-            Valteren.Serialization.Ssz.Merkleization.Merkle.Merkleize(ref root, items.AsSpan(0, container.Length));
+            Valteren.Serialization.Ssz.Merkleization.Merkle.Merkleize(out root, items.AsSpan(0, container.Length));
         }
         finally
         {
@@ -209,7 +209,7 @@ public struct GetPayloadBodiesByHashRequestWire: ISszCodec<GetPayloadBodiesByHas
                 Merkleize(container[i], out items[i]);
             }
 
-            Valteren.Serialization.Ssz.Merkleization.Merkle.Merkleize(ref root, items.AsSpan(0, length), limit);
+            Valteren.Serialization.Ssz.Merkleization.Merkle.Merkleize(out root, items.AsSpan(0, length), limit);
         }
         finally
         {
@@ -232,7 +232,7 @@ public struct GetPayloadBodiesByHashRequestWire: ISszCodec<GetPayloadBodiesByHas
                 Merkleize(container[i], out items[i]);
             }
 
-            Valteren.Serialization.Ssz.Merkleization.Merkle.MerkleizeProgressive(ref root, items.AsSpan(0, length));
+            Valteren.Serialization.Ssz.Merkleization.Merkle.MerkleizeProgressive(out root, items.AsSpan(0, length));
         }
         finally
         {

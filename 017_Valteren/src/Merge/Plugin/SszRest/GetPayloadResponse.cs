@@ -95,7 +95,7 @@ public struct GetPayloadResponseV2Wire : ISszCodec<GetPayloadResponseV2Wire>
         // slice.
         SszCodecHelpers.ValidateSszDynamicOffsets(data, 36, nameof(GetPayloadResponseV2Wire), [executionPayloadOffset]);
         // The payload is the last field, so it takes the rest of data from its offset onward.
-        SszExecutionPayloadV2.Decode(data.Slice(executionPayloadOffset, data.Length - executionPayloadOffset), out var executionPayload);
+        SszExecutionPayloadV2.Decode(data.Slice(executionPayloadOffset, data.Length - executionPayloadOffset), out SszExecutionPayloadV2 executionPayload);
         container.ExecutionPayload = executionPayload;
     }
 
@@ -160,7 +160,7 @@ public struct GetPayloadResponseV2Wire : ISszCodec<GetPayloadResponseV2Wire>
         // Fields are fed in declaration order; changing the order changes the root.
         merkleizer.Feed(executionPayloadRoot);
         UInt256SszBasicTypeConverter.Feed(ref merkleizer, container.BlockValue);
-        merkleizer.CalculateRoot(ref root);
+        merkleizer.CalculateRoot(out root);
     }
 
     public static void MerkleizeVector(ReadOnlySpan<GetPayloadResponseV2Wire> container, out UInt256 root)
@@ -174,7 +174,7 @@ public struct GetPayloadResponseV2Wire : ISszCodec<GetPayloadResponseV2Wire>
             for (var i = 0; i < count; i++)
                 Merkleize(container[i], out roots[i]);
             // The vector root covers exactly count roots; the 0 here is passed as the limit.
-            Merkleization.Merkle.Merkleize(ref root, roots.AsSpan(0, count), 0);
+            Merkleization.Merkle.Merkleize(out root, roots.AsSpan(0, count), 0);
         }
         finally
         {
@@ -190,7 +190,7 @@ public struct GetPayloadResponseV2Wire : ISszCodec<GetPayloadResponseV2Wire>
         {
             for (var i = 0; i < count; i++)
                 Merkleize(container[i], out roots[i]);
-            Merkleization.Merkle.Merkleize(ref root, roots.AsSpan(0, count), limit);
+            Merkleization.Merkle.Merkleize(out root, roots.AsSpan(0, count), limit);
         }
         finally
         {
@@ -209,7 +209,7 @@ public struct GetPayloadResponseV2Wire : ISszCodec<GetPayloadResponseV2Wire>
         {
             for (var i = 0; i < count; i++)
                 Merkleize(container[i], out roots[i]);
-            Merkleization.Merkle.MerkleizeProgressive(ref root, roots.AsSpan(0, count), 1);
+            Merkleization.Merkle.MerkleizeProgressive(out root, roots.AsSpan(0, count), 1);
         }
         finally
         {
@@ -319,9 +319,9 @@ public struct GetPayloadResponseV3Wire : ISszCodec<GetPayloadResponseV3Wire>
         SszCodecHelpers.ValidateSszDynamicOffsets(data, 41, nameof(GetPayloadResponseV3Wire), [executionPayloadOffset, blobsBundleOffset]);
         // The payload's length is taken as the gap between the two offsets. The bundle takes
         // everything from its offset to the end of data.
-        SszExecutionPayloadV3.Decode(data.Slice(executionPayloadOffset, blobsBundleOffset - executionPayloadOffset), out var executionPayload);
+        SszExecutionPayloadV3.Decode(data.Slice(executionPayloadOffset, blobsBundleOffset - executionPayloadOffset), out SszExecutionPayloadV3 executionPayload);
         container.ExecutionPayload = executionPayload;
-        BlobsBundleV1Wire.Decode(data.Slice(blobsBundleOffset, data.Length - blobsBundleOffset), out var blobsBundle);
+        BlobsBundleV1Wire.Decode(data.Slice(blobsBundleOffset, data.Length - blobsBundleOffset), out BlobsBundleV1Wire blobsBundle);
         container.BlobsBundle = blobsBundle;
     }
 
@@ -384,7 +384,7 @@ public struct GetPayloadResponseV3Wire : ISszCodec<GetPayloadResponseV3Wire>
         BlobsBundleV1Wire.Merkleize(container.BlobsBundle, out var blobsBundleRoot);
         merkleizer.Feed(blobsBundleRoot);
         SszBasicTypeConverters.BooleanSszBasicTypeConverter.Feed(ref merkleizer, container.ShouldOverrideBuilder);
-        merkleizer.CalculateRoot(ref root);
+        merkleizer.CalculateRoot(out root);
     }
 
     public static void MerkleizeVector(ReadOnlySpan<GetPayloadResponseV3Wire> container, out UInt256 root)
@@ -395,7 +395,7 @@ public struct GetPayloadResponseV3Wire : ISszCodec<GetPayloadResponseV3Wire>
         {
             for (var i = 0; i < count; i++)
                 Merkleize(container[i], out roots[i]);
-            Merkleization.Merkle.Merkleize(ref root, roots.AsSpan(0, count), 0);
+            Merkleization.Merkle.Merkleize(out root, roots.AsSpan(0, count), 0);
         }
         finally
         {
@@ -411,7 +411,7 @@ public struct GetPayloadResponseV3Wire : ISszCodec<GetPayloadResponseV3Wire>
         {
             for (var i = 0; i < count; i++)
                 Merkleize(container[i], out roots[i]);
-            Merkleization.Merkle.Merkleize(ref root, roots.AsSpan(0, count), limit);
+            Merkleization.Merkle.Merkleize(out root, roots.AsSpan(0, count), limit);
         }
         finally
         {
@@ -428,7 +428,7 @@ public struct GetPayloadResponseV3Wire : ISszCodec<GetPayloadResponseV3Wire>
         {
             for (var i = 0; i < count; i++)
                 Merkleize(container[i], out roots[i]);
-            Merkleization.Merkle.MerkleizeProgressive(ref root, roots.AsSpan(0, count), 1);
+            Merkleization.Merkle.MerkleizeProgressive(out root, roots.AsSpan(0, count), 1);
         }
         finally
         {

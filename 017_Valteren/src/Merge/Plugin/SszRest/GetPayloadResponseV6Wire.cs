@@ -136,9 +136,9 @@ public struct GetPayloadResponseV6Wire
         int offsetExecutionRequests = global::Valteren.Serialization.SszCodecHelpers.DecodeSszOffset(data.Slice(40, 4));
         container.ShouldOverrideBuilder = global::Valteren.Serialization.Ssz.SszBasicTypeConverters.BooleanSszBasicTypeConverter.FromSpan(data.Slice(44, 1));
         global::Valteren.Serialization.SszCodecHelpers.ValidateSszDynamicOffsets(data, 45, "GetPayloadResponseV6Wire", offsetExecutionPayload, offsetBlobsBundle, offsetExecutionRequests);
-        SszExecutionPayloadV4.Decode(data.Slice(offsetExecutionPayload, offsetBlobsBundle - offsetExecutionPayload), out var decodedExecutionPayload);
+        SszExecutionPayloadV4.Decode(data.Slice(offsetExecutionPayload, offsetBlobsBundle - offsetExecutionPayload), out SszExecutionPayloadV4 decodedExecutionPayload);
         container.ExecutionPayload = decodedExecutionPayload;
-        BlobsBundleV2Wire.Decode(data.Slice(offsetBlobsBundle, offsetExecutionRequests - offsetBlobsBundle), out var decodedBlobsBundle);
+        BlobsBundleV2Wire.Decode(data.Slice(offsetBlobsBundle, offsetExecutionRequests - offsetBlobsBundle), out BlobsBundleV2Wire decodedBlobsBundle);
         container.BlobsBundle = decodedBlobsBundle;
         // The first offset of the nested list also ends its offset table, so dividing it by 4
         // gives the item count. This rejects more than 256 items before SszTransaction.Decode
@@ -152,7 +152,7 @@ public struct GetPayloadResponseV6Wire
             }
         }
         // ExecutionRequests is the last variable field and takes every remaining byte.
-        SszTransaction.Decode(data.Slice(offsetExecutionRequests, data.Length - offsetExecutionRequests), out var decodedExecutionRequests);
+        SszTransaction.Decode(data.Slice(offsetExecutionRequests, data.Length - offsetExecutionRequests), out SszTransaction[] decodedExecutionRequests);
         container.ExecutionRequests = decodedExecutionRequests;
         if (container.ExecutionRequests is not null)
         {
@@ -242,7 +242,7 @@ public struct GetPayloadResponseV6Wire
         }
         m.Feed(fieldRoot_ExecutionRequests);
         global::Valteren.Serialization.Ssz.SszBasicTypeConverters.BooleanSszBasicTypeConverter.Feed(ref m, container.ShouldOverrideBuilder);
-        m.CalculateRoot(ref root);
+        m.CalculateRoot(out root);
     }
 
     public static void MerkleizeVector(ReadOnlySpan<GetPayloadResponseV6Wire> container, out UInt256 root)

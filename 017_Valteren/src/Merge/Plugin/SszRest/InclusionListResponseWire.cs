@@ -216,7 +216,7 @@ namespace Valteren.Merge.Plugin.SszRest
             else
                 SszTransaction.MerkleizeList(container.Transactions, 8192, out feedRoot_Transactions);
             merkleizer.Feed(feedRoot_Transactions);
-            merkleizer.CalculateRoot(ref root);
+            merkleizer.CalculateRoot(out root);
         }
 
         public static void MerkleizeVector(ReadOnlySpan<InclusionListResponseWire> container, out UInt256 root)
@@ -230,7 +230,7 @@ namespace Valteren.Merge.Plugin.SszRest
                     Merkleize(container[i], out itemRoots[i]);
                 }
                 // A limit of 0 is passed for a vector, and no length is mixed in afterward.
-                Valteren.Serialization.Ssz.Merkleization.Merkle.Merkleize(ref root, itemRoots.AsSpan(0, itemCount), 0);
+                Valteren.Serialization.Ssz.Merkleization.Merkle.Merkleize(out root, itemRoots.AsSpan(0, itemCount), 0);
             }
             finally
             {
@@ -252,7 +252,7 @@ namespace Valteren.Merge.Plugin.SszRest
                 {
                     Merkleize(container[i], out itemRoots[i]);
                 }
-                Valteren.Serialization.Ssz.Merkleization.Merkle.Merkleize(ref root, itemRoots.AsSpan(0, itemCount), limit);
+                Valteren.Serialization.Ssz.Merkleization.Merkle.Merkleize(out root, itemRoots.AsSpan(0, itemCount), limit);
             }
             finally
             {
@@ -277,7 +277,7 @@ namespace Valteren.Merge.Plugin.SszRest
                 {
                     Merkleize(container[i], out itemRoots[i]);
                 }
-                Valteren.Serialization.Ssz.Merkleization.Merkle.MerkleizeProgressive(ref root, itemRoots.AsSpan(0, itemCount), numLeaves: 1);
+                Valteren.Serialization.Ssz.Merkleization.Merkle.MerkleizeProgressive(out root, itemRoots.AsSpan(0, itemCount), numLeaves: 1);
             }
             finally
             {

@@ -82,7 +82,7 @@ public struct NewPayloadV1RequestWire : ISszCodec<NewPayloadV1RequestWire>
         // The offset is checked against the data and the 4-byte fixed part before slicing.
         SszCodecHelpers.ValidateSszDynamicOffsets(data, 4, nameof(NewPayloadV1RequestWire), [startOffsetExecutionPayload]);
         // The payload is the last and only dynamic field, so it runs to the end of the data.
-        SszExecutionPayloadV1.Decode(data[startOffsetExecutionPayload..], out var executionPayload);
+        SszExecutionPayloadV1.Decode(data[startOffsetExecutionPayload..], out SszExecutionPayloadV1 executionPayload);
         container.ExecutionPayload = executionPayload;
     }
 
@@ -145,7 +145,7 @@ public struct NewPayloadV1RequestWire : ISszCodec<NewPayloadV1RequestWire>
         Merkleizer merkleizer = new(workspace);
         SszExecutionPayloadV1.Merkleize(container.ExecutionPayload, out var executionPayloadMerkle);
         merkleizer.Feed(executionPayloadMerkle);
-        merkleizer.CalculateRoot(ref root);
+        merkleizer.CalculateRoot(out root);
     }
 
     public static void MerkleizeVector(ReadOnlySpan<NewPayloadV1RequestWire> container, out UInt256 root)
@@ -159,7 +159,7 @@ public struct NewPayloadV1RequestWire : ISszCodec<NewPayloadV1RequestWire>
             {
                 Merkleize(container[i], out elements[i]);
             }
-            Merkle.Merkleize(ref root, elements.AsSpan(..count), 0UL);
+            Merkle.Merkleize(out root, elements.AsSpan(..count), 0UL);
         }
         finally
         {
@@ -177,7 +177,7 @@ public struct NewPayloadV1RequestWire : ISszCodec<NewPayloadV1RequestWire>
             {
                 Merkleize(container[i], out elements[i]);
             }
-            Merkle.Merkleize(ref root, elements.AsSpan(..count), limit);
+            Merkle.Merkleize(out root, elements.AsSpan(..count), limit);
         }
         finally
         {
@@ -197,7 +197,7 @@ public struct NewPayloadV1RequestWire : ISszCodec<NewPayloadV1RequestWire>
             {
                 Merkleize(container[i], out elements[i]);
             }
-            Merkle.MerkleizeProgressive(ref root, elements.AsSpan(..count), 1UL);
+            Merkle.MerkleizeProgressive(out root, elements.AsSpan(..count), 1UL);
         }
         finally
         {

@@ -83,7 +83,7 @@ public struct NewPayloadV2RequestWire : ISszCodec<NewPayloadV2RequestWire>
         // a slice start.
         SszCodecHelpers.ValidateSszDynamicOffsets(data, 4, nameof(NewPayloadV2RequestWire), [startOffsetExecutionPayload]);
         // The payload is the sole dynamic field and extends to the end of the data.
-        SszExecutionPayloadV2.Decode(data[startOffsetExecutionPayload..], out var executionPayload);
+        SszExecutionPayloadV2.Decode(data[startOffsetExecutionPayload..], out SszExecutionPayloadV2 executionPayload);
         container.ExecutionPayload = executionPayload;
     }
 
@@ -147,7 +147,7 @@ public struct NewPayloadV2RequestWire : ISszCodec<NewPayloadV2RequestWire>
         Merkleizer merkleizer = new(workspace);
         SszExecutionPayloadV2.Merkleize(container.ExecutionPayload, out var executionPayloadMerkle);
         merkleizer.Feed(executionPayloadMerkle);
-        merkleizer.CalculateRoot(ref root);
+        merkleizer.CalculateRoot(out root);
     }
 
     public static void MerkleizeVector(ReadOnlySpan<NewPayloadV2RequestWire> container, out UInt256 root)
@@ -162,7 +162,7 @@ public struct NewPayloadV2RequestWire : ISszCodec<NewPayloadV2RequestWire>
             {
                 Merkleize(container[i], out elements[i]);
             }
-            Merkle.Merkleize(ref root, elements.AsSpan(..count), 0UL);
+            Merkle.Merkleize(out root, elements.AsSpan(..count), 0UL);
         }
         finally
         {
@@ -180,7 +180,7 @@ public struct NewPayloadV2RequestWire : ISszCodec<NewPayloadV2RequestWire>
             {
                 Merkleize(container[i], out elements[i]);
             }
-            Merkle.Merkleize(ref root, elements.AsSpan(..count), limit);
+            Merkle.Merkleize(out root, elements.AsSpan(..count), limit);
         }
         finally
         {
@@ -200,7 +200,7 @@ public struct NewPayloadV2RequestWire : ISszCodec<NewPayloadV2RequestWire>
             {
                 Merkleize(container[i], out elements[i]);
             }
-            Merkle.MerkleizeProgressive(ref root, elements.AsSpan(..count), 1UL);
+            Merkle.MerkleizeProgressive(out root, elements.AsSpan(..count), 1UL);
         }
         finally
         {

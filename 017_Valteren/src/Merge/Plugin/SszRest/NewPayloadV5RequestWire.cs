@@ -247,7 +247,7 @@ public struct NewPayloadV5RequestWire : ISszCodec<NewPayloadV5RequestWire>
 
         merkleizer.Feed(val_ExecutionRequests);
 
-        merkleizer.CalculateRoot(ref root);
+        merkleizer.CalculateRoot(out root);
     }
 
     public static void MerkleizeVector(ReadOnlySpan<NewPayloadV5RequestWire> container, out UInt256 root)

@@ -309,7 +309,7 @@ public struct NewPayloadV6RequestWire : ISszCodec<NewPayloadV6RequestWire>
 
         merkleizer.Feed(val_InclusionListTransactions);
 
-        merkleizer.CalculateRoot(ref root);
+        merkleizer.CalculateRoot(out root);
     }
 
     public static void MerkleizeVector(ReadOnlySpan<NewPayloadV6RequestWire> container, out UInt256 root)

@@ -144,7 +144,7 @@ public struct PayloadAttributesV1Wire : ISszPayloadAttributesWire, ISszCodec<Pay
         SszBasicTypeConverters.UInt64SszBasicTypeConverter.Feed(ref merkleizer, container.Timestamp);
         Hash256SszVectorTypeConverter.Feed(ref merkleizer, container.PrevRandao);
         AddressSszVectorTypeConverter.Feed(ref merkleizer, container.SuggestedFeeRecipient);
-        merkleizer.CalculateRoot(ref root);
+        merkleizer.CalculateRoot(out root);
     }
 
     public static void MerkleizeVector(ReadOnlySpan<PayloadAttributesV1Wire> container, out UInt256 root)
@@ -162,7 +162,7 @@ public struct PayloadAttributesV1Wire : ISszPayloadAttributesWire, ISszCodec<Pay
 
             // This is a vector, whose length is fixed by its type, so no length is mixed in.
             // MerkleizeList below differs only in its limit and the MixIn.
-            Merkle.Merkleize(ref root, (ReadOnlySpan<UInt256>)roots.AsSpan(0, count), 0UL);
+            Merkle.Merkleize(out root, (ReadOnlySpan<UInt256>)roots.AsSpan(0, count), 0UL);
         }
         finally
         {
@@ -182,7 +182,7 @@ public struct PayloadAttributesV1Wire : ISszPayloadAttributesWire, ISszCodec<Pay
                 Merkleize(container[i], out roots[i]);
             }
 
-            Merkle.Merkleize(ref root, (ReadOnlySpan<UInt256>)roots.AsSpan(0, count), limit);
+            Merkle.Merkleize(out root, (ReadOnlySpan<UInt256>)roots.AsSpan(0, count), limit);
         }
         finally
         {
@@ -206,7 +206,7 @@ public struct PayloadAttributesV1Wire : ISszPayloadAttributesWire, ISszCodec<Pay
                 Merkleize(container[i], out roots[i]);
             }
 
-            Merkle.MerkleizeProgressive(ref root, (ReadOnlySpan<UInt256>)roots.AsSpan(0, count), 1UL);
+            Merkle.MerkleizeProgressive(out root, (ReadOnlySpan<UInt256>)roots.AsSpan(0, count), 1UL);
         }
         finally
         {
@@ -443,7 +443,7 @@ public struct PayloadAttributesV2Wire : ISszPayloadAttributesWire, ISszCodec<Pay
         // The withdrawals subtree root is fed as the fourth field after the three fixed fields.
         // The field order here must match the encoding order.
         merkleizer.Feed(withdrawalsRoot);
-        merkleizer.CalculateRoot(ref root);
+        merkleizer.CalculateRoot(out root);
     }
 
     public static void MerkleizeVector(ReadOnlySpan<PayloadAttributesV2Wire> container, out UInt256 root)
@@ -458,7 +458,7 @@ public struct PayloadAttributesV2Wire : ISszPayloadAttributesWire, ISszCodec<Pay
                 Merkleize(container[i], out roots[i]);
             }
 
-            Merkle.Merkleize(ref root, (ReadOnlySpan<UInt256>)roots.AsSpan(0, count), 0UL);
+            Merkle.Merkleize(out root, (ReadOnlySpan<UInt256>)roots.AsSpan(0, count), 0UL);
         }
         finally
         {
@@ -478,7 +478,7 @@ public struct PayloadAttributesV2Wire : ISszPayloadAttributesWire, ISszCodec<Pay
                 Merkleize(container[i], out roots[i]);
             }
 
-            Merkle.Merkleize(ref root, (ReadOnlySpan<UInt256>)roots.AsSpan(0, count), limit);
+            Merkle.Merkleize(out root, (ReadOnlySpan<UInt256>)roots.AsSpan(0, count), limit);
         }
         finally
         {
@@ -500,7 +500,7 @@ public struct PayloadAttributesV2Wire : ISszPayloadAttributesWire, ISszCodec<Pay
                 Merkleize(container[i], out roots[i]);
             }
 
-            Merkle.MerkleizeProgressive(ref root, (ReadOnlySpan<UInt256>)roots.AsSpan(0, count), 1UL);
+            Merkle.MerkleizeProgressive(out root, (ReadOnlySpan<UInt256>)roots.AsSpan(0, count), 1UL);
         }
         finally
         {

@@ -156,7 +156,7 @@ public static void Merkleize(PayloadBodiesV2ResponseWire container, out UInt256 
   // Null is hashed as an empty list, matching how it is encoded. The limit of 32, not the actual
   // count, sets the tree size.
   if (container.Entries == null) BodyEntryV2Wire.MerkleizeList(ReadOnlySpan<BodyEntryV2Wire>.Empty, 32, out entriesRoot);else BodyEntryV2Wire.MerkleizeList(container.Entries.AsSpan(), 32, out entriesRoot);merkleizer.Feed(entriesRoot);
-  merkleizer.CalculateRoot(ref root);
+  merkleizer.CalculateRoot(out root);
 }
 
 public static void MerkleizeVector(scoped ReadOnlySpan<PayloadBodiesV2ResponseWire> container, out UInt256 root)
@@ -170,7 +170,7 @@ public static void MerkleizeVector(scoped ReadOnlySpan<PayloadBodiesV2ResponseWi
       Merkleize(container[i], out chunkPoolLease[i]);
     }
 
-    Merkle.Merkleize(ref root, new ReadOnlySpan<UInt256>(chunkPoolLease, 0, itemCount), (ulong)0);
+    Merkle.Merkleize(out root, new ReadOnlySpan<UInt256>(chunkPoolLease, 0, itemCount), (ulong)0);
   }
   finally
   {
@@ -190,7 +190,7 @@ public static void MerkleizeList(scoped ReadOnlySpan<PayloadBodiesV2ResponseWire
       Merkleize(container[i], out chunkPoolLease[i]);
     }
 
-    Merkle.Merkleize(ref root, new ReadOnlySpan<UInt256>(chunkPoolLease, 0, itemCount), limit);
+    Merkle.Merkleize(out root, new ReadOnlySpan<UInt256>(chunkPoolLease, 0, itemCount), limit);
   }
   finally
   {
@@ -212,7 +212,7 @@ public static void MerkleizeProgressiveList(scoped ReadOnlySpan<PayloadBodiesV2R
       Merkleize(container[i], out chunkPoolLease[i]);
     }
 
-    Merkle.MerkleizeProgressive(ref root, new ReadOnlySpan<UInt256>(chunkPoolLease, 0, itemCount), 1);
+    Merkle.MerkleizeProgressive(out root, new ReadOnlySpan<UInt256>(chunkPoolLease, 0, itemCount), 1);
   }
   finally
   {

@@ -129,7 +129,7 @@ var merkleizer = new Merkleizer(data);
 SszBasicTypeConverters.BooleanSszBasicTypeConverter.Feed(ref merkleizer, container.Available);
 BlobAndProofV1Wire.Merkleize(container.Contents, out UInt256 Contents);
 merkleizer.Feed(Contents);
-merkleizer.CalculateRoot(ref root);
+merkleizer.CalculateRoot(out root);
 }
 
 public static void MerkleizeVector(ReadOnlySpan<BlobV1EntryWire> container, out UInt256 root)
@@ -144,7 +144,7 @@ for (int i = 0; i < count; ++i)
 Merkleize(container[i], out _scratch[i]);
 }
 
-Merkle.Merkleize(ref root, _scratch.AsSpan(0, count));
+Merkle.Merkleize(out root, _scratch.AsSpan(0, count));
 }
 finally
 {
@@ -163,7 +163,7 @@ for (int i = 0; i < count; ++i)
 Merkleize(container[i], out _scratch[i]);
 }
 
-Merkle.Merkleize(ref root, _scratch.AsSpan(0, count), limit);
+Merkle.Merkleize(out root, _scratch.AsSpan(0, count), limit);
 }
 finally
 {
@@ -185,7 +185,7 @@ for (int i = 0; i < count; ++i)
 Merkleize(container[i], out _scratch[i]);
 }
 
-Merkle.MerkleizeProgressive(ref root, _scratch.AsSpan(0, count), 1);
+Merkle.MerkleizeProgressive(out root, _scratch.AsSpan(0, count), 1);
 }
 finally
 {
@@ -330,7 +330,7 @@ merkleizer.Feed(Blob);
 UInt256 Proof;
 if (container.Proof is null) SszCodecHelpers.MerkleizeBasicVectorWithConverter<byte>(ReadOnlySpan<byte>.Empty, 1, 48, SszBasicTypeConverters.ByteSszBasicTypeConverter.ToSpan, out Proof); else SszCodecHelpers.MerkleizeBasicVector<byte>(container.Proof.AsSpan(), 1, 48, out Proof);
 merkleizer.Feed(Proof);
-merkleizer.CalculateRoot(ref root);
+merkleizer.CalculateRoot(out root);
 }
 
 public static void MerkleizeVector(ReadOnlySpan<BlobAndProofV1Wire> container, out UInt256 root)
@@ -344,7 +344,7 @@ for (int i = 0; i < count; ++i)
 Merkleize(container[i], out _scratch[i]);
 }
 
-Merkle.Merkleize(ref root, _scratch.AsSpan(0, count));
+Merkle.Merkleize(out root, _scratch.AsSpan(0, count));
 }
 finally
 {
@@ -363,7 +363,7 @@ for (int i = 0; i < count; ++i)
 Merkleize(container[i], out _scratch[i]);
 }
 
-Merkle.Merkleize(ref root, _scratch.AsSpan(0, count), limit);
+Merkle.Merkleize(out root, _scratch.AsSpan(0, count), limit);
 }
 finally
 {
@@ -383,7 +383,7 @@ for (int i = 0; i < count; ++i)
 Merkleize(container[i], out _scratch[i]);
 }
 
-Merkle.MerkleizeProgressive(ref root, _scratch.AsSpan(0, count), 1);
+Merkle.MerkleizeProgressive(out root, _scratch.AsSpan(0, count), 1);
 }
 finally
 {
@@ -550,7 +550,7 @@ UInt256 Entries;
 // root.
 if (container.Entries is null) BlobV1EntryWire.MerkleizeList(System.ReadOnlySpan<BlobV1EntryWire>.Empty, 128, out Entries); else BlobV1EntryWire.MerkleizeList(container.Entries.AsSpan(), 128, out Entries);
 merkleizer.Feed(Entries);
-merkleizer.CalculateRoot(ref root);
+merkleizer.CalculateRoot(out root);
 }
 
 public static void MerkleizeVector(ReadOnlySpan<GetBlobsV1ResponseWire> container, out UInt256 root)
@@ -564,7 +564,7 @@ for (int i = 0; i < count; ++i)
 Merkleize(container[i], out _scratch[i]);
 }
 
-Merkle.Merkleize(ref root, _scratch.AsSpan(0, count));
+Merkle.Merkleize(out root, _scratch.AsSpan(0, count));
 }
 finally
 {
@@ -583,7 +583,7 @@ for (int i = 0; i < count; ++i)
 Merkleize(container[i], out _scratch[i]);
 }
 
-Merkle.Merkleize(ref root, _scratch.AsSpan(0, count), limit);
+Merkle.Merkleize(out root, _scratch.AsSpan(0, count), limit);
 }
 finally
 {
@@ -603,7 +603,7 @@ for (int i = 0; i < count; ++i)
 Merkleize(container[i], out _scratch[i]);
 }
 
-Merkle.MerkleizeProgressive(ref root, _scratch.AsSpan(0, count), 1);
+Merkle.MerkleizeProgressive(out root, _scratch.AsSpan(0, count), 1);
 }
 finally
 {

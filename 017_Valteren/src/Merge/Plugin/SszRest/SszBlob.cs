@@ -177,7 +177,7 @@ namespace Valteren.Merge.Plugin.SszRest
             else
                 Valteren.Serialization.SszCodecHelpers.MerkleizeBasicVector<byte>(container.Bytes, 1, 131072, out feedRoot_Bytes);
             merkleizer.Feed(feedRoot_Bytes);
-            merkleizer.CalculateRoot(ref root);
+            merkleizer.CalculateRoot(out root);
         }
 
         public static void MerkleizeVector(ReadOnlySpan<SszBlob> container, out UInt256 root)
@@ -192,7 +192,7 @@ namespace Valteren.Merge.Plugin.SszRest
                 {
                     Merkleize(container[i], out itemRoots[i]);
                 }
-                Valteren.Serialization.Ssz.Merkleization.Merkle.Merkleize(ref root, itemRoots.AsSpan(0, itemCount), 0);
+                Valteren.Serialization.Ssz.Merkleization.Merkle.Merkleize(out root, itemRoots.AsSpan(0, itemCount), 0);
             }
             finally
             {
@@ -214,7 +214,7 @@ namespace Valteren.Merge.Plugin.SszRest
                 {
                     Merkleize(container[i], out itemRoots[i]);
                 }
-                Valteren.Serialization.Ssz.Merkleization.Merkle.Merkleize(ref root, itemRoots.AsSpan(0, itemCount), limit);
+                Valteren.Serialization.Ssz.Merkleization.Merkle.Merkleize(out root, itemRoots.AsSpan(0, itemCount), limit);
             }
             finally
             {
@@ -239,7 +239,7 @@ namespace Valteren.Merge.Plugin.SszRest
                 {
                     Merkleize(container[i], out itemRoots[i]);
                 }
-                Valteren.Serialization.Ssz.Merkleization.Merkle.MerkleizeProgressive(ref root, itemRoots.AsSpan(0, itemCount), numLeaves: 1);
+                Valteren.Serialization.Ssz.Merkleization.Merkle.MerkleizeProgressive(out root, itemRoots.AsSpan(0, itemCount), numLeaves: 1);
             }
             finally
             {
