@@ -75,7 +75,7 @@ internal static class GeneratedRpcJsonTypeInfoProvider
         typeof(SignTransactionResult),
         typeof(TraceCallManyRequest),
         typeof(NodeInfo),
-        typeof(PeerInfo[]),
+        typeof(Valteren.JsonRpc.Modules.Admin.PeerInfo[]),
         typeof(ChainLevelForRpc),
         typeof(StorageRangeResult),
         typeof(TransactionBundle[]),
@@ -177,7 +177,7 @@ internal static class GeneratedRpcJsonTypeInfoProvider
         RegisterGeneric<SignTransactionResult>();
         RegisterGeneric<TraceCallManyRequest>();
         RegisterGeneric<NodeInfo>();
-        RegisterGeneric<PeerInfo[]>();
+        RegisterGeneric<Valteren.JsonRpc.Modules.Admin.PeerInfo[]>();
         RegisterGeneric<ChainLevelForRpc>();
         RegisterGeneric<StorageRangeResult>();
         RegisterGeneric<TransactionBundle[]>();

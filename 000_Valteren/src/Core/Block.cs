@@ -1,3 +1,5 @@
+using System.Text.Json.Serialization;
+using Valteren.Core.BlockAccessLists;
 using Valteren.Core.Crypto;
 using Valteren.Int256;
 
@@ -19,4 +21,10 @@ public class Block(BlockHeader header, BlockBody body)
     public ulong Number => Header.Number;
     public ulong Timestamp => Header.Timestamp;
     public UInt256 BaseFeePerGas => Header.BaseFeePerGas;
+
+    /// <summary>The block access list (EIP-7928) as RLP, when the block has one.</summary>
+    public byte[]? EncodedBlockAccessList { get; set; }
+
+    [JsonIgnore]
+    public ReadOnlyBlockAccessList? BlockAccessList { get; set; }
 }

@@ -35,46 +35,46 @@ namespace Valteren.JsonRpc.Data
             // slots (3 and 4), as do the two long and the two ulong properties. This keeps each
             // slot index equal to its property index even where a type repeats.
             global::System.Text.Json.Serialization.JsonConverter?[] converters = new global::System.Text.Json.Serialization.JsonConverter?[10];
-            // TryGetConverter fills the slot through the ref argument. The State constructor casts
+            // TryGetConverter fills the slot through the out argument. The State constructor casts
             // every slot with the null-forgiving operator, so all ten calls must succeed before
             // State is built.
-            if (!global::Valteren.Serialization.Json.GeneratedJsonWriters.TryGetConverter<global::System.Nullable<bool>>(null, options, ref converters[0]))
+            if (!global::Valteren.Serialization.Json.GeneratedJsonWriters.TryGetConverter<global::System.Nullable<bool>>(null, options, out converters[0]))
             {
                 return null;
             }
-            if (!global::Valteren.Serialization.Json.GeneratedJsonWriters.TryGetConverter<global::System.Nullable<long>>(null, options, ref converters[1]))
+            if (!global::Valteren.Serialization.Json.GeneratedJsonWriters.TryGetConverter<global::System.Nullable<long>>(null, options, out converters[1]))
             {
                 return null;
             }
-            if (!global::Valteren.Serialization.Json.GeneratedJsonWriters.TryGetConverter<global::System.Nullable<long>>(null, options, ref converters[2]))
+            if (!global::Valteren.Serialization.Json.GeneratedJsonWriters.TryGetConverter<global::System.Nullable<long>>(null, options, out converters[2]))
             {
                 return null;
             }
-            if (!global::Valteren.Serialization.Json.GeneratedJsonWriters.TryGetConverter<global::Valteren.Core.Crypto.Hash256>(null, options, ref converters[3]))
+            if (!global::Valteren.Serialization.Json.GeneratedJsonWriters.TryGetConverter<global::Valteren.Core.Crypto.Hash256>(null, options, out converters[3]))
             {
                 return null;
             }
-            if (!global::Valteren.Serialization.Json.GeneratedJsonWriters.TryGetConverter<global::Valteren.Core.Crypto.Hash256>(null, options, ref converters[4]))
+            if (!global::Valteren.Serialization.Json.GeneratedJsonWriters.TryGetConverter<global::Valteren.Core.Crypto.Hash256>(null, options, out converters[4]))
             {
                 return null;
             }
-            if (!global::Valteren.Serialization.Json.GeneratedJsonWriters.TryGetConverter<global::System.Nullable<ulong>>(null, options, ref converters[5]))
+            if (!global::Valteren.Serialization.Json.GeneratedJsonWriters.TryGetConverter<global::System.Nullable<ulong>>(null, options, out converters[5]))
             {
                 return null;
             }
-            if (!global::Valteren.Serialization.Json.GeneratedJsonWriters.TryGetConverter<global::System.Nullable<ulong>>(null, options, ref converters[6]))
+            if (!global::Valteren.Serialization.Json.GeneratedJsonWriters.TryGetConverter<global::System.Nullable<ulong>>(null, options, out converters[6]))
             {
                 return null;
             }
-            if (!global::Valteren.Serialization.Json.GeneratedJsonWriters.TryGetConverter<global::Valteren.Core.Address>(null, options, ref converters[7]))
+            if (!global::Valteren.Serialization.Json.GeneratedJsonWriters.TryGetConverter<global::Valteren.Core.Address>(null, options, out converters[7]))
             {
                 return null;
             }
-            if (!global::Valteren.Serialization.Json.GeneratedJsonWriters.TryGetConverter<byte[]>(null, options, ref converters[8]))
+            if (!global::Valteren.Serialization.Json.GeneratedJsonWriters.TryGetConverter<byte[]>(null, options, out converters[8]))
             {
                 return null;
             }
-            if (!global::Valteren.Serialization.Json.GeneratedJsonWriters.TryGetConverter<global::Valteren.Core.Crypto.Hash256[]>(null, options, ref converters[9]))
+            if (!global::Valteren.Serialization.Json.GeneratedJsonWriters.TryGetConverter<global::Valteren.Core.Crypto.Hash256[]>(null, options, out converters[9]))
             {
                 return null;
             }

@@ -1,5 +1,4 @@
 using System;
-using System.Buffers;
 using System.Buffers.Text;
 using System.Globalization;
 using System.Text.Json;
@@ -36,7 +35,9 @@ public class ULongConverter : JsonConverter<ulong>
         if (reader.TokenType is not (JsonTokenType.String or JsonTokenType.PropertyName))
             throw new JsonException($"Expected a number or a string, got {reader.TokenType}.");
 
-        ReadOnlySpan<byte> text = reader.HasValueSequence ? reader.ValueSequence.ToArray() : reader.ValueSpan;
+        ReadOnlySpan<byte> text = reader.HasValueSequence || reader.ValueIsEscaped
+            ? System.Text.Encoding.UTF8.GetBytes(reader.GetString()!)
+            : reader.ValueSpan;
         if (text.Length > 2 && text[0] == '0' && (text[1] | 0x20) == 'x')
         {
             if (ulong.TryParse(text[2..], NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out ulong hex)) return hex;
@@ -96,8 +97,8 @@ public class LongConverter : JsonConverter<long>
         if (reader.TokenType == JsonTokenType.Number) return reader.GetInt64();
         if (reader.TokenType == JsonTokenType.String)
         {
-            ReadOnlySpan<byte> text = reader.HasValueSequence ? reader.ValueSequence.ToArray() : reader.ValueSpan;
-            if (text.Length > 0 && text[0] == '-' && Utf8Parser.TryParse(text, out long negative, out int consumed) && consumed == text.Length)
+            string text = reader.GetString()!;
+            if (text.StartsWith('-') && long.TryParse(text, NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out long negative))
                 return negative;
         }
 
