@@ -1,11 +1,16 @@
 using System;
+using System.Buffers;
 using System.Collections.Generic;
+using System.IO.Pipelines;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Text.Json;
+using System.Threading;
 using System.Threading.Tasks;
 using Valteren.JsonRpc;
 using Valteren.JsonRpc.Modules;
+using Valteren.Logging;
 using Valteren.Serialization.Json;
 
 namespace Valteren.Runner.JsonRpc;
@@ -15,10 +20,14 @@ namespace Valteren.Runner.JsonRpc;
 /// </summary>
 public sealed class JsonRpcProcessor
 {
+    private static readonly byte[] s_resultStart = Encoding.UTF8.GetBytes($"{{\"jsonrpc\":\"{Request.JsonRpc.Version}\",\"result\":");
+    private static readonly JsonRpcIdConverter s_idConverter = new();
     private readonly Dictionary<string, (IRpcModule Module, MethodInfo Method, JsonSerializerOptions?[] ParameterOptions)> _methods = new();
+    private readonly ILogger _logger;
 
-    public JsonRpcProcessor(IEnumerable<IRpcModule> modules)
+    public JsonRpcProcessor(IEnumerable<IRpcModule> modules, ILogManager? logManager = null)
     {
+        _logger = (logManager ?? new ConsoleLogManager()).GetClassLogger<JsonRpcProcessor>();
         foreach (IRpcModule module in modules)
         {
             foreach (Type contract in module.GetType().GetInterfaces().Where(static i => i.GetCustomAttribute<RpcModuleAttribute>() is not null))
@@ -48,7 +57,7 @@ public sealed class JsonRpcProcessor
             return JsonRpcResponse.Error(ErrorCodes.InvalidRequest, "Invalid request", id);
         }
 
-        string methodName = methodElement.GetString()!;
+        string methodName = RpcKnownMethodNamesRegistry.TryGetName(methodElement, out string? known) ? known : methodElement.GetString()!;
         if (!_methods.TryGetValue(methodName, out var target))
         {
             return JsonRpcResponse.Error(ErrorCodes.MethodNotFound, $"The method '{methodName}' is not supported.", id);
@@ -83,6 +92,57 @@ public sealed class JsonRpcProcessor
         return returned is IResultWrapper { IsError: true } failed
             ? JsonRpcResponse.Error(failed.ErrorCode, failed.ErrorMessage!, id, failed.Data)
             : JsonRpcResponse.Success(id, returned is IResultWrapper wrapper ? wrapper.Data : returned);
+    }
+
+    /// <summary>True when the reply's result writes itself as it is produced (<see cref="IStreamableResult"/>).</summary>
+    public static bool IsStreamed(JsonRpcResponse response) => response is JsonRpcSuccessResponse { Result: IStreamableResult };
+
+    /// <summary>
+    /// Writes the replies to <paramref name="writer"/> (a batch as an array), each flushed as it is written; a
+    /// streamed result goes out as it is produced. When a streamed result fails or times out this throws, with the
+    /// reply cut off where it stood: the caller ends the connection.
+    /// </summary>
+    public async ValueTask WriteAsync(PipeWriter writer, IReadOnlyList<JsonRpcResponse> responses, bool batch, CancellationToken cancellationToken)
+    {
+        if (batch) writer.Write("["u8);
+        for (int i = 0; i < responses.Count; i++)
+        {
+            if (i > 0) writer.Write(","u8);
+            if (responses[i] is JsonRpcSuccessResponse { Result: IStreamableResult result } response)
+            {
+                await WriteStreamedAsync(writer, result, response.Id, cancellationToken);
+                await writer.FlushAsync(cancellationToken);
+            }
+            else
+            {
+                // Flushes as it goes, so a large reply need not be held whole.
+                await JsonSerializer.SerializeAsync(writer, responses[i], EthereumJsonSerializer.JsonOptions, cancellationToken);
+            }
+        }
+
+        if (batch) writer.Write("]"u8);
+        await writer.FlushAsync(cancellationToken);
+    }
+
+    private async ValueTask WriteStreamedAsync(PipeWriter writer, IStreamableResult result, JsonRpcId id, CancellationToken cancellationToken)
+    {
+        writer.Write(s_resultStart);
+        StreamedResultObservation? observation = result.Observer is { } observer ? new(observer, _logger) : null;
+        bool written = false;
+        try
+        {
+            await result.WriteToAsync(observation?.Wrap(writer) ?? writer, cancellationToken);
+            observation?.ResultWritten(result.Status);
+            written = true;
+        }
+        finally
+        {
+            observation?.Complete(written);
+        }
+
+        writer.Write(",\"id\":"u8);
+        using (Utf8JsonWriter json = new(writer)) s_idConverter.Write(json, id, EthereumJsonSerializer.JsonOptions);
+        writer.Write("}"u8);
     }
 
     private static object?[] BindParameters(ParameterInfo[] parameters, JsonSerializerOptions?[] options, JsonElement @params)

@@ -1,9 +1,12 @@
 using System;
 using System.Buffers;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.WebSockets;
 using System.Text.Json;
+using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
@@ -12,15 +15,21 @@ using Microsoft.Extensions.DependencyInjection;
 using Valteren.Core.Extensions;
 using Valteren.JsonRpc;
 using Valteren.JsonRpc.Modules;
+using Valteren.JsonRpc.WebSockets;
+using Valteren.Logging;
 using Valteren.Serialization.Json;
 
 namespace Valteren.Runner.JsonRpc;
 
 /// <summary>
-/// The node's HTTP host: JSON-RPC over POST, each reply held against <see cref="UnsentResponseCounter"/> until sent.
+/// The node's HTTP host: JSON-RPC over POST, each reply held against <see cref="UnsentResponseCounter"/> until sent
+/// (a reply with a streamed result is sent as it is produced instead), and over a WebSocket at
+/// <see cref="WebSocketPath"/>, each reply sent through <see cref="SendLimitedPipeWriter"/>.
 /// </summary>
 public sealed class Startup(IConfiguration configuration)
 {
+    public const string WebSocketPath = "/ws";
+
     /// <summary>A network in CIDR notation, such as <c>10.0.0.0/8</c>; a bare address is a network of one.</summary>
     public readonly record struct TrustedCidr(IPAddress Network, int PrefixLength)
     {
@@ -57,47 +66,85 @@ public sealed class Startup(IConfiguration configuration)
         TrustedCidr[] trusted = (configuration["JsonRpc:TrustedProxies"] ?? "")
             .Split(',', StringSplitOptions.RemoveEmptyEntries).Select(TrustedCidr.Parse).ToArray();
         services.AddSingleton(new UnsentResponseCounter(trusted));
-        services.AddSingleton(static sp => new JsonRpcProcessor(sp.GetServices<IRpcModule>()));
+        services.AddSingleton(static sp => new JsonRpcProcessor(sp.GetServices<IRpcModule>(), sp.GetService<ILogManager>()));
     }
 
     public void Configure(WebApplication app)
     {
+        app.UseWebSockets();
         app.MapPost("/", HandleHttpAsync);
+        app.Map(WebSocketPath, HandleWebSocketAsync);
+    }
+
+    /// <summary>Reads one request or batch and answers each; the document, whose ids the replies echo, stays open until they are written.</summary>
+    private static async Task<(JsonDocument? Request, List<JsonRpcResponse> Responses, bool Batch)> HandleAsync(
+        JsonRpcProcessor processor, Stream body, CancellationToken cancellationToken)
+    {
+        List<JsonRpcResponse> responses = [];
+        JsonDocument? request = null;
+        try
+        {
+            request = await JsonDocument.ParseAsync(body, default, cancellationToken);
+        }
+        catch (JsonException e)
+        {
+            responses.Add(JsonRpcResponse.Error(ErrorCodes.ParseError, $"Parse error: {e.Message}", default));
+        }
+
+        bool isBatch = request?.RootElement.ValueKind == JsonValueKind.Array;
+        if (isBatch)
+        {
+            foreach (JsonElement item in request!.RootElement.EnumerateArray())
+            {
+                responses.Add(await processor.HandleAsync(item));
+            }
+        }
+        else if (request is not null)
+        {
+            responses.Add(await processor.HandleAsync(request.RootElement));
+        }
+
+        return (request, responses, isBatch);
     }
 
     private async Task HandleHttpAsync(HttpContext context)
     {
         JsonRpcProcessor processor = context.RequestServices.GetRequiredService<JsonRpcProcessor>();
+        (JsonDocument? request, List<JsonRpcResponse> responses, bool isBatch) = await HandleAsync(processor, context.Request.Body, context.RequestAborted);
+        using (request)
+        {
+            if (responses.Exists(JsonRpcProcessor.IsStreamed))
+            {
+                context.Response.ContentType = "application/json";
+                try
+                {
+                    await processor.WriteAsync(context.Response.BodyWriter, responses, isBatch, context.RequestAborted);
+                }
+                catch (Exception)
+                {
+                    // A streamed result that timed out or failed leaves its reply cut off: the connection ends.
+                    context.Abort();
+                }
+
+                return;
+            }
+
+            await WriteHttpAsync(context, responses, isBatch);
+        }
+    }
+
+    private async Task WriteHttpAsync(HttpContext context, List<JsonRpcResponse> responses, bool isBatch)
+    {
         ArrayBufferWriter<byte> body = new();
         await using (Utf8JsonWriter writer = new(body))
         {
-            JsonDocument? request = null;
-            try
+            if (isBatch) writer.WriteStartArray();
+            foreach (JsonRpcResponse response in responses)
             {
-                request = await JsonDocument.ParseAsync(context.Request.Body);
-            }
-            catch (JsonException e)
-            {
-                Write(writer, JsonRpcResponse.Error(ErrorCodes.ParseError, $"Parse error: {e.Message}", default));
+                Write(writer, response);
             }
 
-            using (request)
-            {
-                if (request?.RootElement is { ValueKind: JsonValueKind.Array } batch)
-                {
-                    writer.WriteStartArray();
-                    foreach (JsonElement item in batch.EnumerateArray())
-                    {
-                        Write(writer, await processor.HandleAsync(item));
-                    }
-
-                    writer.WriteEndArray();
-                }
-                else if (request is not null)
-                {
-                    Write(writer, await processor.HandleAsync(request.RootElement));
-                }
-            }
+            if (isBatch) writer.WriteEndArray();
         }
 
         UnsentResponseCounter counter = context.RequestServices.GetRequiredService<UnsentResponseCounter>();
@@ -120,6 +167,62 @@ public sealed class Startup(IConfiguration configuration)
         finally
         {
             counter.Release(caller, size, counted);
+        }
+    }
+
+    /// <summary>
+    /// One request (or batch) at a time per socket, each reply one text message. A reply the socket cannot take (the
+    /// reader holds more than a caller's share of <c>JsonRpc:UnsentResponseLimit</c> unsent), or one whose streamed
+    /// result times out or fails, ends the connection.
+    /// </summary>
+    private async Task HandleWebSocketAsync(HttpContext context)
+    {
+        if (!context.WebSockets.IsWebSocketRequest)
+        {
+            context.Response.StatusCode = StatusCodes.Status400BadRequest;
+            return;
+        }
+
+        JsonRpcProcessor processor = context.RequestServices.GetRequiredService<JsonRpcProcessor>();
+        CancellationToken aborted = context.RequestAborted;
+        using WebSocket socket = await context.WebSockets.AcceptWebSocketAsync();
+        SocketSendLock sendLock = new(UnsentResponseCounter.CallerLimit(UnsentResponseLimitBytes));
+        while (socket.State == WebSocketState.Open)
+        {
+            JsonDocument? request;
+            List<JsonRpcResponse> responses;
+            bool isBatch;
+            try
+            {
+                (request, responses, isBatch) = await HandleAsync(processor, WebSocketStream.CreateReadableMessageStream(socket), aborted);
+            }
+            catch (Exception e) when (e is WebSocketException or OperationCanceledException || socket.State != WebSocketState.Open)
+            {
+                // The connection ended, or a close came in place of a request.
+                break;
+            }
+
+            using (request)
+            {
+                if (socket.State != WebSocketState.Open) break;
+
+                CountingStreamPipeWriter message = new(WebSocketStream.CreateWritableMessageStream(socket, WebSocketMessageType.Text));
+                try
+                {
+                    await processor.WriteAsync(new SendLimitedPipeWriter(sendLock, message), responses, isBatch, aborted);
+                    await sendLock.CompleteAsync(message, aborted);
+                }
+                catch (Exception)
+                {
+                    socket.Abort();
+                    return;
+                }
+            }
+        }
+
+        if (socket.State == WebSocketState.CloseReceived)
+        {
+            await socket.CloseOutputAsync(WebSocketCloseStatus.NormalClosure, null, aborted);
         }
     }
 
