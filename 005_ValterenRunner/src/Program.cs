@@ -35,6 +35,7 @@ catch (Exception e) when (e is FileNotFoundException or InvalidDataException)
 builder.Services.AddSingleton(specProvider);
 Startup startup = new(builder.Configuration);
 startup.ConfigureServices(builder.Services);
+TraceStoreRegistration.AddTraceStore(builder.Services, builder.Configuration);
 WebApplication app = builder.Build();
 startup.Configure(app);
 Websocket.Client.IWebsocketClient? ethStats = null;

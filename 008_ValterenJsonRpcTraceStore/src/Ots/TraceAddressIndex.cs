@@ -71,7 +71,7 @@ public sealed partial class TraceAddressIndex : IStoppableService, IAsyncDisposa
     {
         if (positionsEnabled && config.AddressIndexReset)
             throw new ArgumentException("The experimental position sidecar requires AddressIndexReset=false.", nameof(config));
-        if (config.BlocksToKeep != 0 || config.TraceTypes.HasFlag(TraceTypes.Trace) == false)
+        if (config.BlocksToKeep != 0 || config.TraceTypes.HasFlag(ParityTraceTypes.Trace) == false)
             throw new ArgumentException("TraceStore.AddressIndexEnabled requires BlocksToKeep=0 and TraceTypes including Trace.", nameof(config));
         // The start must be at least 1 because initialization reads block AddressIndexFromBlock -
         // 1.
@@ -130,9 +130,11 @@ public sealed partial class TraceAddressIndex : IStoppableService, IAsyncDisposa
         int from = BinaryPrimitives.ReadInt32LittleEndian(value);
         int to = BinaryPrimitives.ReadInt32LittleEndian(value.AsSpan(sizeof(int)));
         // The stored start must equal the configured start, and the bounds must equal the postings
-        // range exactly. Any drift invalidates rather than trusting partial coverage.
-        if (from != _config.AddressIndexFromBlock || from > to ||
-            from != _storage.MinBlockNumber || to != _storage.MaxBlockNumber)
+        // range exactly (empty coverage, To = From - 1, has no postings). Any drift invalidates
+        // rather than trusting partial coverage.
+        if (from != _config.AddressIndexFromBlock || (from > to
+                ? to != from - 1 || _storage.MaxBlockNumber is not null
+                : from != _storage.MinBlockNumber || to != _storage.MaxBlockNumber))
         {
             Invalidate("checkpoint does not match postings coverage or configured start");
             return;
@@ -205,6 +207,7 @@ public sealed partial class TraceAddressIndex : IStoppableService, IAsyncDisposa
                 ct).ConfigureAwait(false);
             if (_invalid || ct.IsCancellationRequested) return false;
             _checkpoint = new Checkpoint(_config.AddressIndexFromBlock, _config.AddressIndexFromBlock - 1, _blocks.GenesisHash!, block.Hash!);
+            SaveCheckpoint(_checkpoint);
             return true;
         }
         if (!IsCanonical(current))
@@ -247,6 +250,7 @@ public sealed partial class TraceAddressIndex : IStoppableService, IAsyncDisposa
         await Task.Run(() => _storage.AddReceipts(next.Number, blocks, isBackwardSync: false, isReorgProtect: true, ct), ct).ConfigureAwait(false);
         if (_invalid || ct.IsCancellationRequested) return false;
         _checkpoint = new Checkpoint(current.From, (int)next.Number, current.Genesis, next.Hash!);
+        SaveCheckpoint(_checkpoint);
         return true;
     }
 

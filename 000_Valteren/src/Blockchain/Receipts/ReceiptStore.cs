@@ -1,0 +1,43 @@
+using System.Collections.Concurrent;
+using Valteren.Blockchain.Find;
+using Valteren.Core;
+using Valteren.Core.Crypto;
+
+namespace Valteren.Blockchain.Receipts;
+
+/// <summary>The receipts of the processed blocks, by block hash, and which blocks hold each transaction.</summary>
+public sealed class ReceiptStore(IBlockFinder blockFinder) : IReceiptFinder
+{
+    private readonly ConcurrentDictionary<Hash256, TxReceipt[]> _receipts = new();
+    private readonly ConcurrentDictionary<Hash256, ImmutableBlockHashes> _blocksOfTx = new();
+
+    public void Insert(Block block, TxReceipt[] receipts)
+    {
+        ArgumentNullException.ThrowIfNull(block.Hash);
+        _receipts[block.Hash] = receipts;
+        foreach (TxReceipt receipt in receipts)
+        {
+            if (receipt.TxHash is null) continue;
+            _blocksOfTx.AddOrUpdate(receipt.TxHash, static (_, hash) => new([hash]), static (_, known, hash) => known.With(hash), block.Hash);
+        }
+    }
+
+    public TxReceipt[] Get(Block block, bool recover = true, bool canonicalCommitment = false) =>
+        block.Hash is not null && _receipts.TryGetValue(block.Hash, out TxReceipt[]? receipts) ? receipts : [];
+
+    public Hash256? FindBlockHash(Hash256 txHash)
+    {
+        if (!_blocksOfTx.TryGetValue(txHash, out ImmutableBlockHashes? blocks)) return null;
+        foreach (Hash256 hash in blocks.Hashes)
+        {
+            if (blockFinder.FindBlock(hash, BlockTreeLookupOptions.RequireCanonical) is not null) return hash;
+        }
+
+        return blocks.Hashes[^1];
+    }
+
+    private sealed record ImmutableBlockHashes(Hash256[] Hashes)
+    {
+        public ImmutableBlockHashes With(Hash256 hash) => Hashes.Contains(hash) ? this : new([.. Hashes, hash]);
+    }
+}
