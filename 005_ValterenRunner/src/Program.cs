@@ -36,8 +36,10 @@ builder.Services.AddSingleton(specProvider);
 Startup startup = new(builder.Configuration);
 startup.ConfigureServices(builder.Services);
 TraceStoreRegistration.AddTraceStore(builder.Services, builder.Configuration);
+EngineApiRegistration.AddEngineApi(builder.Services, builder.Configuration);
 WebApplication app = builder.Build();
 startup.Configure(app);
+app.MapSszRest();
 Websocket.Client.IWebsocketClient? ethStats = null;
 if (builder.Configuration["ethstats"] is string ethStatsUrl)
 {

@@ -4,10 +4,11 @@ using Valteren.Core;
 using Valteren.Core.Crypto;
 using Valteren.Int256;
 using Valteren.Merge.Plugin.Data;
+using Valteren.Merge.Plugin.SszRest;
 using Valteren.Serialization;
 using Valteren.Serialization.Ssz;
 using Valteren.Serialization.Ssz.Merkleization;
-using Valteren.Serialization.Ssz.SszBasicTypeConverters;
+using static Valteren.Serialization.Ssz.SszBasicTypeConverters;
 using static Valteren.Serialization.SszCodecHelpers;
 
 

@@ -1,0 +1,56 @@
+using Valteren.Core;
+using Valteren.Merge.Plugin.Data;
+
+namespace Valteren.Merge.Plugin.SszRest;
+
+public static class SszExecutionPayloadExtensions
+{
+    /// <summary>
+    /// The engine's payload of a wire payload of any fork (V1 to V4): the fields the wire's fork does not have stay
+    /// null.
+    /// </summary>
+    public static ExecutionPayloadV4 AsExecutionPayload(this SszExecutionPayloadV1 wire)
+    {
+        ExecutionPayloadV4 payload = new()
+        {
+            ParentHash = wire.ParentHash!,
+            FeeRecipient = wire.FeeRecipient!,
+            StateRoot = wire.StateRoot!,
+            ReceiptsRoot = wire.ReceiptsRoot!,
+            LogsBloom = wire.LogsBloom!,
+            PrevRandao = wire.PrevRandao!,
+            BlockNumber = wire.BlockNumber,
+            GasLimit = wire.GasLimit,
+            GasUsed = wire.GasUsed,
+            Timestamp = wire.Timestamp,
+            ExtraData = wire.ExtraData ?? [],
+            BaseFeePerGas = wire.BaseFeePerGas,
+            BlockHash = wire.BlockHash!,
+            Transactions = wire.Transactions?.ToExecutionRequests() ?? [],
+        };
+        if (wire is SszExecutionPayloadV2 v2)
+        {
+            payload.Withdrawals = [.. (v2.Withdrawals ?? []).Select(static w => new Withdrawal
+            {
+                Index = w.Index,
+                ValidatorIndex = w.ValidatorIndex,
+                Address = w.Address ?? Address.Zero,
+                AmountInGwei = w.Amount,
+            })];
+        }
+
+        if (wire is SszExecutionPayloadV3 v3)
+        {
+            payload.BlobGasUsed = v3.BlobGasUsed;
+            payload.ExcessBlobGas = v3.ExcessBlobGas;
+        }
+
+        if (wire is SszExecutionPayloadV4 v4)
+        {
+            payload.BlockAccessList = v4.BlockAccessList ?? [];
+            payload.SlotNumber = v4.SlotNumber;
+        }
+
+        return payload;
+    }
+}

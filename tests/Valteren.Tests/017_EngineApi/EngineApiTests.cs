@@ -1,0 +1,92 @@
+using System.Net;
+using System.Text.Json;
+using Microsoft.Extensions.DependencyInjection;
+using Valteren.Blockchain.Find;
+using Valteren.Core.Crypto;
+using Valteren.Merge.Plugin.Data;
+using Valteren.Merge.Plugin.SszRest;
+using Xunit;
+using static Valteren.Tests.EngineApi.EngineNode;
+
+namespace Valteren.Tests.EngineApi;
+
+public class EngineApiTests
+{
+    private static readonly Hash256 Unknown = Keccak.Compute("unknown"u8);
+
+    /// <summary>The statuses on the wire.</summary>
+    private const byte Valid = 0, Invalid = 1, Syncing = 2;
+
+    [Fact]
+    public async Task Payload_posted_as_ssz_is_imported_and_its_transaction_found_for_its_sender()
+    {
+        await using EngineNode node = await StartAsync();
+        byte[] transfer = Transfer();
+        ExecutionPayloadV4 payload = Payload(Unknown, 1, 100, transfer);
+
+        PayloadStatusWire status = await node.NewPayloadV2Async(payload);
+
+        Assert.Equal(Valid, status.Status);
+        Assert.Equal([payload.BlockHash], status.LatestValidHash);
+        Assert.Equal(payload.BlockHash, node.App.Services.GetRequiredService<IBlockFinder>().Head?.Hash);
+        string search = JsonSerializer.Serialize(new { jsonrpc = "2.0", id = 1, method = "ots_searchTransactionsBefore", @params = new object[] { Sender.ToString(), "0x0", 5 } });
+        HttpResponseMessage response = await node.Client.PostAsync("/", new StringContent(search, System.Text.Encoding.UTF8, "application/json"));
+        JsonElement txs = JsonDocument.Parse(await response.Content.ReadAsStringAsync()).RootElement.GetProperty("result").GetProperty("txs");
+        Assert.Equal(Keccak.Compute(transfer).ToString(), Assert.Single(txs.EnumerateArray()).GetProperty("hash").GetString());
+    }
+
+    [Fact]
+    public async Task Wrong_block_hash_is_invalid_and_unknown_parent_syncing()
+    {
+        await using EngineNode node = await StartAsync();
+        ExecutionPayloadV4 first = Payload(Unknown, 1, 100);
+        Assert.Equal(Valid, (await node.NewPayloadV2Async(first)).Status);
+
+        ExecutionPayloadV4 wrongHash = Payload(first.BlockHash, 2, 112, Transfer());
+        wrongHash.BlockHash = Unknown;
+        PayloadStatusWire invalid = await node.NewPayloadV2Async(wrongHash);
+        Assert.Equal(Invalid, invalid.Status);
+        Assert.Empty(invalid.LatestValidHash);
+
+        PayloadStatusWire syncing = await node.NewPayloadV2Async(Payload(Unknown, 2, 112));
+        Assert.Equal(Syncing, syncing.Status);
+        Assert.Equal(first.BlockHash, node.App.Services.GetRequiredService<IBlockFinder>().Head?.Hash);
+    }
+
+    [Fact]
+    public async Task Malformed_body_is_answered_400()
+    {
+        await using EngineNode node = await StartAsync();
+
+        byte[] answer = await node.SendAsync(HttpMethod.Post, "/engine/payloads/v2", [4, 0, 0, 0, 1, 2, 3], HttpStatusCode.BadRequest);
+
+        Assert.Equal(-32602, JsonDocument.Parse(answer).RootElement.GetProperty("code").GetInt32());
+    }
+
+    [Fact]
+    public async Task Bodies_by_range_mark_unknown_blocks_and_end_at_the_head()
+    {
+        await using EngineNode node = await StartAsync();
+        byte[] transfer = Transfer();
+        ExecutionPayloadV4 five = Payload(Unknown, 5, 990, transfer);
+        ExecutionPayloadV4 six = Payload(five.BlockHash, 6, 1002);
+        await node.NewPayloadV2Async(five);
+        await node.NewPayloadV2Async(six);
+
+        PayloadBodiesV1ResponseWire.Decode(await node.SendAsync(HttpMethod.Get, "/engine/payloads/bodies/v1?start=3&count=6"), out PayloadBodiesV1ResponseWire all);
+        Assert.Equal([false, false, true, true], all.Entries.Select(static e => e.Available));
+        Assert.Equal(transfer, Assert.Single(all.Entries[2].Body.Transactions).Bytes);
+
+        PayloadBodiesV1ResponseWire.Decode(await node.SendAsync(HttpMethod.Get, "/engine/payloads/bodies/v1/cancun?start=3&count=6"), out PayloadBodiesV1ResponseWire cancun);
+        Assert.Equal([false, false, false, true], cancun.Entries.Select(static e => e.Available));
+    }
+
+    [Fact]
+    public void Trie_root_of_the_classic_example()
+    {
+        (byte[], byte[])[] entries = [.. new[] { ("do", "verb"), ("dog", "puppy"), ("doge", "coin"), ("horse", "stallion") }
+            .Select(static e => (System.Text.Encoding.ASCII.GetBytes(e.Item1), System.Text.Encoding.ASCII.GetBytes(e.Item2)))];
+
+        Assert.Equal(new Hash256("0x5991bb8c6514148a29db676a14ac506cd2cd5775ace63c30a4fe457715e9ac84"), TrieRoot.Of(entries));
+    }
+}

@@ -1,0 +1,140 @@
+using System.Net;
+using System.Net.Http.Headers;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.Hosting.Server;
+using Microsoft.AspNetCore.Hosting.Server.Features;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
+using NBitcoin.Secp256k1;
+using Valteren.Core;
+using Valteren.Core.Crypto;
+using Valteren.Core.Specs;
+using Valteren.Crypto;
+using Valteren.Int256;
+using Valteren.Merge.Plugin.Data;
+using Valteren.Merge.Plugin.SszRest;
+using Valteren.Runner.JsonRpc;
+using Valteren.Serialization.Rlp;
+using Valteren.Specs.ChainSpecStyle;
+using Xunit;
+
+namespace Valteren.Tests.EngineApi;
+
+/// <summary>
+/// The node's host with the engine API joined as the program joins it, on a free loopback port; its chain (1337)
+/// is Shanghai before time 1000 and Cancun from then on.
+/// </summary>
+internal sealed class EngineNode : IAsyncDisposable
+{
+    public const ulong ChainId = 1337;
+    public const string SszContentType = "application/octet-stream";
+
+    public static readonly byte[] SenderKey = Convert.FromHexString("45a915e4d060149eb4365960e6a7a45f334393093061116b197e3240065ff2d8");
+    public static readonly Address Bob = new("0x0000000000000000000000000000000000000b0b");
+
+    private static ulong s_nonce;
+
+    public WebApplication App { get; }
+    public HttpClient Client { get; }
+
+    private EngineNode(WebApplication app)
+    {
+        App = app;
+        Client = new HttpClient { BaseAddress = new Uri(app.Services.GetRequiredService<IServer>().Features.Get<IServerAddressesFeature>()!.Addresses.First()) };
+    }
+
+    public static async Task<EngineNode> StartAsync()
+    {
+        string genesis = Path.GetTempFileName();
+        await File.WriteAllTextAsync(genesis, $$"""{ "config": { "chainId": {{ChainId}}, "londonBlock": 0, "shanghaiTime": 0, "cancunTime": 1000 } }""");
+        WebApplicationBuilder builder = WebApplication.CreateBuilder();
+        builder.WebHost.UseUrls("http://127.0.0.1:0");
+        builder.Services.AddSingleton(GethGenesisLoader.LoadSpecProvider(genesis));
+        Startup startup = new(builder.Configuration);
+        startup.ConfigureServices(builder.Services);
+        EngineApiRegistration.AddEngineApi(builder.Services, builder.Configuration);
+        WebApplication app = builder.Build();
+        startup.Configure(app);
+        app.MapSszRest();
+        await app.StartAsync();
+        File.Delete(genesis);
+        return new EngineNode(app);
+    }
+
+    public static Address Sender
+    {
+        get
+        {
+            Span<byte> key = stackalloc byte[65];
+            ECPrivKey.Create(SenderKey).CreatePubKey().WriteToSpan(false, key, out _);
+            return new Address(Keccak.Compute(key[1..]).Bytes[12..]);
+        }
+    }
+
+    /// <summary>A transfer to Bob signed by <see cref="SenderKey"/>, as a block body holds it.</summary>
+    public static byte[] Transfer()
+    {
+        Transaction tx = new()
+        {
+            Type = TxType.EIP1559, ChainId = ChainId, Nonce = Interlocked.Increment(ref s_nonce), GasPrice = 1, DecodedMaxFeePerGas = 10,
+            GasLimit = 21_000, To = Bob, Value = 1,
+        };
+        new EthereumEcdsa(ChainId).Sign(SenderKey, tx);
+        return TxDecoder.Encode(tx, RlpBehaviors.SkipTypedWrapping);
+    }
+
+    /// <summary>A Shanghai payload on <paramref name="parentHash"/> whose block hash is its header's.</summary>
+    public static ExecutionPayloadV4 Payload(Hash256 parentHash, ulong number, ulong timestamp, params byte[][] transactions)
+    {
+        ExecutionPayloadV4 payload = new()
+        {
+            ParentHash = parentHash, FeeRecipient = Bob, StateRoot = Keccak.EmptyTreeHash, ReceiptsRoot = Keccak.EmptyTreeHash,
+            BlockNumber = number, GasLimit = 30_000_000, GasUsed = 21_000 * (ulong)transactions.Length, Timestamp = timestamp,
+            BaseFeePerGas = 7, Transactions = transactions, Withdrawals = [],
+        };
+        Assert.True(payload.TryGetBlock(out Block? block, out string? error), error);
+        payload.BlockHash = block.Hash!;
+        return payload;
+    }
+
+    public static byte[] NewPayloadV2Body(ExecutionPayload payload) => NewPayloadV2RequestWire.Encode(new NewPayloadV2RequestWire
+    {
+        ExecutionPayload = new SszExecutionPayloadV2
+        {
+            ParentHash = payload.ParentHash, FeeRecipient = payload.FeeRecipient, StateRoot = payload.StateRoot, ReceiptsRoot = payload.ReceiptsRoot,
+            LogsBloom = payload.LogsBloom, PrevRandao = payload.PrevRandao, BlockNumber = payload.BlockNumber, GasLimit = payload.GasLimit,
+            GasUsed = payload.GasUsed, Timestamp = payload.Timestamp, ExtraData = payload.ExtraData, BaseFeePerGas = payload.BaseFeePerGas,
+            BlockHash = payload.BlockHash, Transactions = [.. payload.Transactions.Select(static tx => new SszTransaction { Bytes = tx })],
+            Withdrawals = [],
+        },
+    });
+
+    public async Task<byte[]> SendAsync(HttpMethod method, string path, byte[]? body = null, HttpStatusCode expected = HttpStatusCode.OK)
+    {
+        using HttpRequestMessage request = new(method, path);
+        if (body is not null)
+        {
+            request.Content = new ByteArrayContent(body);
+            request.Content.Headers.ContentType = new MediaTypeHeaderValue(SszContentType);
+        }
+
+        using HttpResponseMessage response = await Client.SendAsync(request);
+        byte[] answer = await response.Content.ReadAsByteArrayAsync();
+        Assert.True(response.StatusCode == expected, $"{response.StatusCode}: {System.Text.Encoding.UTF8.GetString(answer)}");
+        return answer;
+    }
+
+    /// <summary>Posts the payload to payloads/v2 and reads the status answered.</summary>
+    public async Task<PayloadStatusWire> NewPayloadV2Async(ExecutionPayload payload)
+    {
+        PayloadStatusWire.Decode(await SendAsync(HttpMethod.Post, "/engine/payloads/v2", NewPayloadV2Body(payload)), out PayloadStatusWire status);
+        return status;
+    }
+
+    public async ValueTask DisposeAsync()
+    {
+        Client.Dispose();
+        await App.DisposeAsync();
+    }
+}
