@@ -44,7 +44,7 @@ public class JsonContextsTests
             Version = 3,
             Id = "3198bc9c-6672-5ab3-d995-4942343ae5b6",
             Address = "008aeeda4d805471df9b2a5b0f38a0c3bcba786b",
-            Crypto = new Crypto
+            Crypto = new Valteren.KeyStore.Crypto
             {
                 CipherText = "d172bf74",
                 CipherParams = new CipherParams { Iv = "83dbcc02" },
