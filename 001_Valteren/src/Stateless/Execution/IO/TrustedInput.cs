@@ -77,8 +77,8 @@ public static partial class TrustedInput
 
         // Without precompile inputs, the scanning overload collects them itself.
         return precompileInputs is null
-            ? Write(chainId, ProtocolFork.Legacy, block, encodedTransactions, witness)
-            : Write(chainId, ProtocolFork.Legacy, block, encodedTransactions, witness,
+            ? Write(chainId, ProtocolFork.Current, block, encodedTransactions, witness)
+            : Write(chainId, ProtocolFork.Current, block, encodedTransactions, witness,
                 SenderHints(chainId, ProtocolFork.Current, block, encodedTransactions),
                 RecoveryHints(chainId, block, precompileInputs));
     }
