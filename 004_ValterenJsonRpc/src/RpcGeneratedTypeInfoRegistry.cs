@@ -32,7 +32,4 @@ public static class RpcGeneratedTypeInfoRegistry
             : null;
         return typeInfo is not null;
     }
-
-    public static JsonTypeInfo<T>? GetTypeInfo<T>() =>
-        TryGetTypeInfo(typeof(T), out JsonTypeInfo? typeInfo) ? (JsonTypeInfo<T>)typeInfo : null;
 }

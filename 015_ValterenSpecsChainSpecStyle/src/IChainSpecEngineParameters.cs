@@ -5,10 +5,6 @@ namespace Valteren.Specs.ChainSpecStyle;
 /// <summary>One engine's parameters: where they change the spec, and what they set on it.</summary>
 public interface IChainSpecEngineParameters
 {
-    string EngineName { get; }
-
-    string SealEngineType { get; }
-
     /// <summary>Adds the blocks and timestamps at which these parameters change the spec.</summary>
     void AddTransitions(SortedSet<ulong> blockNumbers, SortedSet<ulong> timestamps);
 

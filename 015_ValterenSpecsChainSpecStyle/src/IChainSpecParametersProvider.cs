@@ -5,7 +5,5 @@ namespace Valteren.Specs.ChainSpecStyle;
 /// <summary>The consensus engine of a chain spec and its parameters.</summary>
 public interface IChainSpecParametersProvider
 {
-    string SealEngineType { get; }
-
     IEnumerable<IChainSpecEngineParameters> AllChainSpecParameters { get; }
 }

@@ -6,11 +6,10 @@ using System.Numerics;
 
 namespace Valteren.Int256;
 
-public readonly struct UInt256 : IEquatable<UInt256>, IComparable<UInt256>, IComparable
+public readonly struct UInt256 : IEquatable<UInt256>
 {
     public static readonly UInt256 Zero = default;
     public static readonly UInt256 One = new(1UL);
-    public static readonly UInt256 MaxValue = new(ulong.MaxValue, ulong.MaxValue, ulong.MaxValue, ulong.MaxValue);
 
     private static readonly BigInteger Modulus = BigInteger.One << 256;
 
@@ -55,25 +54,14 @@ public readonly struct UInt256 : IEquatable<UInt256>, IComparable<UInt256>, ICom
     public bool IsOne => u0 == 1 && (u1 | u2 | u3) == 0;
     public bool IsUint64 => (u1 | u2 | u3) == 0;
 
-    public static implicit operator UInt256(int value) => value >= 0 ? new UInt256((ulong)value) : throw new OverflowException("A negative value cannot be a UInt256.");
-    public static implicit operator UInt256(uint value) => new(value);
     public static implicit operator UInt256(ulong value) => new(value);
-    public static explicit operator ulong(UInt256 value) => value.u0;
     public static explicit operator long(UInt256 value) => (long)value.u0;
-    public static explicit operator int(UInt256 value) => (int)value.u0;
-    public static explicit operator uint(UInt256 value) => (uint)value.u0;
 
     public static implicit operator BigInteger(UInt256 value)
     {
         Span<byte> le = stackalloc byte[32];
         value.ToLittleEndian(le);
         return new BigInteger(le, isUnsigned: true);
-    }
-
-    public static explicit operator UInt256(BigInteger value)
-    {
-        if (value.Sign < 0 || value >= Modulus) throw new OverflowException("The value does not fit a UInt256.");
-        return FromBig(value);
     }
 
     // Takes the value modulo 2^256.
@@ -93,39 +81,16 @@ public readonly struct UInt256 : IEquatable<UInt256>, IComparable<UInt256>, ICom
         return res;
     }
 
-    public static UInt256 operator -(in UInt256 a, in UInt256 b)
-    {
-        Subtract(a, b, out UInt256 res);
-        return res;
-    }
-
     public static UInt256 operator *(in UInt256 a, in UInt256 b)
     {
         Multiply(a, b, out UInt256 res);
         return res;
     }
 
-    public static UInt256 operator /(in UInt256 a, in UInt256 b) => FromBig((BigInteger)a / (BigInteger)b);
-    public static UInt256 operator %(in UInt256 a, in UInt256 b) => FromBig((BigInteger)a % (BigInteger)b);
-    public static UInt256 operator ++(UInt256 a) => a + One;
-    public static UInt256 operator --(UInt256 a) => a - One;
-
-    public static UInt256 operator <<(in UInt256 a, int shift) => shift >= 256 ? Zero : FromBig((BigInteger)a << shift);
-    public static UInt256 operator >>(in UInt256 a, int shift) => shift >= 256 ? Zero : FromBig((BigInteger)a >> shift);
-    public static UInt256 operator &(in UInt256 a, in UInt256 b) => new(a.u0 & b.u0, a.u1 & b.u1, a.u2 & b.u2, a.u3 & b.u3);
-    public static UInt256 operator |(in UInt256 a, in UInt256 b) => new(a.u0 | b.u0, a.u1 | b.u1, a.u2 | b.u2, a.u3 | b.u3);
-    public static UInt256 operator ^(in UInt256 a, in UInt256 b) => new(a.u0 ^ b.u0, a.u1 ^ b.u1, a.u2 ^ b.u2, a.u3 ^ b.u3);
-    public static UInt256 operator ~(in UInt256 a) => new(~a.u0, ~a.u1, ~a.u2, ~a.u3);
-
     public static bool operator ==(in UInt256 a, in UInt256 b) => a.Equals(b);
     public static bool operator !=(in UInt256 a, in UInt256 b) => !a.Equals(b);
     public static bool operator <(in UInt256 a, in UInt256 b) => a.CompareTo(b) < 0;
     public static bool operator >(in UInt256 a, in UInt256 b) => a.CompareTo(b) > 0;
-    public static bool operator <=(in UInt256 a, in UInt256 b) => a.CompareTo(b) <= 0;
-    public static bool operator >=(in UInt256 a, in UInt256 b) => a.CompareTo(b) >= 0;
-
-    /// <returns>true when the sum wrapped past 2^256.</returns>
-    public static bool AddOverflow(in UInt256 a, in UInt256 b, out UInt256 res) => Add(a, b, out res);
 
     /// <returns>true when the sum wrapped past 2^256.</returns>
     public static bool Add(in UInt256 a, in UInt256 b, out UInt256 res)
@@ -139,24 +104,6 @@ public readonly struct UInt256 : IEquatable<UInt256>, IComparable<UInt256>, ICom
         return carry != 0;
     }
 
-    /// <returns>true when b is larger than a (the result wrapped).</returns>
-    public static bool SubtractUnderflow(in UInt256 a, in UInt256 b, out UInt256 res) => Subtract(a, b, out res);
-
-    /// <returns>true when b is larger than a (the result wrapped).</returns>
-    public static bool Subtract(in UInt256 a, in UInt256 b, out UInt256 res)
-    {
-        ulong borrow = 0;
-        ulong r0 = SubWithBorrow(a.u0, b.u0, ref borrow);
-        ulong r1 = SubWithBorrow(a.u1, b.u1, ref borrow);
-        ulong r2 = SubWithBorrow(a.u2, b.u2, ref borrow);
-        ulong r3 = SubWithBorrow(a.u3, b.u3, ref borrow);
-        res = new UInt256(r0, r1, r2, r3);
-        return borrow != 0;
-    }
-
-    /// <returns>true when the product does not fit 256 bits (res holds it modulo 2^256).</returns>
-    public static bool MultiplyOverflow(in UInt256 a, in UInt256 b, out UInt256 res) => Multiply(a, b, out res);
-
     /// <returns>true when the product does not fit 256 bits (res holds it modulo 2^256).</returns>
     public static bool Multiply(in UInt256 a, in UInt256 b, out UInt256 res)
     {
@@ -165,21 +112,11 @@ public readonly struct UInt256 : IEquatable<UInt256>, IComparable<UInt256>, ICom
         return product >= Modulus;
     }
 
-    public static void Divide(in UInt256 a, in UInt256 b, out UInt256 res) => res = a / b;
-    public static void Mod(in UInt256 a, in UInt256 b, out UInt256 res) => res = a % b;
-
     private static ulong AddWithCarry(ulong x, ulong y, ref ulong carry)
     {
         ulong sum = x + y + carry;
         carry = (sum < x || (carry == 1 && sum == x)) ? 1UL : 0UL;
         return sum;
-    }
-
-    private static ulong SubWithBorrow(ulong x, ulong y, ref ulong borrow)
-    {
-        ulong diff = x - y - borrow;
-        borrow = (x < y || (borrow == 1 && x == y)) ? 1UL : 0UL;
-        return diff;
     }
 
     public bool Equals(UInt256 other) => u0 == other.u0 && u1 == other.u1 && u2 == other.u2 && u3 == other.u3;
@@ -193,13 +130,6 @@ public readonly struct UInt256 : IEquatable<UInt256>, IComparable<UInt256>, ICom
         if (u1 != other.u1) return u1 < other.u1 ? -1 : 1;
         return u0.CompareTo(other.u0);
     }
-
-    public int CompareTo(object? obj) => obj switch
-    {
-        null => 1,
-        UInt256 other => CompareTo(other),
-        _ => throw new ArgumentException("Object is not a UInt256.", nameof(obj))
-    };
 
     public void ToBigEndian(Span<byte> target)
     {
@@ -247,10 +177,6 @@ public readonly struct UInt256 : IEquatable<UInt256>, IComparable<UInt256>, ICom
 
         return "0x" + hex;
     }
-
-    /// <summary>Parses a decimal number or a "0x"-prefixed hex number.</summary>
-    public static UInt256 Parse(string value) =>
-        TryParse(value, out UInt256 result) ? result : throw new FormatException($"'{value}' is not a UInt256.");
 
     public static bool TryParse(string? value, out UInt256 result)
     {

@@ -8,7 +8,7 @@ namespace Valteren.Core;
 
 /// <summary>A 20-byte account address.</summary>
 [JsonConverter(typeof(AddressConverter))]
-public sealed class Address : IEquatable<Address>, IComparable<Address>
+public sealed class Address : IEquatable<Address>
 {
     public const int Size = 20;
 
@@ -48,8 +48,6 @@ public sealed class Address : IEquatable<Address>, IComparable<Address>
         hash.AddBytes(Bytes);
         return hash.ToHashCode();
     }
-
-    public int CompareTo(Address? other) => other is null ? 1 : Bytes.AsSpan().SequenceCompareTo(other.Bytes);
 
     public static bool operator ==(Address? a, Address? b) => a is null ? b is null : a.Equals(b);
     public static bool operator !=(Address? a, Address? b) => !(a == b);

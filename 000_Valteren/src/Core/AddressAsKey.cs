@@ -8,7 +8,6 @@ public readonly struct AddressAsKey(Address value) : IEquatable<AddressAsKey>
     public Address Value { get; } = value;
 
     public static implicit operator AddressAsKey(Address value) => new(value);
-    public static implicit operator Address(AddressAsKey key) => key.Value;
 
     public bool Equals(AddressAsKey other) => Value == other.Value;
     public override bool Equals(object? obj) => obj is AddressAsKey other && Equals(other);

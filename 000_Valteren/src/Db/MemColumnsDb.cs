@@ -14,11 +14,6 @@ public sealed class MemColumnsDb<TKey> : IColumnsDb<TKey> where TKey : struct, E
 
     public bool WasRepairedOnOpen => false;
 
-    internal void Clear()
-    {
-        foreach (MemDb column in _columns.Values) column.Clear();
-    }
-
     private sealed class WriteBatch(MemColumnsDb<TKey> db) : IColumnsWriteBatch<TKey>
     {
         private readonly List<(TKey Column, byte[] Key, byte[]? Value)> _writes = [];

@@ -21,8 +21,6 @@ public sealed class MemDb : IDb
 
     public IEnumerable<byte[]> GetAllKeys() => _values.Keys.ToArray();
 
-    public void Clear() => _values.Clear();
-
     private static class Bytes
     {
         public static readonly IEqualityComparer<byte[]> EqualityComparer = new Comparer();

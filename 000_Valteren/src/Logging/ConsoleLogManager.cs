@@ -17,13 +17,11 @@ public sealed class ConsoleLogManager(LogLevel minimum = LogLevel.Info, TextWrit
     private sealed class ConsoleLogger(string name, LogLevel minimum, TextWriter output) : ILogger
     {
         public bool IsTrace => minimum <= LogLevel.Trace;
-        public bool IsDebug => minimum <= LogLevel.Debug;
         public bool IsInfo => minimum <= LogLevel.Info;
         public bool IsWarn => minimum <= LogLevel.Warn;
         public bool IsError => minimum <= LogLevel.Error;
 
         public void Trace(string text) => Write(LogLevel.Trace, text, null);
-        public void Debug(string text) => Write(LogLevel.Debug, text, null);
         public void Info(string text) => Write(LogLevel.Info, text, null);
         public void Warn(string text, Exception? ex = null) => Write(LogLevel.Warn, text, ex);
         public void Error(string text, Exception? ex = null) => Write(LogLevel.Error, text, ex);

@@ -6,5 +6,4 @@ public interface ILogManager
 {
     ILogger GetClassLogger(Type type);
     ILogger GetClassLogger<T>() => GetClassLogger(typeof(T));
-    ILogger GetLogger(string loggerName);
 }

@@ -6,13 +6,11 @@ namespace Valteren.Logging;
 public interface ILogger
 {
     bool IsTrace { get; }
-    bool IsDebug { get; }
     bool IsInfo { get; }
     bool IsWarn { get; }
     bool IsError { get; }
 
     void Trace(string text);
-    void Debug(string text);
     void Info(string text);
     void Warn(string text, Exception? ex = null);
     void Error(string text, Exception? ex = null);

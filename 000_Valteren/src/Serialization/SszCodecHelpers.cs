@@ -107,6 +107,16 @@ public static class SszCodecHelpers
         return data.ToArray();
     }
 
+    /// <summary>A list of fixed-size items read by <paramref name="fromSpan"/>: a whole number of items, at most <paramref name="limit"/>.</summary>
+    public static T[] DecodeSszFixedList<T>(ReadOnlySpan<byte> data, int itemLength, ulong limit, SszSpanReader<T> fromSpan, string typeName, string fieldName)
+    {
+        ValidateSszMultipleOf(data.Length, itemLength, $"{typeName}.{fieldName}");
+        ValidateSszListLimit(data.Length / itemLength, limit, typeName, fieldName);
+        T[] items = new T[data.Length / itemLength];
+        fromSpan(data, items);
+        return items;
+    }
+
     /// <summary>A bitvector of <paramref name="bitLength"/> bits; bits past the length must be zero.</summary>
     public static void DecodeSszBitVector(ReadOnlySpan<byte> data, int bitLength, out BitArray bits)
     {

@@ -34,7 +34,7 @@ public static class TraceStoreRegistration
 
         TraceStoreConfig config = configuration.GetSection("TraceStore").Get<TraceStoreConfig>() ?? new();
         services.AddSingleton<ITraceStoreConfig>(config);
-        services.TryAddSingleton<IJsonRpcConfig>(new JsonRpcConfig { Timeout = configuration.GetValue("JsonRpc:Timeout", 20_000) });
+        services.TryAddSingleton<IJsonRpcConfig>(configuration.GetSection("JsonRpc").Get<JsonRpcConfig>() ?? new());
         services.TryAddSingleton<ILogManager>(new ConsoleLogManager());
         services.TryAddSingleton<IDbFactory, MemDbFactory>();
         services.AddKeyedSingleton<IDb>(TraceStoreKey, static (sp, _) => sp.GetRequiredService<IDbFactory>().CreateDb(new DbSettings(TraceStoreKey, "traces")));

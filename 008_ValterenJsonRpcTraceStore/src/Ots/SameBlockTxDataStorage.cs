@@ -12,14 +12,11 @@ internal sealed class SameBlockTxDataStorage
 
     private readonly List<HashSet<Address>> _transactions = [];
 
-    public int Count { get; private set; }
-
     /// <summary>Starts a block of <paramref name="transactions"/> transactions, each with no addresses yet.</summary>
     public void Begin(int transactions)
     {
         while (_transactions.Count < transactions) _transactions.Add([]);
         for (int i = 0; i < transactions; i++) _transactions[i].Clear();
-        Count = transactions;
     }
 
     public void Add(int position, Address? address)

@@ -4,12 +4,12 @@ using System.Collections.ObjectModel;
 
 namespace Valteren.Libp2p.Core;
 
-public sealed class LocalPeer(PeerId? identity = null)
+public sealed class LocalPeer
 {
     private readonly ConcurrentDictionary<string, IProtocol> _protocols = new();
     private readonly List<Session> _sessions = [];
 
-    public PeerId Identity { get; } = identity ?? PeerId.Random();
+    public PeerId Identity { get; } = PeerId.Random();
 
     /// <summary>Multiaddresses this peer listens on, e.g. "/ip4/127.0.0.1/tcp/30303".</summary>
     public ObservableCollection<string> ListenAddresses { get; } = [];
@@ -47,13 +47,6 @@ public sealed class LocalPeer(PeerId? identity = null)
 
         public Task<TResponse> DialAsync<TRequest, TResponse>(ISessionProtocol<TRequest, TResponse> protocol, TRequest request) =>
             RunAsync(protocol.Id, (channel, context) => protocol.DialAsync(channel, context, request));
-
-        public Task DialAsync(ISessionProtocol protocol) =>
-            RunAsync(protocol.Id, async (channel, context) =>
-            {
-                await protocol.DialAsync(channel, context);
-                return true;
-            });
 
         /// <summary>
         /// Opens a stream: the dialer runs on one end here, the remote's protocol of the same id listens on the other.

@@ -27,7 +27,7 @@ public class EthereumJsonSerializerTests
         {
             From = new Address("0x00000000000000000000000000000000000000ff"),
             BlockHash = Keccak.OfAnEmptyString,
-            Value = UInt256.Parse("0x1000000000000000000000000"),
+            Value = new UInt256(0, 1UL << 32, 0, 0), // 0x1000000000000000000000000
             Number = 26,
             Input = [1, 2],
         };
@@ -49,7 +49,7 @@ public class EthereumJsonSerializerTests
     public void Reads_decimal_quantities_and_rejects_a_short_address()
     {
         Payment payment = JsonSerializer.Deserialize<Payment>("{\"value\":12345678901234567890123,\"number\":\"26\"}", EthereumJsonSerializer.JsonOptions)!;
-        Assert.Equal(UInt256.Parse("12345678901234567890123"), payment.Value);
+        Assert.Equal(new UInt256(4807115922877859019, 669, 0, 0), payment.Value); // 12345678901234567890123
         Assert.Equal(26UL, payment.Number);
 
         Assert.Throws<JsonException>(() =>

@@ -28,7 +28,6 @@ namespace Valteren.Tests.EngineApi;
 internal sealed class EngineNode : IAsyncDisposable
 {
     public const ulong ChainId = 1337;
-    public const string SszContentType = "application/octet-stream";
 
     public static readonly byte[] SenderKey = Convert.FromHexString("45a915e4d060149eb4365960e6a7a45f334393093061116b197e3240065ff2d8");
     public static readonly Address Bob = new("0x0000000000000000000000000000000000000b0b");
@@ -116,7 +115,7 @@ internal sealed class EngineNode : IAsyncDisposable
         if (body is not null)
         {
             request.Content = new ByteArrayContent(body);
-            request.Content.Headers.ContentType = new MediaTypeHeaderValue(SszContentType);
+            request.Content.Headers.ContentType = new MediaTypeHeaderValue(SszEndpointHandlerBase.SszContentType);
         }
 
         using HttpResponseMessage response = await Client.SendAsync(request);

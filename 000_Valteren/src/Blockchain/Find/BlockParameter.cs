@@ -14,7 +14,7 @@ public enum BlockParameterType
 }
 
 /// <summary>A block named in a request: a tag, a number, or a hash (EIP-1898, optionally required to be canonical).</summary>
-public sealed class BlockParameter : IEquatable<BlockParameter>
+public sealed class BlockParameter
 {
     public static readonly BlockParameter Earliest = new(BlockParameterType.Earliest);
     public static readonly BlockParameter Latest = new(BlockParameterType.Latest);
@@ -41,12 +41,6 @@ public sealed class BlockParameter : IEquatable<BlockParameter>
     public long? BlockNumber { get; }
     public Hash256? BlockHash { get; }
     public bool RequireCanonical { get; }
-
-    public bool Equals(BlockParameter? other) => other is not null && Type == other.Type && BlockNumber == other.BlockNumber
-        && BlockHash == other.BlockHash && RequireCanonical == other.RequireCanonical;
-
-    public override bool Equals(object? obj) => Equals(obj as BlockParameter);
-    public override int GetHashCode() => HashCode.Combine(Type, BlockNumber, BlockHash, RequireCanonical);
 
     public override string ToString() => Type switch
     {

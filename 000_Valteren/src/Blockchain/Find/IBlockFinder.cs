@@ -23,5 +23,9 @@ public interface IBlockFinder
 
     Hash256? FindBlockHash(ulong blockNumber) => blockNumber > long.MaxValue ? null : FindBlockHash((long)blockNumber);
 
+    BlockHeader? FindHeader(Hash256 blockHash) => FindBlock(blockHash)?.Header;
+
+    BlockHeader? FindHeader(ulong blockNumber) => FindBlock(blockNumber)?.Header;
+
     bool IsMainChain(BlockHeader header);
 }

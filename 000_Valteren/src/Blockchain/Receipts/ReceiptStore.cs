@@ -9,7 +9,7 @@ namespace Valteren.Blockchain.Receipts;
 public sealed class ReceiptStore(IBlockFinder blockFinder) : IReceiptFinder
 {
     private readonly ConcurrentDictionary<Hash256, TxReceipt[]> _receipts = new();
-    private readonly ConcurrentDictionary<Hash256, ImmutableBlockHashes> _blocksOfTx = new();
+    private readonly ConcurrentDictionary<Hash256, Hash256[]> _blocksOfTx = new();
 
     public void Insert(Block block, TxReceipt[] receipts)
     {
@@ -18,7 +18,7 @@ public sealed class ReceiptStore(IBlockFinder blockFinder) : IReceiptFinder
         foreach (TxReceipt receipt in receipts)
         {
             if (receipt.TxHash is null) continue;
-            _blocksOfTx.AddOrUpdate(receipt.TxHash, static (_, hash) => new([hash]), static (_, known, hash) => known.With(hash), block.Hash);
+            _blocksOfTx.AddOrUpdate(receipt.TxHash, static (_, hash) => [hash], static (_, known, hash) => known.Contains(hash) ? known : [.. known, hash], block.Hash);
         }
     }
 
@@ -27,17 +27,12 @@ public sealed class ReceiptStore(IBlockFinder blockFinder) : IReceiptFinder
 
     public Hash256? FindBlockHash(Hash256 txHash)
     {
-        if (!_blocksOfTx.TryGetValue(txHash, out ImmutableBlockHashes? blocks)) return null;
-        foreach (Hash256 hash in blocks.Hashes)
+        if (!_blocksOfTx.TryGetValue(txHash, out Hash256[]? blocks)) return null;
+        foreach (Hash256 hash in blocks)
         {
             if (blockFinder.FindBlock(hash, BlockTreeLookupOptions.RequireCanonical) is not null) return hash;
         }
 
-        return blocks.Hashes[^1];
-    }
-
-    private sealed record ImmutableBlockHashes(Hash256[] Hashes)
-    {
-        public ImmutableBlockHashes With(Hash256 hash) => Hashes.Contains(hash) ? this : new([.. Hashes, hash]);
+        return blocks[^1];
     }
 }

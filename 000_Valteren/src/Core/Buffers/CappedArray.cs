@@ -26,7 +26,6 @@ public readonly struct CappedArray<T>
 
     public int Length => _length;
     public bool IsNull => _array is null;
-    public T[]? UnderlyingArray => _array;
     public Span<T> AsSpan() => _array.AsSpan(0, _length);
 
     /// <summary>The items in use as an array of their own (the array itself when all are in use); null for no array.</summary>

@@ -7,7 +7,7 @@ namespace Valteren.Core.Crypto;
 
 /// <summary>A 32-byte hash (Keccak-256 of a block, transaction, …) held by reference.</summary>
 [JsonConverter(typeof(Hash256Converter))]
-public sealed class Hash256 : IEquatable<Hash256>, IComparable<Hash256>
+public sealed class Hash256 : IEquatable<Hash256>
 {
     public const int Size = 32;
 
@@ -18,8 +18,6 @@ public sealed class Hash256 : IEquatable<Hash256>, IComparable<Hash256>
     public Hash256(in ValueHash256 hash) => _hash = hash;
 
     public Hash256(ReadOnlySpan<byte> bytes) => _hash = new ValueHash256(bytes);
-
-    public Hash256(byte[] bytes) : this((ReadOnlySpan<byte>)bytes) { }
 
     /// <summary>Reads 64 hex digits, with or without "0x".</summary>
     public Hash256(string hex) : this(Extensions.Bytes.FromHexString(hex)) { }
@@ -35,7 +33,6 @@ public sealed class Hash256 : IEquatable<Hash256>, IComparable<Hash256>
     public bool Equals(Hash256? other) => other is not null && _hash.Equals(other._hash);
     public override bool Equals(object? obj) => obj is Hash256 other && Equals(other);
     public override int GetHashCode() => _hash.GetHashCode();
-    public int CompareTo(Hash256? other) => other is null ? 1 : _hash.CompareTo(other._hash);
 
     public static bool operator ==(Hash256? a, Hash256? b) => a is null ? b is null : a.Equals(b);
     public static bool operator !=(Hash256? a, Hash256? b) => !(a == b);

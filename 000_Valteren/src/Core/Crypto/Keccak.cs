@@ -28,8 +28,6 @@ public static class ValueKeccak
 /// <summary>Keccak-256 returning a <see cref="Hash256"/>.</summary>
 public static class Keccak
 {
-    public const int Size = 32;
-
     public static readonly Hash256 OfAnEmptyString = new(ValueKeccak.OfAnEmptyString);
     public static readonly Hash256 EmptyTreeHash = new(ValueKeccak.EmptyTreeHash);
     public static readonly Hash256 OfAnEmptySequenceRlp = new(ValueKeccak.OfAnEmptySequenceRlp);

@@ -6,11 +6,9 @@ using Valteren.Core.Extensions;
 namespace Valteren.Core.Crypto;
 
 /// <summary>A 32-byte hash held by value.</summary>
-public readonly struct ValueHash256 : IEquatable<ValueHash256>, IComparable<ValueHash256>
+public readonly struct ValueHash256 : IEquatable<ValueHash256>
 {
     public const int Size = 32;
-
-    public static readonly ValueHash256 Zero = default;
 
     private readonly Bytes32 _bytes;
 
@@ -20,17 +18,12 @@ public readonly struct ValueHash256 : IEquatable<ValueHash256>, IComparable<Valu
         bytes.CopyTo(_bytes);
     }
 
-    /// <summary>Reads 64 hex digits, with or without "0x".</summary>
-    public ValueHash256(string hex) : this(Extensions.Bytes.FromHexString(hex)) { }
-
     [UnscopedRef]
     public ReadOnlySpan<byte> Bytes => _bytes;
 
     public bool IsZero => ((ReadOnlySpan<byte>)_bytes).IndexOfAnyExcept((byte)0) < 0;
 
     public byte[] ToByteArray() => ((ReadOnlySpan<byte>)_bytes).ToArray();
-
-    public Hash256 ToHash256() => new(this);
 
     public bool Equals(ValueHash256 other) => ((ReadOnlySpan<byte>)_bytes).SequenceEqual(other._bytes);
     public override bool Equals(object? obj) => obj is ValueHash256 other && Equals(other);
@@ -40,13 +33,6 @@ public readonly struct ValueHash256 : IEquatable<ValueHash256>, IComparable<Valu
         hash.AddBytes(_bytes);
         return hash.ToHashCode();
     }
-
-    public int CompareTo(ValueHash256 other) => ((ReadOnlySpan<byte>)_bytes).SequenceCompareTo(other._bytes);
-
-    public static bool operator ==(in ValueHash256 a, in ValueHash256 b) => a.Equals(b);
-    public static bool operator !=(in ValueHash256 a, in ValueHash256 b) => !a.Equals(b);
-
-    public static implicit operator ValueHash256(Hash256 hash) => hash.ValueHash256;
 
     public override string ToString() => ((ReadOnlySpan<byte>)_bytes).ToHexString(true);
 

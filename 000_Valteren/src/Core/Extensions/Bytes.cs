@@ -19,8 +19,6 @@ public static class Bytes
         return withZeroX ? "0x" + hex : hex;
     }
 
-    public static string ToHexString(this Span<byte> bytes, bool withZeroX = false) => ToHexString((ReadOnlySpan<byte>)bytes, withZeroX);
-
     /// <summary>Reads hex text with or without "0x"; an odd digit count gets a leading zero.</summary>
     public static byte[] FromHexString(string hex) => FromHexString(hex.AsSpan());
 
@@ -36,6 +34,4 @@ public static class Bytes
 
     /// <summary>True for a span that points nowhere (as a store returns for a missing key), unlike an empty one.</summary>
     public static bool IsNull(this Span<byte> span) => Unsafe.IsNullRef(ref MemoryMarshal.GetReference(span));
-
-    public static bool IsNull(this ReadOnlySpan<byte> span) => Unsafe.IsNullRef(ref MemoryMarshal.GetReference(span));
 }

@@ -5,15 +5,11 @@ public static class SizeExtensions
 {
     extension(int value)
     {
-        public long KiB => value * 1024L;
         public long MiB => value * 1024L * 1024L;
-        public long GiB => value * 1024L * 1024L * 1024L;
     }
 
     extension(long value)
     {
-        public long KiB => value * 1024L;
         public long MiB => value * 1024L * 1024L;
-        public long GiB => value * 1024L * 1024L * 1024L;
     }
 }

@@ -1,5 +1,4 @@
 using Valteren.Core;
-using Valteren.Core.Crypto;
 using Valteren.Int256;
 using Valteren.Serialization.FluentRlp;
 
@@ -19,13 +18,7 @@ public static class AuthorizationTupleDecoder
             UInt256 chainId = fields.ReadUInt256();
             Address codeAddress = new(fields.ReadFixed(Address.Size));
             ulong nonce = fields.ReadInteger<ulong>();
-            ulong yParity = fields.ReadInteger<ulong>();
-            ReadOnlySpan<byte> r = fields.ReadBytes();
-            ReadOnlySpan<byte> s = fields.ReadBytes();
-            if (r.Length > 32 || s.Length > 32) throw new RlpReaderException("Signature value longer than 32 bytes");
-            if (yParity > 1) throw new RlpReaderException($"Y parity {yParity} is neither 0 nor 1");
-            // Kept as V = 27 + parity, as for typed transactions.
-            return new AuthorizationTuple(chainId, codeAddress, nonce, new Signature(r, s, yParity + 27));
+            return new AuthorizationTuple(chainId, codeAddress, nonce, TxDecoder.ReadSignature(ref fields, legacy: false));
         });
 
     internal static void Write(ref RlpWriter writer, AuthorizationTuple tuple)

@@ -1,6 +1,7 @@
 using Valteren.Core;
 using Valteren.Core.BlockAccessLists;
 using Valteren.Serialization.FluentRlp;
+using Valteren.Serialization.FluentRlp.Instances;
 
 namespace Valteren.Serialization.Rlp;
 
@@ -16,12 +17,7 @@ public static class BlockAccessListDecoder
         try
         {
             RlpReader reader = new(rlp);
-            Address[] accounts = reader.ReadSequence(0, static (scoped ref RlpReader entries, int _) =>
-            {
-                List<Address> accounts = [];
-                while (entries.HasNext) accounts.Add(entries.ReadSequence(0, ReadAccount));
-                return accounts.ToArray();
-            });
+            Address[] accounts = reader.ReadArray(static (scoped ref RlpReader entries) => entries.ReadSequence(0, ReadAccount));
             reader.CheckEnd();
             blockAccessList = new ReadOnlyBlockAccessList(accounts);
             error = null;

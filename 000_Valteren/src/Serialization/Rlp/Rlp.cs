@@ -1,5 +1,6 @@
 using Valteren.Core;
 using Valteren.Serialization.FluentRlp;
+using Valteren.Serialization.FluentRlp.Instances;
 
 namespace Valteren.Serialization.Rlp;
 
@@ -12,11 +13,7 @@ public static class Rlp
     public static byte[] Encode(BlockHeader header) => Encode(header, HeaderDecoder.Write);
 
     public static byte[] Encode(Withdrawal[] withdrawals)
-        => Encode(withdrawals, static (ref RlpWriter writer, Withdrawal[] items) =>
-            writer.WriteSequence(items, static (ref RlpWriter writer, Withdrawal[] items) =>
-            {
-                foreach (Withdrawal withdrawal in items) WithdrawalDecoder.Write(ref writer, withdrawal);
-            }));
+        => Encode(withdrawals, static (ref RlpWriter writer, Withdrawal[] items) => writer.Write(items, WithdrawalDecoder.Write));
 
     public static IRlpValueDecoder<T> GetDecoderOrThrow<T>()
     {

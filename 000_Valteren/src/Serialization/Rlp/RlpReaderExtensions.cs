@@ -2,6 +2,7 @@ using Valteren.Core;
 using Valteren.Core.Crypto;
 using Valteren.Int256;
 using Valteren.Serialization.FluentRlp;
+using Valteren.Serialization.FluentRlp.Instances;
 
 namespace Valteren.Serialization.Rlp;
 
@@ -16,12 +17,7 @@ public static class RlpReaderExtensions
 
     /// <summary>A list whose every item <paramref name="decoder"/> reads.</summary>
     public static T[] DecodeArray<T>(this ref RlpReader reader, IRlpValueDecoder<T> decoder)
-        => reader.ReadSequence(decoder, static (scoped ref RlpReader items, IRlpValueDecoder<T> decoder) =>
-        {
-            List<T> result = [];
-            while (items.HasNext) result.Add(decoder.Decode(ref items)!);
-            return result.ToArray();
-        });
+        => reader.ReadArray((scoped ref RlpReader items) => decoder.Decode(ref items)!);
 
     internal static Hash256 ReadHash(this ref RlpReader reader) => new(reader.ReadFixed(Hash256.Size));
 

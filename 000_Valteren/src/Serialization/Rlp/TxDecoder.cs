@@ -3,6 +3,7 @@ using Valteren.Core.Crypto;
 using Valteren.Core.Eip2930;
 using Valteren.Int256;
 using Valteren.Serialization.FluentRlp;
+using Valteren.Serialization.FluentRlp.Instances;
 
 namespace Valteren.Serialization.Rlp;
 
@@ -65,35 +66,27 @@ public static class TxDecoder
         if (tx.SupportsBlobs)
         {
             tx.MaxFeePerBlobGas = fields.ReadUInt256();
-            tx.BlobVersionedHashes = fields.ReadSequence(0, static (scoped ref RlpReader items, int _) =>
-            {
-                List<byte[]?> hashes = [];
-                while (items.HasNext) hashes.Add(items.ReadFixed(Hash256.Size).ToArray());
-                return hashes.ToArray();
-            });
+            tx.BlobVersionedHashes = fields.ReadArray<byte[]?>(static (scoped ref RlpReader items) => items.ReadFixed(Hash256.Size).ToArray());
         }
-        if (tx.SupportsAuthorizationList)
-        {
-            tx.AuthorizationList = fields.ReadSequence(0, static (scoped ref RlpReader items, int _) =>
-            {
-                List<AuthorizationTuple> tuples = [];
-                while (items.HasNext) tuples.Add(AuthorizationTupleDecoder.Decode(ref items));
-                return tuples.ToArray();
-            });
-        }
+        if (tx.SupportsAuthorizationList) tx.AuthorizationList = fields.ReadArray(AuthorizationTupleDecoder.Decode);
 
+        tx.Signature = ReadSignature(ref fields, tx.Type == TxType.Legacy);
+        if (tx.Type == TxType.Legacy) tx.ChainId = tx.Signature.ChainId;
+    }
+
+    /// <summary>V, r and s. Typed transactions and authorizations carry the y parity, kept as V = 27 + parity like a pre-EIP-155 legacy one.</summary>
+    internal static Signature ReadSignature(scoped ref RlpReader fields, bool legacy)
+    {
         ulong v = fields.ReadInteger<ulong>();
         ReadOnlySpan<byte> r = fields.ReadBytes();
         ReadOnlySpan<byte> s = fields.ReadBytes();
         if (r.Length > 32 || s.Length > 32) throw new RlpReaderException("Signature value longer than 32 bytes");
-        // Typed transactions carry the y parity, kept as V = 27 + parity like a pre-EIP-155 legacy one.
-        if (tx.Type != TxType.Legacy)
+        if (!legacy)
         {
             if (v > 1) throw new RlpReaderException($"Y parity {v} is neither 0 nor 1");
             v += 27;
         }
-        tx.Signature = new Signature(r, s, v);
-        if (tx.Type == TxType.Legacy) tx.ChainId = tx.Signature.ChainId;
+        return new Signature(r, s, v);
     }
 
     /// <summary>The payload of an item read from <paramref name="envelope"/>, as memory over the same bytes.</summary>
@@ -107,25 +100,13 @@ public static class TxDecoder
     }
 
     private static AccessList ReadAccessList(scoped ref RlpReader fields)
-        => fields.ReadSequence(0, static (scoped ref RlpReader entries, int _) =>
-        {
-            List<(Address, UInt256[])> items = [];
-            while (entries.HasNext)
+        => new(fields.ReadArray(static (scoped ref RlpReader entries) =>
+            entries.ReadSequence(0, static (scoped ref RlpReader entry, int _) =>
             {
-                items.Add(entries.ReadSequence(0, static (scoped ref RlpReader entry, int _) =>
-                {
-                    Address address = new(entry.ReadFixed(Address.Size));
-                    UInt256[] keys = entry.ReadSequence(0, static (scoped ref RlpReader keys, int _) =>
-                    {
-                        List<UInt256> result = [];
-                        while (keys.HasNext) result.Add(new UInt256(keys.ReadFixed(32), isBigEndian: true));
-                        return result.ToArray();
-                    });
-                    return (address, keys);
-                }));
-            }
-            return new AccessList(items.ToArray());
-        });
+                Address address = new(entry.ReadFixed(Address.Size));
+                UInt256[] keys = entry.ReadArray(static (scoped ref RlpReader keys) => new UInt256(keys.ReadFixed(32), isBigEndian: true));
+                return (address, keys);
+            })));
 
     private static byte[] Envelope(Transaction transaction, Tail tail, ulong chainId)
         => Rlp.Encode((transaction, tail, chainId), static (ref RlpWriter writer, (Transaction Tx, Tail Tail, ulong ChainId) ctx) =>
@@ -149,18 +130,9 @@ public static class TxDecoder
         if (tx.SupportsBlobs)
         {
             writer.WriteUInt256(tx.MaxFeePerBlobGas ?? UInt256.Zero);
-            writer.WriteSequence(tx.BlobVersionedHashes ?? [], static (ref RlpWriter writer, byte[]?[] hashes) =>
-            {
-                foreach (byte[]? hash in hashes) writer.Write(hash ?? []);
-            });
+            writer.Write(tx.BlobVersionedHashes ?? [], static (ref RlpWriter writer, byte[]? hash) => writer.Write(hash ?? []));
         }
-        if (tx.SupportsAuthorizationList)
-        {
-            writer.WriteSequence(tx.AuthorizationList ?? [], static (ref RlpWriter writer, AuthorizationTuple[] tuples) =>
-            {
-                foreach (AuthorizationTuple tuple in tuples) AuthorizationTupleDecoder.Write(ref writer, tuple);
-            });
-        }
+        if (tx.SupportsAuthorizationList) writer.Write(tx.AuthorizationList ?? [], AuthorizationTupleDecoder.Write);
 
         switch (tail)
         {

@@ -8,7 +8,7 @@ namespace Valteren.Serialization.Ssz;
 
 /// <summary>
 /// The parts of an <see cref="ISszCodec{T}"/> that only rest on the type's own codec: whole-buffer
-/// encode, sequence decode, lists of items and their roots.
+/// encode, sequence decode, lists of items and their roots; and the bodies of a byte-list wrapper.
 /// </summary>
 public static class SszListCodec<T> where T : ISszCodec<T>
 {
@@ -47,6 +47,22 @@ public static class SszListCodec<T> where T : ISszCodec<T>
         {
             ArrayPool<byte>.Shared.Return(buffer);
         }
+    }
+
+    /// <summary>
+    /// A wrapper encoded as its byte list alone (no offset of its own): the list's length, checked
+    /// against <paramref name="limit"/>. A null list counts as empty.
+    /// </summary>
+    public static int GetByteListLength(byte[]? bytes, ulong limit)
+    {
+        SszCodecHelpers.ValidateSszListLimit(bytes.AsSpan().Length, limit, typeof(T).Name, "Bytes");
+        return bytes.AsSpan().Length;
+    }
+
+    public static void EncodeByteList(Span<byte> data, byte[]? bytes, ulong limit)
+    {
+        GetByteListLength(bytes, limit);
+        bytes.AsSpan().CopyTo(data);
     }
 
     /// <summary>Items of variable size: a table of 4-byte offsets, then the items.</summary>

@@ -42,8 +42,8 @@ public abstract class SszExecutionPayload(ExecutionPayload payload)
     [SszField(14), SszProgressiveList]
     public SszWithdrawal[] Withdrawals
     {
-        get => [.. (Inner.Withdrawals ?? []).Select(static w => new SszWithdrawal { Index = w.Index, ValidatorIndex = w.ValidatorIndex, Address = w.Address, Amount = w.AmountInGwei })];
-        set => Inner.Withdrawals = [.. value.Select(static w => new Withdrawal { Index = w.Index, ValidatorIndex = w.ValidatorIndex, Address = w.Address ?? Address.Zero, AmountInGwei = w.Amount })];
+        get => [.. (Inner.Withdrawals ?? []).Select(static w => w.ToSszWithdrawal())];
+        set => Inner.Withdrawals = [.. value.Select(static w => w.ToWithdrawal())];
     }
 
     [SszField(15)] public ulong BlobGasUsed { get => Inner.BlobGasUsed ?? 0; set => Inner.BlobGasUsed = value; }

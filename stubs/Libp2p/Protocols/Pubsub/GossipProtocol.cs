@@ -1,7 +1,5 @@
 // Stand-in for libp2p's gossip (pubsub) protocol: varint-length-prefixed messages on a stream, read and handed on.
 using System.Buffers;
-using System.Collections.Concurrent;
-using Google.Protobuf;
 using Valteren.Libp2p.Core;
 using Valteren.Libp2p.Core.Exceptions;
 
@@ -9,8 +7,6 @@ namespace Valteren.Libp2p.Protocols.Pubsub;
 
 public sealed class GossipProtocol(Action<PeerId, byte[]> onMessage) : ISessionProtocol
 {
-    private readonly ConcurrentDictionary<IChannel, SemaphoreSlim> _outbound = new();
-
     public string Id => "/meshsub/1.1.0";
 
     /// <summary>Reads messages until the stream ends, handing each to the callback with its sender.</summary>
@@ -32,10 +28,9 @@ public sealed class GossipProtocol(Action<PeerId, byte[]> onMessage) : ISessionP
         }
     }
 
-    /// <summary>Keeps the outbound stream for <see cref="PublishAsync"/> until the remote closes it.</summary>
+    /// <summary>Keeps an outbound stream open until the remote closes it; nothing is sent on it here.</summary>
     public async Task DialAsync(IChannel channel, ISessionContext context)
     {
-        _outbound[channel] = new SemaphoreSlim(1);
         try
         {
             // Nothing comes back on an outbound stream: this read returns when the remote ends it.
@@ -43,32 +38,6 @@ public sealed class GossipProtocol(Action<PeerId, byte[]> onMessage) : ISessionP
         }
         catch (OperationCanceledException)
         {
-        }
-        finally
-        {
-            _outbound.TryRemove(channel, out _);
-        }
-    }
-
-    /// <summary>Sends a message on every outbound stream.</summary>
-    public async Task PublishAsync(byte[] message)
-    {
-        byte[] frame = new byte[CodedOutputStream.ComputeLengthSize(message.Length) + message.Length];
-        CodedOutputStream output = new(frame);
-        output.WriteBytes(ByteString.CopyFrom(message));
-        output.Flush();
-
-        foreach ((IChannel channel, SemaphoreSlim writing) in _outbound)
-        {
-            await writing.WaitAsync();
-            try
-            {
-                await channel.WriteAsync(new ReadOnlySequence<byte>(frame));
-            }
-            finally
-            {
-                writing.Release();
-            }
         }
     }
 }

@@ -41,7 +41,7 @@ internal static class TrieRoot
         if (items.Count == 1)
         {
             (byte[] nibbles, byte[] value) = items[0];
-            return Encode((Path: HexPrefix(nibbles.AsSpan(depth), leaf: true), value), static (ref RlpWriter writer, (byte[] Path, byte[] Value) leaf) =>
+            return Rlp.Encode((Path: HexPrefix(nibbles.AsSpan(depth), leaf: true), value), static (ref RlpWriter writer, (byte[] Path, byte[] Value) leaf) =>
                 writer.WriteSequence(leaf, static (ref RlpWriter writer, (byte[] Path, byte[] Value) leaf) =>
                 {
                     writer.Write(leaf.Path);
@@ -54,7 +54,7 @@ internal static class TrieRoot
         {
             byte[] path = HexPrefix(items[0].Nibbles.AsSpan(depth, shared), leaf: false);
             byte[] child = Node(items, depth + shared);
-            return Encode((path, child), static (ref RlpWriter writer, (byte[] Path, byte[] Child) extension) =>
+            return Rlp.Encode((path, child), static (ref RlpWriter writer, (byte[] Path, byte[] Child) extension) =>
                 writer.WriteSequence(extension, static (ref RlpWriter writer, (byte[] Path, byte[] Child) extension) =>
                 {
                     writer.Write(extension.Path);
@@ -75,7 +75,7 @@ internal static class TrieRoot
             if (nibbles.Length == depth) branchValue = value;
         }
 
-        return Encode((children, branchValue), static (ref RlpWriter writer, (byte[]?[] Children, byte[] Value) branch) =>
+        return Rlp.Encode((children, branchValue), static (ref RlpWriter writer, (byte[]?[] Children, byte[] Value) branch) =>
             writer.WriteSequence(branch, static (ref RlpWriter writer, (byte[]?[] Children, byte[] Value) branch) =>
             {
                 foreach (byte[]? child in branch.Children)
@@ -119,6 +119,4 @@ internal static class TrieRoot
         for (int i = odd ? 1 : 0, j = 1; i < nibbles.Length; i += 2, j++) path[j] = (byte)(nibbles[i] << 4 | nibbles[i + 1]);
         return path;
     }
-
-    private static byte[] Encode<TContext>(TContext context, RefRlpWriterAction<TContext> write) => Rlp.Encode(context, write);
 }

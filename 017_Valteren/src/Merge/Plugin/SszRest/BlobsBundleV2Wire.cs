@@ -99,12 +99,6 @@ public struct BlobsBundleV2Wire : ISszCodec<BlobsBundleV2Wire>
         SszCodecHelpers.ValidateSszListLimit(container.Blobs.AsSpan().Length, BlobsLimit, nameof(BlobsBundleV2Wire), nameof(Blobs));
     }
 
-    private static SszKzgCommitment[] DecodeCommitments(ReadOnlySpan<byte> data, ulong limit, string fieldName)
-    {
-        SszCodecHelpers.ValidateSszMultipleOf(data.Length, SszKzgCommitment.Length, $"{nameof(BlobsBundleV2Wire)}.{fieldName}");
-        SszCodecHelpers.ValidateSszListLimit(data.Length / SszKzgCommitment.Length, limit, nameof(BlobsBundleV2Wire), fieldName);
-        SszKzgCommitment[] items = new SszKzgCommitment[data.Length / SszKzgCommitment.Length];
-        SszKzgCommitmentVectorTypeConverter.FromSpan(data, items);
-        return items;
-    }
+    private static SszKzgCommitment[] DecodeCommitments(ReadOnlySpan<byte> data, ulong limit, string fieldName) =>
+        SszCodecHelpers.DecodeSszFixedList<SszKzgCommitment>(data, SszKzgCommitment.Length, limit, SszKzgCommitmentVectorTypeConverter.FromSpan, nameof(BlobsBundleV2Wire), fieldName);
 }

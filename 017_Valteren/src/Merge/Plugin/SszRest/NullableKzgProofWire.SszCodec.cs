@@ -32,14 +32,8 @@ public partial struct NullableKzgProofWire : ISszCodec<NullableKzgProofWire>
 
     public static void Encode(Span<byte> data, ReadOnlySpan<NullableKzgProofWire> items) => SszListCodec<NullableKzgProofWire>.EncodeVariable(data, items);
 
-    public static void Decode(ReadOnlySpan<byte> data, out NullableKzgProofWire container)
-    {
-        SszCodecHelpers.ValidateSszMultipleOf(data.Length, SszKzgCommitment.Length, nameof(NullableKzgProofWire));
-        SszCodecHelpers.ValidateSszListLimit(data.Length / SszKzgCommitment.Length, 1, nameof(NullableKzgProofWire), nameof(Proof));
-        SszKzgCommitment[] items = new SszKzgCommitment[data.Length / SszKzgCommitment.Length];
-        SszKzgCommitmentVectorTypeConverter.FromSpan(data, items);
-        container = new NullableKzgProofWire { Proof = items };
-    }
+    public static void Decode(ReadOnlySpan<byte> data, out NullableKzgProofWire container) =>
+        container = new NullableKzgProofWire { Proof = SszCodecHelpers.DecodeSszFixedList<SszKzgCommitment>(data, SszKzgCommitment.Length, 1, SszKzgCommitmentVectorTypeConverter.FromSpan, nameof(NullableKzgProofWire), nameof(Proof)) };
 
     public static void Decode(ReadOnlySequence<byte> data, out NullableKzgProofWire container) => SszListCodec<NullableKzgProofWire>.Decode(data, out container);
 

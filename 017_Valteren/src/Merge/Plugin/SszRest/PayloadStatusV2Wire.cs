@@ -59,11 +59,7 @@ public struct PayloadStatusV2Wire : ISszCodec<PayloadStatusV2Wire>
         int witnessOffset = SszCodecHelpers.DecodeSszOffset(data.Slice(9, 4));
         SszCodecHelpers.ValidateSszDynamicOffsets(data, FixedLength, nameof(PayloadStatusV2Wire), latestValidHashOffset, validationErrorOffset, witnessOffset);
 
-        ReadOnlySpan<byte> hashes = data[latestValidHashOffset..validationErrorOffset];
-        SszCodecHelpers.ValidateSszMultipleOf(hashes.Length, 32, $"{nameof(PayloadStatusV2Wire)}.{nameof(LatestValidHash)}");
-        SszCodecHelpers.ValidateSszListLimit(hashes.Length / 32, 1, nameof(PayloadStatusV2Wire), nameof(LatestValidHash));
-        Hash256[] latestValidHash = new Hash256[hashes.Length / 32];
-        Hash256SszVectorTypeConverter.FromSpan(hashes, latestValidHash);
+        Hash256[] latestValidHash = SszCodecHelpers.DecodeSszFixedList<Hash256>(data[latestValidHashOffset..validationErrorOffset], 32, 1, Hash256SszVectorTypeConverter.FromSpan, nameof(PayloadStatusV2Wire), nameof(LatestValidHash));
         SszListCodec<SszValidationError>.DecodeVariable(data[validationErrorOffset..witnessOffset], out SszValidationError[] validationError, 1);
         SszListCodec<ExecutionWitnessV1Wire>.DecodeVariable(data[witnessOffset..], out ExecutionWitnessV1Wire[] witness, 1);
         container = new PayloadStatusV2Wire { Status = data[0], LatestValidHash = latestValidHash, ValidationError = validationError, ExecutionWitness = witness };

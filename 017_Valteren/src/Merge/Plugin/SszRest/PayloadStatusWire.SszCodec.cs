@@ -48,11 +48,7 @@ public partial struct PayloadStatusWire : ISszCodec<PayloadStatusWire>
         int validationErrorOffset = SszCodecHelpers.DecodeSszOffset(data.Slice(5, 4));
         SszCodecHelpers.ValidateSszDynamicOffsets(data, FixedLength, nameof(PayloadStatusWire), latestValidHashOffset, validationErrorOffset);
 
-        ReadOnlySpan<byte> hashes = data[latestValidHashOffset..validationErrorOffset];
-        SszCodecHelpers.ValidateSszMultipleOf(hashes.Length, 32, $"{nameof(PayloadStatusWire)}.{nameof(LatestValidHash)}");
-        SszCodecHelpers.ValidateSszListLimit(hashes.Length / 32, 1, nameof(PayloadStatusWire), nameof(LatestValidHash));
-        Hash256[] latestValidHash = new Hash256[hashes.Length / 32];
-        Hash256SszVectorTypeConverter.FromSpan(hashes, latestValidHash);
+        Hash256[] latestValidHash = SszCodecHelpers.DecodeSszFixedList<Hash256>(data[latestValidHashOffset..validationErrorOffset], 32, 1, Hash256SszVectorTypeConverter.FromSpan, nameof(PayloadStatusWire), nameof(LatestValidHash));
         SszListCodec<SszValidationError>.DecodeVariable(data[validationErrorOffset..], out SszValidationError[] validationError, 1);
         container = new PayloadStatusWire { Status = data[0], LatestValidHash = latestValidHash, ValidationError = validationError };
     }

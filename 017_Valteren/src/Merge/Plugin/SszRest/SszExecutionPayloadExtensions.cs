@@ -30,13 +30,7 @@ public static class SszExecutionPayloadExtensions
         };
         if (wire is SszExecutionPayloadV2 v2)
         {
-            payload.Withdrawals = [.. (v2.Withdrawals ?? []).Select(static w => new Withdrawal
-            {
-                Index = w.Index,
-                ValidatorIndex = w.ValidatorIndex,
-                Address = w.Address ?? Address.Zero,
-                AmountInGwei = w.Amount,
-            })];
+            payload.Withdrawals = [.. (v2.Withdrawals ?? []).Select(static w => w.ToWithdrawal())];
         }
 
         if (wire is SszExecutionPayloadV3 v3)
@@ -53,4 +47,11 @@ public static class SszExecutionPayloadExtensions
 
         return payload;
     }
+
+    /// <summary>A wire withdrawal without an address goes to the zero address.</summary>
+    public static Withdrawal ToWithdrawal(this SszWithdrawal wire) =>
+        new() { Index = wire.Index, ValidatorIndex = wire.ValidatorIndex, Address = wire.Address ?? Address.Zero, AmountInGwei = wire.Amount };
+
+    public static SszWithdrawal ToSszWithdrawal(this Withdrawal withdrawal) =>
+        new() { Index = withdrawal.Index, ValidatorIndex = withdrawal.ValidatorIndex, Address = withdrawal.Address, Amount = withdrawal.AmountInGwei };
 }

@@ -18,21 +18,13 @@ public struct SszTransaction : ISszCodec<SszTransaction>
     [SszList(BytesLimit)]
     public byte[]? Bytes { get; set; }
 
-    public static int GetLength(SszTransaction container)
-    {
-        SszCodecHelpers.ValidateSszListLimit(container.Bytes.AsSpan().Length, BytesLimit, nameof(SszTransaction), nameof(Bytes));
-        return container.Bytes.AsSpan().Length;
-    }
+    public static int GetLength(SszTransaction container) => SszListCodec<SszTransaction>.GetByteListLength(container.Bytes, BytesLimit);
 
     public static int GetLength(ReadOnlySpan<SszTransaction> container) => SszListCodec<SszTransaction>.GetVariableLength(container);
 
     public static byte[] Encode(SszTransaction container) => SszListCodec<SszTransaction>.Encode(container);
 
-    public static void Encode(Span<byte> data, SszTransaction container)
-    {
-        SszCodecHelpers.ValidateSszListLimit(container.Bytes.AsSpan().Length, BytesLimit, nameof(SszTransaction), nameof(Bytes));
-        container.Bytes.AsSpan().CopyTo(data);
-    }
+    public static void Encode(Span<byte> data, SszTransaction container) => SszListCodec<SszTransaction>.EncodeByteList(data, container.Bytes, BytesLimit);
 
     public static byte[] Encode(ReadOnlySpan<SszTransaction> items) => SszListCodec<SszTransaction>.Encode(items);
 

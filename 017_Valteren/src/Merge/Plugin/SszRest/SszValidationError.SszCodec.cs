@@ -14,21 +14,13 @@ public partial struct SszValidationError : ISszCodec<SszValidationError>
 {
     private const ulong BytesLimit = 1024;
 
-    public static int GetLength(SszValidationError container)
-    {
-        SszCodecHelpers.ValidateSszListLimit(container.Bytes.AsSpan().Length, BytesLimit, nameof(SszValidationError), nameof(Bytes));
-        return container.Bytes.AsSpan().Length;
-    }
+    public static int GetLength(SszValidationError container) => SszListCodec<SszValidationError>.GetByteListLength(container.Bytes, BytesLimit);
 
     public static int GetLength(ReadOnlySpan<SszValidationError> container) => SszListCodec<SszValidationError>.GetVariableLength(container);
 
     public static byte[] Encode(SszValidationError container) => SszListCodec<SszValidationError>.Encode(container);
 
-    public static void Encode(Span<byte> data, SszValidationError container)
-    {
-        SszCodecHelpers.ValidateSszListLimit(container.Bytes.AsSpan().Length, BytesLimit, nameof(SszValidationError), nameof(Bytes));
-        container.Bytes.AsSpan().CopyTo(data);
-    }
+    public static void Encode(Span<byte> data, SszValidationError container) => SszListCodec<SszValidationError>.EncodeByteList(data, container.Bytes, BytesLimit);
 
     public static byte[] Encode(ReadOnlySpan<SszValidationError> items) => SszListCodec<SszValidationError>.Encode(items);
 

@@ -14,21 +14,13 @@ public partial struct SszWitnessCode : ISszCodec<SszWitnessCode>
 {
     private const ulong BytesLimit = 65536;
 
-    public static int GetLength(SszWitnessCode container)
-    {
-        SszCodecHelpers.ValidateSszListLimit(container.Bytes.AsSpan().Length, BytesLimit, nameof(SszWitnessCode), nameof(Bytes));
-        return container.Bytes.AsSpan().Length;
-    }
+    public static int GetLength(SszWitnessCode container) => SszListCodec<SszWitnessCode>.GetByteListLength(container.Bytes, BytesLimit);
 
     public static int GetLength(ReadOnlySpan<SszWitnessCode> container) => SszListCodec<SszWitnessCode>.GetVariableLength(container);
 
     public static byte[] Encode(SszWitnessCode container) => SszListCodec<SszWitnessCode>.Encode(container);
 
-    public static void Encode(Span<byte> data, SszWitnessCode container)
-    {
-        SszCodecHelpers.ValidateSszListLimit(container.Bytes.AsSpan().Length, BytesLimit, nameof(SszWitnessCode), nameof(Bytes));
-        container.Bytes.AsSpan().CopyTo(data);
-    }
+    public static void Encode(Span<byte> data, SszWitnessCode container) => SszListCodec<SszWitnessCode>.EncodeByteList(data, container.Bytes, BytesLimit);
 
     public static byte[] Encode(ReadOnlySpan<SszWitnessCode> items) => SszListCodec<SszWitnessCode>.Encode(items);
 

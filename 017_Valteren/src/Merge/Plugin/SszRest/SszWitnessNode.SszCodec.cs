@@ -14,21 +14,13 @@ public partial struct SszWitnessNode : ISszCodec<SszWitnessNode>
 {
     private const ulong BytesLimit = 1024;
 
-    public static int GetLength(SszWitnessNode container)
-    {
-        SszCodecHelpers.ValidateSszListLimit(container.Bytes.AsSpan().Length, BytesLimit, nameof(SszWitnessNode), nameof(Bytes));
-        return container.Bytes.AsSpan().Length;
-    }
+    public static int GetLength(SszWitnessNode container) => SszListCodec<SszWitnessNode>.GetByteListLength(container.Bytes, BytesLimit);
 
     public static int GetLength(ReadOnlySpan<SszWitnessNode> container) => SszListCodec<SszWitnessNode>.GetVariableLength(container);
 
     public static byte[] Encode(SszWitnessNode container) => SszListCodec<SszWitnessNode>.Encode(container);
 
-    public static void Encode(Span<byte> data, SszWitnessNode container)
-    {
-        SszCodecHelpers.ValidateSszListLimit(container.Bytes.AsSpan().Length, BytesLimit, nameof(SszWitnessNode), nameof(Bytes));
-        container.Bytes.AsSpan().CopyTo(data);
-    }
+    public static void Encode(Span<byte> data, SszWitnessNode container) => SszListCodec<SszWitnessNode>.EncodeByteList(data, container.Bytes, BytesLimit);
 
     public static byte[] Encode(ReadOnlySpan<SszWitnessNode> items) => SszListCodec<SszWitnessNode>.Encode(items);
 

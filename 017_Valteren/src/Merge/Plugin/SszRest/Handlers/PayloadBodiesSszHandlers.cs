@@ -59,7 +59,7 @@ public abstract class PayloadBodiesSszHandler(IBlockFinder blockFinder, ISpecPro
         [.. block.Transactions.Select(static tx => new SszTransaction { Bytes = TxDecoder.Encode(tx, RlpBehaviors.SkipTypedWrapping) })];
 
     private static SszWithdrawal[] Withdrawals(Block block) =>
-        [.. (block.Withdrawals ?? []).Select(static w => new SszWithdrawal { Index = w.Index, ValidatorIndex = w.ValidatorIndex, Address = w.Address, Amount = w.AmountInGwei })];
+        [.. (block.Withdrawals ?? []).Select(static w => w.ToSszWithdrawal())];
 }
 
 /// <summary>POST payloads/bodies/v{1,2}[/fork]: the bodies of the blocks whose hashes the request lists (at most 32).</summary>
