@@ -23,7 +23,7 @@ namespace Valteren.Tests.EngineApi;
 
 /// <summary>
 /// The node's host with the engine API joined as the program joins it, on a free loopback port; its chain (1337)
-/// is Shanghai before time 1000 and Cancun from then on.
+/// is Shanghai before time 1000 and Cancun from then on; <see cref="Sender"/> holds 1000 ether at genesis.
 /// </summary>
 internal sealed class EngineNode : IAsyncDisposable
 {
@@ -46,7 +46,7 @@ internal sealed class EngineNode : IAsyncDisposable
     public static async Task<EngineNode> StartAsync()
     {
         string genesis = Path.GetTempFileName();
-        await File.WriteAllTextAsync(genesis, $$"""{ "config": { "chainId": {{ChainId}}, "londonBlock": 0, "shanghaiTime": 0, "cancunTime": 1000 } }""");
+        await File.WriteAllTextAsync(genesis, $$"""{ "config": { "chainId": {{ChainId}}, "londonBlock": 0, "shanghaiTime": 0, "cancunTime": 1000 }, "alloc": { "{{Sender}}": { "balance": "0x3635c9adc5dea00000" } } }""");
         WebApplicationBuilder builder = WebApplication.CreateBuilder();
         builder.WebHost.UseUrls("http://127.0.0.1:0");
         builder.Services.AddSingleton(GethGenesisLoader.LoadSpecProvider(genesis));
