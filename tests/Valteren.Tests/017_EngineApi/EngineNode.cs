@@ -32,7 +32,11 @@ internal sealed class EngineNode : IAsyncDisposable
     public static readonly byte[] SenderKey = Convert.FromHexString("45a915e4d060149eb4365960e6a7a45f334393093061116b197e3240065ff2d8");
     public static readonly Address Bob = new("0x0000000000000000000000000000000000000b0b");
 
-    private static ulong s_nonce;
+    /// <summary>At genesis: a contract that logs the word 42 under topic 1, then sends 1 wei of its 16 to Bob.</summary>
+    public static readonly Address Contract = new("0x000000000000000000000000000000000000c0de");
+
+    // MSTORE(0, 42); LOG1(0, 32, topic 1); CALL(gas, Bob, 1 wei, no input, no output); POP; STOP
+    private const string ContractCode = "602a600052" + "600160206000a1" + "60006000600060006001610b0b5af1" + "5000";
 
     public WebApplication App { get; }
     public HttpClient Client { get; }
@@ -46,7 +50,10 @@ internal sealed class EngineNode : IAsyncDisposable
     public static async Task<EngineNode> StartAsync()
     {
         string genesis = Path.GetTempFileName();
-        await File.WriteAllTextAsync(genesis, $$"""{ "config": { "chainId": {{ChainId}}, "londonBlock": 0, "shanghaiTime": 0, "cancunTime": 1000 }, "alloc": { "{{Sender}}": { "balance": "0x3635c9adc5dea00000" } } }""");
+        await File.WriteAllTextAsync(genesis, $$"""
+            { "config": { "chainId": {{ChainId}}, "londonBlock": 0, "shanghaiTime": 0, "cancunTime": 1000 },
+              "alloc": { "{{Sender}}": { "balance": "0x3635c9adc5dea00000" }, "{{Contract}}": { "balance": "0x10", "code": "0x{{ContractCode}}" } } }
+            """);
         WebApplicationBuilder builder = WebApplication.CreateBuilder();
         builder.WebHost.UseUrls("http://127.0.0.1:0");
         builder.Services.AddSingleton(GethGenesisLoader.LoadSpecProvider(genesis));
@@ -71,13 +78,13 @@ internal sealed class EngineNode : IAsyncDisposable
         }
     }
 
-    /// <summary>A transfer to Bob signed by <see cref="SenderKey"/>, as a block body holds it.</summary>
-    public static byte[] Transfer()
+    /// <summary>A transfer of 1 wei (to Bob unless <paramref name="to"/> is given) signed by <see cref="SenderKey"/>, as a block body holds it.</summary>
+    public static byte[] Transfer(ulong nonce = 0, Address? to = null, ulong gasLimit = 21_000)
     {
         Transaction tx = new()
         {
-            Type = TxType.EIP1559, ChainId = ChainId, Nonce = Interlocked.Increment(ref s_nonce), GasPrice = 1, DecodedMaxFeePerGas = 10,
-            GasLimit = 21_000, To = Bob, Value = 1,
+            Type = TxType.EIP1559, ChainId = ChainId, Nonce = nonce, GasPrice = 1, DecodedMaxFeePerGas = 10,
+            GasLimit = gasLimit, To = to ?? Bob, Value = 1,
         };
         new EthereumEcdsa(ChainId).Sign(SenderKey, tx);
         return TxDecoder.Encode(tx, RlpBehaviors.SkipTypedWrapping);
