@@ -21,10 +21,10 @@ WebApplicationBuilder builder = WebApplication.CreateBuilder(args);
 if (builder.Configuration["urls"] is null) builder.WebHost.UseUrls("http://127.0.0.1:8545");
 
 string genesisPath = builder.Configuration["genesis"] ?? Path.Combine(AppContext.BaseDirectory, "genesis.json");
-ISpecProvider specProvider;
+ChainSpec chainSpec;
 try
 {
-    specProvider = GethGenesisLoader.LoadSpecProvider(genesisPath);
+    chainSpec = GethGenesisLoader.LoadChainSpec(genesisPath);
 }
 catch (Exception e) when (e is FileNotFoundException or InvalidDataException)
 {
@@ -32,7 +32,9 @@ catch (Exception e) when (e is FileNotFoundException or InvalidDataException)
     return 1;
 }
 
+ISpecProvider specProvider = new ChainSpecBasedSpecProvider(chainSpec);
 builder.Services.AddSingleton(specProvider);
+builder.Services.AddSingleton(chainSpec.GenesisState);
 Startup startup = new(builder.Configuration);
 startup.ConfigureServices(builder.Services);
 TraceStoreRegistration.AddTraceStore(builder.Services, builder.Configuration);

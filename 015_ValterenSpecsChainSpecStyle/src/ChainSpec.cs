@@ -1,9 +1,10 @@
 using System.Collections.Generic;
+using Valteren.Evm.State;
 using Valteren.Int256;
 
 namespace Valteren.Specs.ChainSpecStyle;
 
-/// <summary>A chain as loaded from its genesis: identity, forks and engine parameters.</summary>
+/// <summary>A chain as loaded from its genesis: identity, forks, engine parameters and the accounts it starts with.</summary>
 public class ChainSpec
 {
     public ulong ChainId { get; set; }
@@ -12,6 +13,7 @@ public class ChainSpec
     public UInt256? TerminalTotalDifficulty { get; set; }
     public string SealEngineType { get; set; }
     public IChainSpecParametersProvider EngineChainSpecParametersProvider { get; set; }
+    public WorldState GenesisState { get; set; } = WorldState.Empty;
 
     /// <summary>The named forks in the order they come, each starting at a block or at a timestamp.</summary>
     public List<(string Name, ulong? BlockNumber, ulong? Timestamp)> Forks { get; } = [];

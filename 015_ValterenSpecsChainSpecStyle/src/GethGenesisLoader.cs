@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Immutable;
 using System.IO;
+using System.Linq;
+using System.Numerics;
 using System.Text.Json;
 using Valteren.Core.Specs;
+using Valteren.Evm.State;
 using Valteren.Serialization.Json;
 using Valteren.Specs.ChainSpecStyle.Json;
 
@@ -62,6 +66,8 @@ public static class GethGenesisLoader
             TerminalTotalDifficulty = config.TerminalTotalDifficulty,
             SealEngineType = engine.SealEngineType,
             EngineChainSpecParametersProvider = engine,
+            GenesisState = WorldState.Empty.With((genesis.Alloc ?? []).Select(static a => (a.Key, new Account(a.Value.Balance ?? BigInteger.Zero,
+                a.Value.Nonce ?? 0, a.Value.Code ?? [], (a.Value.Storage ?? []).ToImmutableDictionary(static s => (BigInteger)s.Key, static s => s.Value))))),
         };
 
         chainSpec.Forks.AddRange(

@@ -6,8 +6,8 @@ using Valteren.Evm.Tracing;
 namespace Valteren.Blockchain;
 
 /// <summary>
-/// Processes blocks one at a time: executes each transaction with the block tracer following, keeps the receipts and
-/// adds the block to the tree as its head. Blocks are accepted once processing has started.
+/// Processes blocks one at a time: executes each transaction with the block tracer following, credits the withdrawals,
+/// keeps the receipts and adds the block to the tree as its head. Blocks are accepted once processing has started.
 /// </summary>
 public sealed class BlockProcessor(BlockTree blockTree, ReceiptStore receiptStore, TransactionProcessor transactionProcessor, IBlockTracer? tracer = null)
 {
@@ -34,6 +34,7 @@ public sealed class BlockProcessor(BlockTree blockTree, ReceiptStore receiptStor
             tracer?.EndTxTrace();
         }
 
+        transactionProcessor.EndBlock(block);
         tracer?.EndBlockTrace();
         // The block becomes visible last, so whoever finds it also finds its receipts and traces.
         receiptStore.Insert(block, receipts);

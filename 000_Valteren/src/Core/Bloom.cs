@@ -1,5 +1,6 @@
 using System;
 using System.Text.Json.Serialization;
+using Valteren.Core.Crypto;
 using Valteren.Core.Extensions;
 using Valteren.Serialization.Json;
 
@@ -25,6 +26,26 @@ public sealed class Bloom : IEquatable<Bloom>
     }
 
     public Bloom(ReadOnlySpan<byte> bytes) : this(bytes.ToArray()) { }
+
+    /// <summary>The bloom of <paramref name="logs"/>: each address and topic sets the three bits its Keccak names.</summary>
+    public Bloom(IEnumerable<LogEntry> logs) : this()
+    {
+        foreach (LogEntry log in logs)
+        {
+            Set(log.Address.Bytes);
+            foreach (Hash256 topic in log.Topics) Set(topic.Bytes);
+        }
+    }
+
+    private void Set(ReadOnlySpan<byte> item)
+    {
+        ValueHash256 hash = ValueKeccak.Compute(item);
+        for (int i = 0; i < 6; i += 2)
+        {
+            int bit = ((hash.Bytes[i] << 8) | hash.Bytes[i + 1]) & 2047;
+            Bytes[ByteLength - 1 - bit / 8] |= (byte)(1 << (bit % 8));
+        }
+    }
 
     public bool Equals(Bloom? other) => other is not null && Bytes.AsSpan().SequenceEqual(other.Bytes);
     public override bool Equals(object? obj) => obj is Bloom other && Equals(other);

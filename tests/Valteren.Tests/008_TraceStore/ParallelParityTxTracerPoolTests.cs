@@ -1,4 +1,5 @@
 using System.Text.Json;
+using Valteren.Blockchain;
 using Valteren.Blockchain.Tracing.ParityStyle;
 using Valteren.Core;
 using Valteren.Core.Extensions;
@@ -12,17 +13,20 @@ namespace Valteren.Tests.TraceStore;
 
 public class ParallelParityTxTracerPoolTests
 {
-    private static readonly TransactionProcessor Processor = new();
+    private readonly TransactionProcessor Processor = new(SpecProvider, new BlockTree(), Genesis);
 
-    private static ParallelParityTxTracerPool NewPool(Block block, long maxRetainedBytes, bool waitForRoom)
+    /// <summary>A pool for the block, once the block is processed (its transactions are then replayed on the states it saw).</summary>
+    private ParallelParityTxTracerPool NewPool(Block block, long maxRetainedBytes, bool waitForRoom)
     {
+        for (int i = 0; i < block.Transactions.Length; i++) Processor.Execute(block, i, 0, NullTxTracer.Instance);
+        Processor.EndBlock(block);
         ParallelParityTxTracerPool pool = new(new Utf8JsonWriter(Stream.Null), CancellationToken.None, ParityTraceTypes.Trace, Spec, maxRetainedBytes, block.Transactions.Length);
         pool.OnBlockStart(CancellationToken.None, waitForRoom);
         return pool;
     }
 
     /// <summary>Replays the block up to transaction <paramref name="index"/> with a tracer for that transaction alone.</summary>
-    private static IBlockTracer<ParityLikeTxTrace> Trace(ParallelParityTxTracerPool pool, Block block, int index)
+    private IBlockTracer<ParityLikeTxTrace> Trace(ParallelParityTxTracerPool pool, Block block, int index)
     {
         IBlockTracer<ParityLikeTxTrace> tracer = pool.For(block.Transactions[index].Hash!);
         tracer.StartNewBlockTrace(block);

@@ -1,9 +1,11 @@
+using System.Numerics;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Valteren.Blockchain;
 using Valteren.Core;
 using Valteren.Core.Crypto;
 using Valteren.Core.Specs;
+using Valteren.Evm.State;
 using Valteren.Int256;
 using Valteren.Runner.JsonRpc;
 using Valteren.Tests.Runner;
@@ -17,9 +19,14 @@ internal sealed class TraceStoreChain
     public static readonly Address Bob = new("0x0000000000000000000000000000000000000b0b");
     public static readonly Address Carol = new("0x00000000000000000000000000000000000ca401");
 
-    public static readonly IReleaseSpec Spec = new TestSpecProvider().GenesisSpec;
+    public static readonly ISpecProvider SpecProvider = new TestSpecProvider();
+    public static readonly IReleaseSpec Spec = SpecProvider.GenesisSpec;
+
+    /// <summary>Alice, Bob and Carol hold 1 ether each.</summary>
+    public static readonly WorldState Genesis = WorldState.Empty.With([.. new[] { Alice, Bob, Carol }.Select(static a => (a, Account.Empty with { Balance = BigInteger.Pow(10, 18) }))]);
 
     private readonly BlockProcessor _processor;
+    private readonly Dictionary<Address, ulong> _nonces = [];
     private Block? _head;
 
     public TraceStoreChain(IServiceProvider services) => _processor = services.GetRequiredService<BlockProcessor>();
@@ -27,13 +34,15 @@ internal sealed class TraceStoreChain
     public static Task<NodeHost> StartNode(Dictionary<string, string?>? settings = null) =>
         NodeHost.StartAsync(settings, services =>
         {
-            services.AddSingleton<ISpecProvider>(new TestSpecProvider());
+            services.AddSingleton(SpecProvider);
+            services.AddSingleton(Genesis);
             TraceStoreRegistration.AddTraceStore(services, new ConfigurationBuilder().AddInMemoryCollection(settings ?? []).Build());
         });
 
-    /// <summary>Processes a block on top of the last one (block 0 first) holding <paramref name="transactions"/>.</summary>
+    /// <summary>Processes a block on top of the last one (block 0 first) holding <paramref name="transactions"/>, each given its sender's next nonce.</summary>
     public Block Add(params Transaction[] transactions)
     {
+        foreach (Transaction tx in transactions) _nonces[tx.SenderAddress!] = (tx.Nonce = _nonces.GetValueOrDefault(tx.SenderAddress!)) + 1;
         Block block = NewBlock(_head, transactions);
         _processor.Process(block);
         return _head = block;
@@ -56,7 +65,6 @@ internal sealed class TraceStoreChain
         Hash = Keccak.Compute(BitConverter.GetBytes(Interlocked.Increment(ref _nonce) + 1_000_000)),
         SenderAddress = from,
         To = to,
-        Nonce = _nonce,
         Value = 5,
         GasLimit = 100_000,
         GasPrice = 1,

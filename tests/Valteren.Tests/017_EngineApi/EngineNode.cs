@@ -32,11 +32,14 @@ internal sealed class EngineNode : IAsyncDisposable
     public static readonly byte[] SenderKey = Convert.FromHexString("45a915e4d060149eb4365960e6a7a45f334393093061116b197e3240065ff2d8");
     public static readonly Address Bob = new("0x0000000000000000000000000000000000000b0b");
 
-    /// <summary>At genesis: a contract that logs the word 42 under topic 1, then sends 1 wei of its 16 to Bob.</summary>
+    /// <summary>At genesis: a contract that logs the word 42 under topic 1, then sends 1 wei of its 16 to <see cref="Callee"/>.</summary>
     public static readonly Address Contract = new("0x000000000000000000000000000000000000c0de");
 
-    // MSTORE(0, 42); LOG1(0, 32, topic 1); CALL(gas, Bob, 1 wei, no input, no output); POP; STOP
-    private const string ContractCode = "602a600052" + "600160206000a1" + "60006000600060006001610b0b5af1" + "5000";
+    /// <summary>At genesis: a contract that stops at once (the EVM enters only accounts with code, so only they are inner calls).</summary>
+    public static readonly Address Callee = new("0x000000000000000000000000000000000000ca11");
+
+    // MSTORE(0, 42); LOG1(0, 32, topic 1); CALL(gas, Callee, 1 wei, no input, no output); POP; STOP
+    private const string ContractCode = "602a600052" + "600160206000a1" + "60006000600060006001" + "61ca115af1" + "5000";
 
     public WebApplication App { get; }
     public HttpClient Client { get; }
@@ -52,11 +55,14 @@ internal sealed class EngineNode : IAsyncDisposable
         string genesis = Path.GetTempFileName();
         await File.WriteAllTextAsync(genesis, $$"""
             { "config": { "chainId": {{ChainId}}, "londonBlock": 0, "shanghaiTime": 0, "cancunTime": 1000 },
-              "alloc": { "{{Sender}}": { "balance": "0x3635c9adc5dea00000" }, "{{Contract}}": { "balance": "0x10", "code": "0x{{ContractCode}}" } } }
+              "alloc": { "{{Sender}}": { "balance": "0x3635c9adc5dea00000" }, "{{Contract}}": { "balance": "0x10", "code": "0x{{ContractCode}}" },
+                "{{Callee}}": { "code": "0x00" } } }
             """);
         WebApplicationBuilder builder = WebApplication.CreateBuilder();
         builder.WebHost.UseUrls("http://127.0.0.1:0");
-        builder.Services.AddSingleton(GethGenesisLoader.LoadSpecProvider(genesis));
+        Valteren.Specs.ChainSpecStyle.ChainSpec chainSpec = GethGenesisLoader.LoadChainSpec(genesis);
+        builder.Services.AddSingleton<ISpecProvider>(new ChainSpecBasedSpecProvider(chainSpec));
+        builder.Services.AddSingleton(chainSpec.GenesisState);
         Startup startup = new(builder.Configuration);
         startup.ConfigureServices(builder.Services);
         EngineApiRegistration.AddEngineApi(builder.Services, builder.Configuration);
