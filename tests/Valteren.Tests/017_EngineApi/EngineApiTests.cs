@@ -2,6 +2,7 @@ using System.Net;
 using System.Text.Json;
 using Microsoft.Extensions.DependencyInjection;
 using Valteren.Blockchain.Find;
+using Valteren.Core;
 using Valteren.Core.Crypto;
 using Valteren.Merge.Plugin.Data;
 using Valteren.Merge.Plugin.SszRest;
@@ -29,9 +30,7 @@ public class EngineApiTests
         Assert.Equal(Valid, status.Status);
         Assert.Equal([payload.BlockHash], status.LatestValidHash);
         Assert.Equal(payload.BlockHash, node.App.Services.GetRequiredService<IBlockFinder>().Head?.Hash);
-        string search = JsonSerializer.Serialize(new { jsonrpc = "2.0", id = 1, method = "ots_searchTransactionsBefore", @params = new object[] { Sender.ToString(), "0x0", 5 } });
-        HttpResponseMessage response = await node.Client.PostAsync("/", new StringContent(search, System.Text.Encoding.UTF8, "application/json"));
-        JsonElement txs = JsonDocument.Parse(await response.Content.ReadAsStringAsync()).RootElement.GetProperty("result").GetProperty("txs");
+        JsonElement txs = (await node.RpcAsync("ots_searchTransactionsBefore", Sender.ToString(), "0x0", 5)).GetProperty("result").GetProperty("txs");
         Assert.Equal(Keccak.Compute(transfer).ToString(), Assert.Single(txs.EnumerateArray()).GetProperty("hash").GetString());
     }
 
@@ -79,6 +78,48 @@ public class EngineApiTests
 
         PayloadBodiesV1ResponseWire.Decode(await node.SendAsync(HttpMethod.Get, "/engine/payloads/bodies/v1/cancun?start=3&count=6"), out PayloadBodiesV1ResponseWire cancun);
         Assert.Equal([false, false, false, true], cancun.Entries.Select(static e => e.Available));
+    }
+
+    [Fact]
+    public async Task Contract_call_is_executed_with_its_gas_log_and_inner_call()
+    {
+        await using EngineNode node = await StartAsync();
+        byte[] call = Transfer(0, Contract, 100_000);
+        Assert.Equal(Valid, (await node.NewPayloadV2Async(Payload(Unknown, 1, 100, call))).Status);
+
+        JsonElement found = (await node.RpcAsync("ots_searchTransactionsBefore", Callee.ToString(), 0, 5)).GetProperty("result");
+        JsonElement receipt = Assert.Single(found.GetProperty("receipts").EnumerateArray());
+        // 21000 + MSTORE 12 + LOG1 1015 + CALL's arguments 20 + cold value call 11600 less the callee's unused 2300 stipend + POP 2
+        Assert.Equal("0x7a75", receipt.GetProperty("gasUsed").GetString());
+        JsonElement log = Assert.Single(receipt.GetProperty("logs").EnumerateArray());
+        Assert.Equal(Contract.ToString(), log.GetProperty("address").GetString());
+        Assert.Equal("0x" + new string('0', 63) + "1", Assert.Single(log.GetProperty("topics").EnumerateArray()).GetString());
+        Assert.Equal("0x" + new string('0', 62) + "2a", log.GetProperty("data").GetString());
+
+        JsonElement[] calls = [.. (await node.RpcAsync("ots_traceTransaction", Keccak.Compute(call).ToString())).GetProperty("result").EnumerateArray()];
+        Assert.Equal([(0, Sender.ToString(), Contract.ToString()), (1, Contract.ToString(), Callee.ToString())],
+            calls.Select(static c => (c.GetProperty("depth").GetInt32(), c.GetProperty("from").GetString(), c.GetProperty("to").GetString())));
+        Assert.Equal("0x1", calls[1].GetProperty("value").GetString());
+    }
+
+    [Fact]
+    public async Task State_carries_from_block_to_block_and_an_invalid_transaction_invalidates_its_block()
+    {
+        await using EngineNode node = await StartAsync();
+        byte[] strangerKey = Convert.FromHexString("4646464646464646464646464646464646464646464646464646464646464646");
+        PayloadStatusWire unfunded = await node.NewPayloadV2Async(Payload(Unknown, 1, 100, Transfer(0, key: strangerKey)));
+        Assert.Equal(Invalid, unfunded.Status);
+        Assert.Contains("nsufficient balance", System.Text.Encoding.UTF8.GetString(Assert.Single(unfunded.ValidationError).Bytes));
+        Assert.Null(node.App.Services.GetRequiredService<IBlockFinder>().Head);
+
+        // A withdrawal of 1 gwei pays for the stranger's transfer in the next block; the sender's nonce 0 is spent.
+        ExecutionPayloadV4 first = Payload(Unknown, 1, 100, Transfer(0));
+        first.Withdrawals = [new Withdrawal { Address = AddressOf(strangerKey), AmountInGwei = 1 }];
+        Assert.True(first.TryGetBlock(out Block? block, out _));
+        first.BlockHash = block.Hash!;
+        Assert.Equal(Valid, (await node.NewPayloadV2Async(first)).Status);
+        Assert.Equal(Valid, (await node.NewPayloadV2Async(Payload(first.BlockHash, 2, 112, Transfer(0, key: strangerKey)))).Status);
+        Assert.Equal(Invalid, (await node.NewPayloadV2Async(Payload(first.BlockHash, 2, 113, Transfer(0)))).Status);
     }
 
     [Fact]

@@ -74,25 +74,24 @@ internal sealed class EngineNode : IAsyncDisposable
         return new EngineNode(app);
     }
 
-    public static Address Sender
+    public static Address Sender => AddressOf(SenderKey);
+
+    public static Address AddressOf(byte[] privateKey)
     {
-        get
-        {
-            Span<byte> key = stackalloc byte[65];
-            ECPrivKey.Create(SenderKey).CreatePubKey().WriteToSpan(false, key, out _);
-            return new Address(Keccak.Compute(key[1..]).Bytes[12..]);
-        }
+        Span<byte> key = stackalloc byte[65];
+        ECPrivKey.Create(privateKey).CreatePubKey().WriteToSpan(false, key, out _);
+        return new Address(Keccak.Compute(key[1..]).Bytes[12..]);
     }
 
-    /// <summary>A transfer of 1 wei (to Bob unless <paramref name="to"/> is given) signed by <see cref="SenderKey"/>, as a block body holds it.</summary>
-    public static byte[] Transfer(ulong nonce = 0, Address? to = null, ulong gasLimit = 21_000)
+    /// <summary>A transfer of 1 wei (to Bob unless <paramref name="to"/> is given) signed by <paramref name="key"/> (else <see cref="SenderKey"/>), as a block body holds it.</summary>
+    public static byte[] Transfer(ulong nonce = 0, Address? to = null, ulong gasLimit = 21_000, byte[]? key = null)
     {
         Transaction tx = new()
         {
             Type = TxType.EIP1559, ChainId = ChainId, Nonce = nonce, GasPrice = 1, DecodedMaxFeePerGas = 10,
             GasLimit = gasLimit, To = to ?? Bob, Value = 1,
         };
-        new EthereumEcdsa(ChainId).Sign(SenderKey, tx);
+        new EthereumEcdsa(ChainId).Sign(key ?? SenderKey, tx);
         return TxDecoder.Encode(tx, RlpBehaviors.SkipTypedWrapping);
     }
 
@@ -118,7 +117,7 @@ internal sealed class EngineNode : IAsyncDisposable
             LogsBloom = payload.LogsBloom, PrevRandao = payload.PrevRandao, BlockNumber = payload.BlockNumber, GasLimit = payload.GasLimit,
             GasUsed = payload.GasUsed, Timestamp = payload.Timestamp, ExtraData = payload.ExtraData, BaseFeePerGas = payload.BaseFeePerGas,
             BlockHash = payload.BlockHash, Transactions = [.. payload.Transactions.Select(static tx => new SszTransaction { Bytes = tx })],
-            Withdrawals = [],
+            Withdrawals = [.. (payload.Withdrawals ?? []).Select(static w => w.ToSszWithdrawal())],
         },
     });
 
@@ -135,6 +134,14 @@ internal sealed class EngineNode : IAsyncDisposable
         byte[] answer = await response.Content.ReadAsByteArrayAsync();
         Assert.True(response.StatusCode == expected, $"{response.StatusCode}: {System.Text.Encoding.UTF8.GetString(answer)}");
         return answer;
+    }
+
+    /// <summary>Calls a JSON-RPC method and reads the whole answer.</summary>
+    public async Task<System.Text.Json.JsonElement> RpcAsync(string method, params object[] parameters)
+    {
+        string request = System.Text.Json.JsonSerializer.Serialize(new { jsonrpc = "2.0", id = 1, method, @params = parameters });
+        using HttpResponseMessage response = await Client.PostAsync("/", new StringContent(request, System.Text.Encoding.UTF8, "application/json"));
+        return System.Text.Json.JsonDocument.Parse(await response.Content.ReadAsStringAsync()).RootElement;
     }
 
     /// <summary>Posts the payload to payloads/v2 and reads the status answered.</summary>
