@@ -10,4 +10,10 @@ public static class ErrorCodes
     public const int InvalidInput = -32000;
     public const int ResourceUnavailable = -32002;
     public const int LimitExceeded = -32005;
+
+    /// <summary>Engine API: getPayload names a payload the node did not build.</summary>
+    public const int UnknownPayload = -38001;
+
+    /// <summary>Engine API: forkchoiceUpdated's safe or finalized block is neither zero nor known.</summary>
+    public const int InvalidForkchoiceState = -38002;
 }

@@ -7,6 +7,7 @@ namespace Valteren.Blockchain;
 /// <summary>
 /// The blocks the node has processed. The first block inserted starts the chain; every later one must extend a known
 /// block and becomes the head, its ancestors the main chain (a block off the head's branch makes that branch main).
+/// The fork choice may set the head back to any block of the tree.
 /// </summary>
 public sealed class BlockTree : IBlockFinder
 {
@@ -40,7 +41,13 @@ public sealed class BlockTree : IBlockFinder
         }
 
         _blocks[block.Hash] = block;
-        // The new head's ancestors replace the main chain from where they leave it.
+        SetHead(block);
+    }
+
+    /// <summary>Makes a block of the tree the head: its ancestors replace the main chain from where they leave it.</summary>
+    public void SetHead(Block block)
+    {
+        using Lock.Scope scope = _lock.EnterScope();
         List<Block> branch = [block];
         for (Block current = block; current.Number > _first && !IsMain(_blocks[current.ParentHash!]);)
             branch.Add(current = _blocks[current.ParentHash!]);

@@ -3,6 +3,7 @@ using System.Text.Json;
 using Microsoft.Extensions.DependencyInjection;
 using Valteren.Blockchain.Find;
 using Valteren.Core.Crypto;
+using Valteren.Core.Extensions;
 using Valteren.Merge.Plugin.Data;
 using Valteren.Merge.Plugin.SszRest;
 using Xunit;
@@ -80,6 +81,91 @@ public class EngineApiTests
         PayloadBodiesV1ResponseWire.Decode(await node.SendAsync(HttpMethod.Get, "/engine/payloads/bodies/v1/cancun?start=3&count=6"), out PayloadBodiesV1ResponseWire cancun);
         Assert.Equal([false, false, false, true], cancun.Entries.Select(static e => e.Available));
     }
+
+    [Fact]
+    public async Task Consensus_loop_over_json_rpc_builds_a_cancun_payload_that_imports_and_fork_choice_moves_the_head()
+    {
+        await using EngineNode node = await StartAsync();
+        ExecutionPayloadV4 first = Payload(Unknown, 1, 990);
+        await node.NewPayloadV2Async(first);
+        Hash256 beaconRoot = Keccak.Compute("beacon"u8);
+        object withdrawal = new { index = 0UL, validatorIndex = 1UL, address = Bob, amount = 2UL };
+
+        JsonElement updated = await node.RpcAsync("engine_forkchoiceUpdatedV3", State(first.BlockHash),
+            new { timestamp = 1002UL, prevRandao = Unknown, suggestedFeeRecipient = Contract, withdrawals = new[] { withdrawal }, parentBeaconBlockRoot = beaconRoot });
+        Assert.Equal("VALID", updated.GetProperty("payloadStatus").GetProperty("status").GetString());
+        JsonElement built = (await node.RpcAsync("engine_getPayloadV3", updated.GetProperty("payloadId").GetString())).GetProperty("executionPayload");
+        Assert.Equal((first.BlockHash.ToString(), "0x2", Contract.ToString(), "0x0"), (built.GetProperty("parentHash").GetString(),
+            built.GetProperty("blockNumber").GetString(), built.GetProperty("feeRecipient").GetString(), built.GetProperty("excessBlobGas").GetString()));
+        Assert.Equal(1, built.GetProperty("withdrawals").GetArrayLength());
+
+        JsonElement status = await node.RpcAsync("engine_newPayloadV3", built, Array.Empty<string>(), beaconRoot);
+        Assert.Equal(("VALID", built.GetProperty("blockHash").GetString()), (status.GetProperty("status").GetString(), status.GetProperty("latestValidHash").GetString()));
+
+        IBlockFinder blocks = node.App.Services.GetRequiredService<IBlockFinder>();
+        await node.RpcAsync("engine_forkchoiceUpdatedV3", State(first.BlockHash));
+        Assert.Equal(first.BlockHash, blocks.Head?.Hash);
+        await node.RpcAsync("engine_forkchoiceUpdatedV3", State(new Hash256(built.GetProperty("blockHash").GetString()!)));
+        Assert.Equal(2UL, blocks.Head?.Number);
+    }
+
+    [Fact]
+    public async Task Consensus_loop_over_ssz_rest()
+    {
+        await using EngineNode node = await StartAsync();
+        ExecutionPayloadV4 first = Payload(Unknown, 1, 100);
+        await node.NewPayloadV2Async(first);
+        ForkchoiceStateWire state = new() { HeadBlockHash = first.BlockHash, SafeBlockHash = first.BlockHash, FinalizedBlockHash = Keccak.Zero };
+        PayloadAttributesV2Wire attributes = new() { Timestamp = 112, PrevRandao = Unknown, SuggestedFeeRecipient = Bob, Withdrawals = [] };
+
+        ForkchoiceUpdatedResponseWire.Decode(await node.SendAsync(HttpMethod.Post, "/engine/forkchoice/v2",
+            ForkchoiceUpdatedV2RequestWire.Encode(new ForkchoiceUpdatedV2RequestWire { ForkchoiceState = state, PayloadAttributes = [attributes] })), out ForkchoiceUpdatedResponseWire updated);
+        Assert.Equal(Valid, updated.PayloadStatus.Status);
+        string id = Assert.Single(updated.PayloadId).Bytes.ToHexString(true);
+        GetPayloadResponseV2Wire.Decode(await node.SendAsync(HttpMethod.Get, $"/engine/payloads/v2/{id}"), out GetPayloadResponseV2Wire built);
+
+        Assert.Equal(Valid, (await node.NewPayloadV2Async(built.ExecutionPayload!.AsExecutionPayload())).Status);
+        Assert.Equal(built.ExecutionPayload.BlockHash, node.App.Services.GetRequiredService<IBlockFinder>().Head?.Hash);
+    }
+
+    [Fact]
+    public async Task Unknown_head_is_syncing_unknown_safe_block_and_payload_id_are_errors()
+    {
+        await using EngineNode node = await StartAsync();
+        ExecutionPayloadV4 first = Payload(Unknown, 1, 100);
+        await node.NewPayloadV2Async(first);
+
+        JsonElement syncing = await node.RpcAsync("engine_forkchoiceUpdatedV1", State(Unknown));
+        Assert.Equal(("SYNCING", JsonValueKind.Null), (syncing.GetProperty("payloadStatus").GetProperty("status").GetString(), syncing.GetProperty("payloadId").ValueKind));
+        JsonElement badSafe = await node.RpcAsync("engine_forkchoiceUpdatedV1", new { headBlockHash = first.BlockHash, safeBlockHash = Unknown, finalizedBlockHash = Keccak.Zero });
+        Assert.Equal(-38002, badSafe.GetProperty("code").GetInt32());
+        Assert.Equal(-38001, (await node.RpcAsync("engine_getPayloadV1", "0x0000000000000001")).GetProperty("code").GetInt32());
+        byte[] answer = await node.SendAsync(HttpMethod.Get, "/engine/payloads/v6/0x0000000000000001", expected: HttpStatusCode.BadRequest);
+        Assert.Equal(-38001, JsonDocument.Parse(answer).RootElement.GetProperty("code").GetInt32());
+    }
+
+    [Fact]
+    public async Task Client_version_is_the_nodes_own_over_json_rpc_and_ssz_rest()
+    {
+        await using EngineNode node = await StartAsync();
+        ClientVersionV1 caller = new("LH", "Lighthouse", "v7.0.0", "01020304");
+
+        JsonElement own = Assert.Single((await node.RpcAsync("engine_getClientVersionV1", caller)).EnumerateArray());
+        Assert.Equal(("VT", "Valteren"), (own.GetProperty("code").GetString(), own.GetProperty("name").GetString()));
+        Assert.Matches("^[0-9a-f]{8}$", own.GetProperty("commit").GetString());
+
+        byte[] body = GetClientVersionRequestWire.Encode(new GetClientVersionRequestWire
+        {
+            ClientVersion = new ClientVersionWire { Code = "LH"u8.ToArray(), Name = "Lighthouse"u8.ToArray(), Version = "v7.0.0"u8.ToArray(), Commit = [1, 2, 3, 4] },
+        });
+        GetClientVersionResponseWire.Decode(await node.SendAsync(HttpMethod.Post, "/engine/client/version/v1", body), out GetClientVersionResponseWire ssz);
+        Assert.Equal("VT"u8.ToArray(), Assert.Single(ssz.Versions).Code);
+        using HttpRequestMessage request = new(HttpMethod.Post, "/engine/client/version/v1") { Content = new ByteArrayContent(body), Headers = { { "Accept", "application/json" } } };
+        using HttpResponseMessage json = await node.Client.SendAsync(request);
+        Assert.Equal(own.GetProperty("version").GetString(), JsonDocument.Parse(await json.Content.ReadAsStringAsync()).RootElement[0].GetProperty("version").GetString());
+    }
+
+    private static object State(Hash256 head) => new { headBlockHash = head, safeBlockHash = Keccak.Zero, finalizedBlockHash = Keccak.Zero };
 
     [Fact]
     public void Trie_root_of_the_classic_example()

@@ -1,5 +1,6 @@
 using System.Net;
 using System.Net.Http.Headers;
+using System.Text.Json;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Hosting.Server;
@@ -15,6 +16,7 @@ using Valteren.Int256;
 using Valteren.Merge.Plugin.Data;
 using Valteren.Merge.Plugin.SszRest;
 using Valteren.Runner.JsonRpc;
+using Valteren.Serialization.Json;
 using Valteren.Serialization.Rlp;
 using Valteren.Specs.ChainSpecStyle;
 using Xunit;
@@ -104,17 +106,17 @@ internal sealed class EngineNode : IAsyncDisposable
         return payload;
     }
 
-    public static byte[] NewPayloadV2Body(ExecutionPayload payload) => NewPayloadV2RequestWire.Encode(new NewPayloadV2RequestWire
+    public static byte[] NewPayloadV2Body(ExecutionPayload payload) =>
+        NewPayloadV2RequestWire.Encode(new NewPayloadV2RequestWire { ExecutionPayload = payload.ToSszPayload<SszExecutionPayloadV2>() });
+
+    /// <summary>Calls <paramref name="method"/> over JSON-RPC; answers the reply's result, or its error.</summary>
+    public async Task<JsonElement> RpcAsync(string method, params object?[] parameters)
     {
-        ExecutionPayload = new SszExecutionPayloadV2
-        {
-            ParentHash = payload.ParentHash, FeeRecipient = payload.FeeRecipient, StateRoot = payload.StateRoot, ReceiptsRoot = payload.ReceiptsRoot,
-            LogsBloom = payload.LogsBloom, PrevRandao = payload.PrevRandao, BlockNumber = payload.BlockNumber, GasLimit = payload.GasLimit,
-            GasUsed = payload.GasUsed, Timestamp = payload.Timestamp, ExtraData = payload.ExtraData, BaseFeePerGas = payload.BaseFeePerGas,
-            BlockHash = payload.BlockHash, Transactions = [.. payload.Transactions.Select(static tx => new SszTransaction { Bytes = tx })],
-            Withdrawals = [],
-        },
-    });
+        string request = JsonSerializer.Serialize(new { jsonrpc = "2.0", id = 1, method, @params = parameters }, EthereumJsonSerializer.JsonOptions);
+        using HttpResponseMessage response = await Client.PostAsync("/", new StringContent(request, System.Text.Encoding.UTF8, "application/json"));
+        JsonElement reply = JsonDocument.Parse(await response.Content.ReadAsStringAsync()).RootElement;
+        return reply.TryGetProperty("result", out JsonElement result) ? result : reply.GetProperty("error");
+    }
 
     public async Task<byte[]> SendAsync(HttpMethod method, string path, byte[]? body = null, HttpStatusCode expected = HttpStatusCode.OK)
     {

@@ -1,20 +1,12 @@
-using System.Text.Json.Serialization;
 using Valteren.Core;
 using Valteren.Int256;
-using Valteren.Serialization.Json;
 
 namespace Valteren.Merge.Plugin.Data;
 
-/// <summary>engine_getPayloadV5's answer: the payload of the built block, its value, its blobs and execution requests.</summary>
+/// <summary>engine_getPayloadV5's answer: as V4's, its blobs with cell proofs (<see cref="BlobsBundleV2"/>).</summary>
 public class GetPayloadV5Result<TExecutionPayload>(Block? block, UInt256 blockFees, BlobsBundleV2? blobsBundle, byte[][] executionRequests, bool shouldOverrideBuilder)
+    : GetPayloadV4Result<TExecutionPayload>(block, blockFees, null, executionRequests, shouldOverrideBuilder)
     where TExecutionPayload : ExecutionPayload, IExecutionPayloadFactory<TExecutionPayload>
 {
-    public virtual TExecutionPayload? ExecutionPayload { get; } = block is null ? null : TExecutionPayload.Create(block);
-    public UInt256 BlockValue { get; } = blockFees;
-    public BlobsBundleV2? BlobsBundle { get; } = blobsBundle;
-
-    [JsonConverter(typeof(ExecutionRequestsByteArrayArrayConverter))]
-    public byte[][]? ExecutionRequests { get; } = executionRequests;
-
-    public bool ShouldOverrideBuilder { get; } = shouldOverrideBuilder;
+    public new BlobsBundleV2? BlobsBundle { get; } = blobsBundle;
 }

@@ -2,6 +2,7 @@ using System;
 using System.Buffers;
 using System.IO;
 using System.Runtime.CompilerServices;
+using Valteren.Consensus.Producers;
 using Valteren.Core;
 using Valteren.Core.Crypto;
 using Valteren.Int256;
@@ -10,6 +11,39 @@ using Valteren.Serialization.Ssz;
 using Valteren.Serialization.Ssz.Merkleization;
 
 namespace Valteren.Merge.Plugin.SszRest;
+
+/// <summary>
+/// The engine's <see cref="PayloadAttributes"/> of each forkchoiceUpdated version's wire attributes: V1 without
+/// withdrawals, V2 with, V3 with the parent beacon block root, V4 and V5 with the slot number (their target gas limit,
+/// and V5's inclusion list, have no use in a node that builds blocks without transactions).
+/// </summary>
+public static class PayloadAttributesConverters
+{
+    public static PayloadAttributes ToPayloadAttributes(this PayloadAttributesV1Wire wire) => Attributes(wire.Timestamp, wire.PrevRandao, wire.SuggestedFeeRecipient);
+
+    public static PayloadAttributes ToPayloadAttributes(this PayloadAttributesV2Wire wire) =>
+        Attributes(wire.Timestamp, wire.PrevRandao, wire.SuggestedFeeRecipient, wire.Withdrawals ?? []);
+
+    public static PayloadAttributes ToPayloadAttributes(this PayloadAttributesV3Wire wire) =>
+        Attributes(wire.Timestamp, wire.PrevRandao, wire.SuggestedFeeRecipient, wire.Withdrawals ?? [], wire.ParentBeaconBlockRoot);
+
+    public static PayloadAttributes ToPayloadAttributes(this PayloadAttributesWire wire) =>
+        Attributes(wire.Timestamp, wire.PrevRandao, wire.SuggestedFeeRecipient, wire.Withdrawals ?? [], wire.ParentBeaconBlockRoot, wire.SlotNumber);
+
+    public static PayloadAttributes ToPayloadAttributes(this PayloadAttributesV5Wire wire) =>
+        Attributes(wire.Timestamp, wire.PrevRandao, wire.SuggestedFeeRecipient, wire.Withdrawals ?? [], wire.ParentBeaconBlockRoot, wire.SlotNumber);
+
+    private static PayloadAttributes Attributes(ulong timestamp, Hash256? prevRandao, Address? feeRecipient, SszWithdrawal[]? withdrawals = null,
+        Hash256? parentBeaconBlockRoot = null, ulong? slotNumber = null) => new()
+    {
+        Timestamp = timestamp,
+        PrevRandao = prevRandao ?? Keccak.Zero,
+        SuggestedFeeRecipient = feeRecipient ?? Address.Zero,
+        Withdrawals = withdrawals is null ? null : [.. withdrawals.Select(static w => w.ToWithdrawal())],
+        ParentBeaconBlockRoot = parentBeaconBlockRoot,
+        SlotNumber = slotNumber,
+    };
+}
 
 // WIRE-ONLY types for payloadAttributes SSZ decoding. Withdrawals use the EIP-4895 wire form,
 // the fixed 44-byte (index + validator_index + address + amount).
