@@ -12,6 +12,7 @@ using Valteren.Evm.TransactionProcessing;
 using Valteren.Init.Steps;
 using Valteren.JsonRpc;
 using Valteren.JsonRpc.Modules;
+using Valteren.JsonRpc.Modules.Trace;
 using Valteren.JsonRpc.TraceStore;
 using Valteren.JsonRpc.TraceStore.Ots;
 using Valteren.Logging;
@@ -21,7 +22,8 @@ namespace Valteren.Runner.JsonRpc;
 /// <summary>
 /// The chain the node keeps and the ots methods over its stored traces: block tree, receipt store, block processor
 /// (which writes each block's traces to the trace store), the trace store, <see cref="TraceAddressIndex"/> and the
-/// <c>ots</c> module. Needs an <see cref="ISpecProvider"/>.
+/// <c>ots</c> module; and the <c>trace</c> module, which executes the chain's transactions again. Needs an
+/// <see cref="ISpecProvider"/>.
 /// </summary>
 public static class TraceStoreRegistration
 {
@@ -63,6 +65,9 @@ public static class TraceStoreRegistration
             sp.GetRequiredService<ITraceSerializer<ParityLikeTxTrace>>(), sp.GetRequiredService<IBlockFinder>(), sp.GetRequiredService<IReceiptFinder>(),
             sp.GetRequiredService<ISpecProvider>(), sp.GetRequiredService<ITraceStoreConfig>(), sp.GetRequiredService<IJsonRpcConfig>(),
             sp.GetService<TraceAddressIndex>()));
+        services.AddSingleton<IRpcModule>(static sp => new ParityTraceModuleFactory(sp.GetRequiredService<IBlockFinder>(), sp.GetRequiredService<IReceiptFinder>(),
+            sp.GetRequiredService<TransactionProcessor>(), sp.GetRequiredService<ISpecProvider>(), sp.GetRequiredService<IJsonRpcConfig>(),
+            sp.GetRequiredService<ILogManager>()).Create());
 
         services.AddSingleton<IStep, StartBlockProcessor>();
         services.AddHostedService<StepRunner>();

@@ -12,7 +12,7 @@ public interface IStreamTestRpcModule : IRpcModule
     ResultWrapper<CountingResult> stream_items(int count, int delayMs = 0, int timeoutMs = 30_000);
 }
 
-/// <summary>No module of the project returns a streamed result yet: this one streams <c>count</c> strings of 1 KiB.</summary>
+/// <summary>Streams <c>count</c> strings of 1 KiB, with the delay and timeout the caller gives.</summary>
 public sealed class StreamTestRpcModule : IStreamTestRpcModule
 {
     public RecordingObserver Observer { get; } = new();

@@ -28,6 +28,7 @@ public static class EthereumJsonSerializer
         new ByteArrayConverter(),
         new BloomConverter(),
         new HexBytesConverter(),
+        new CappedIntArrayConverter(),
     ];
 
     /// <summary>One stable instance, shared by the whole node.</summary>

@@ -33,4 +33,28 @@ public class ParityTxTraceFromStore
 
     public string Type { get; set; }
     public string? Error { get; set; }
+
+    /// <summary>The actions of a transaction's call tree in pre-order: each call before the calls it made.</summary>
+    internal static IEnumerable<ParityTxTraceFromStore> FromTxTrace(ParityLikeTxTrace trace)
+    {
+        Stack<ParityTraceAction> pending = new();
+        if (trace.Action is not null) pending.Push(trace.Action);
+        while (pending.TryPop(out ParityTraceAction? action))
+        {
+            yield return new ParityTxTraceFromStore
+            {
+                Action = action,
+                BlockHash = trace.BlockHash!,
+                BlockNumber = trace.BlockNumber,
+                Result = action.Result,
+                Subtraces = action.Subtraces.Count,
+                TraceAddress = action.TraceAddress,
+                TransactionHash = trace.TransactionHash,
+                TransactionPosition = trace.TransactionPosition,
+                Type = action.Type!,
+                Error = action.Error,
+            };
+            for (int i = action.Subtraces.Count - 1; i >= 0; i--) pending.Push(action.Subtraces[i]);
+        }
+    }
 }
