@@ -119,10 +119,16 @@ public class EngineApiTests
         Assert.True(first.TryGetBlock(out Block? block, out _));
         first.BlockHash = block.Hash!;
         Assert.Equal(Valid, (await node.NewPayloadV2Async(first)).Status);
-        Assert.Equal(Valid, (await node.NewPayloadV2Async(Payload(first.BlockHash, 2, 112, Transfer(0, key: strangerKey)))).Status);
-        Assert.Equal(Invalid, (await node.NewPayloadV2Async(Payload(first.BlockHash, 2, 113, Transfer(0)))).Status);
+        // Block 2: the stranger's transfer, and the sender's call that runs out of gas: it fails, yet spends its nonce 1.
+        Assert.Equal(Valid, (await node.NewPayloadV2Async(Payload(first.BlockHash, 2, 112, Transfer(0, key: strangerKey), Transfer(1, Contract, 21_100)))).Status);
+        JsonElement failed = Assert.Single((await node.RpcAsync("ots_searchTransactionsBefore", Contract.ToString(), 0, 5)).GetProperty("receipts").EnumerateArray());
+        Assert.Equal(("0x0", "0x526c"), (failed.GetProperty("status").GetString(), failed.GetProperty("gasUsed").GetString()));
+        Hash256 second = node.App.Services.GetRequiredService<IBlockFinder>().Head!.Hash!;
+        Assert.Equal(Invalid, (await node.NewPayloadV2Async(Payload(second, 3, 124, Transfer(1)))).Status);
+        Assert.Equal(Valid, (await node.NewPayloadV2Async(Payload(second, 3, 124, Transfer(2)))).Status);
     }
 
+    [Fact]
     public async Task Consensus_loop_over_json_rpc_builds_a_cancun_payload_that_imports_and_fork_choice_moves_the_head()
     {
         await using EngineNode node = await StartAsync();
