@@ -13,13 +13,13 @@ namespace Valteren.Tests.TraceStore;
 
 public class ParallelParityTxTracerPoolTests
 {
-    private readonly TransactionProcessor Processor = new(SpecProvider, new BlockTree(), Genesis);
+    private readonly TransactionProcessor _processor = new(SpecProvider, new BlockTree(), Genesis);
 
     /// <summary>A pool for the block, once the block is processed (its transactions are then replayed on the states it saw).</summary>
     private ParallelParityTxTracerPool NewPool(Block block, long maxRetainedBytes, bool waitForRoom)
     {
-        for (int i = 0; i < block.Transactions.Length; i++) Processor.Execute(block, i, 0, NullTxTracer.Instance);
-        Processor.EndBlock(block);
+        for (int i = 0; i < block.Transactions.Length; i++) _processor.Execute(block, i, 0, NullTxTracer.Instance);
+        _processor.EndBlock(block);
         ParallelParityTxTracerPool pool = new(new Utf8JsonWriter(Stream.Null), CancellationToken.None, ParityTraceTypes.Trace, Spec, maxRetainedBytes, block.Transactions.Length);
         pool.OnBlockStart(CancellationToken.None, waitForRoom);
         return pool;
@@ -32,7 +32,7 @@ public class ParallelParityTxTracerPoolTests
         tracer.StartNewBlockTrace(block);
         for (int i = 0; i <= index; i++)
         {
-            Processor.Execute(block, i, 0, tracer.StartNewTxTrace(block.Transactions[i]));
+            _processor.Execute(block, i, 0, tracer.StartNewTxTrace(block.Transactions[i]));
             tracer.EndTxTrace();
         }
 
@@ -66,8 +66,8 @@ public class ParallelParityTxTracerPoolTests
         IBlockTracer<ParityLikeTxTrace> first = Trace(pool, block, 0);
         IBlockTracer<ParityLikeTxTrace> refused = pool.For(block.Transactions[1].Hash!);
         refused.StartNewBlockTrace(block);
-        Processor.Execute(block, 0, 0, refused.StartNewTxTrace(block.Transactions[0]));
-        Assert.Throws<TraceDataLimitExceededException>(() => Processor.Execute(block, 1, 0, refused.StartNewTxTrace(block.Transactions[1])));
+        _processor.Execute(block, 0, 0, refused.StartNewTxTrace(block.Transactions[0]));
+        Assert.Throws<TraceDataLimitExceededException>(() => _processor.Execute(block, 1, 0, refused.StartNewTxTrace(block.Transactions[1])));
 
         first.Dispose();
         IBlockTracer<ParityLikeTxTrace> second = Trace(pool, block, 1);
