@@ -165,7 +165,7 @@ public sealed class TransactionProcessor(ISpecProvider specProvider, IBlockFinde
             while (open.Count >= call.Depth) EndCall(tracer, open.Pop());
             CallInput input = call.CallInput;
             bool create = call.FrameType is (int)CallFrameType.Create or (int)CallFrameType.Create2;
-            tracer.ReportAction((long)(input.Gas?.Value ?? 0), ToUInt256(input.Value?.Value ?? BigInteger.Zero), new Address(input.From),
+            tracer.ReportAction((long)(input.Gas?.Value ?? 0), (UInt256)(input.Value?.Value ?? BigInteger.Zero), new Address(input.From),
                 input.To is null ? Address.Zero : new Address(input.To),
                 input.Data?.HexToByteArray() ?? [], create ? ExecutionType.Create : ExecutionType.Call);
             open.Push(call);
@@ -185,8 +185,6 @@ public sealed class TransactionProcessor(ISpecProvider specProvider, IBlockFinde
         else if (call.FrameType is (int)CallFrameType.Create or (int)CallFrameType.Create2) tracer.ReportActionEnd(gasLeft, new Address(call.CallInput.To!), call.Output ?? []);
         else tracer.ReportActionEnd(gasLeft, call.Output ?? []);
     }
-
-    private static UInt256 ToUInt256(BigInteger value) => new(value.ToByteArray(isUnsigned: true, isBigEndian: true), isBigEndian: true);
 
     /// <summary>What the executor reads of the state: accounts of one <see cref="WorldState"/>, block hashes of the main chain.</summary>
     private sealed class NodeData(WorldState state, IBlockFinder blockFinder) : INodeDataService

@@ -56,6 +56,7 @@ public readonly struct UInt256 : IEquatable<UInt256>
 
     public static implicit operator UInt256(ulong value) => new(value);
     public static explicit operator long(UInt256 value) => (long)value.u0;
+    public static explicit operator UInt256(BigInteger value) => FromBig(value);
 
     public static implicit operator BigInteger(UInt256 value)
     {
