@@ -5,7 +5,7 @@ namespace Valteren.Libp2p.Protocols;
 /// </summary>
 public class IdentifyProtocolSettings
 {
-    public string AgentVersion { get; set; } = "ipfs/1.0.0";
-    public string ProtocolVersion { get; set; } = "dotnet-libp2p/1.0.0";
+    public string AgentVersion { get; set; } = "dotnet-libp2p/1.0.0";
+    public string ProtocolVersion { get; set; } = "ipfs/1.0.0";
     public PeerRecordsVerificationPolicy PeerRecordsVerificationPolicy { get; set; } = PeerRecordsVerificationPolicy.RequireWithWarning;
 }

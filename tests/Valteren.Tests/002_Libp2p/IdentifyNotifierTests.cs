@@ -18,11 +18,16 @@ public class IdentifyNotifierTests
         LocalPeer local = new();
         local.AddProtocol(new IdentifyPushProtocol(local));
         Channel<(PeerId To, ulong? Sequence)> pushed = Channel.CreateUnbounded<(PeerId, ulong?)>();
+        IdentifyResult? seen = null;
         LocalPeer[] remotes = [new(), new()];
         foreach (LocalPeer remote in remotes)
         {
             IdentifyPushProtocol push = new(remote);
-            push.Identified += result => pushed.Writer.TryWrite((remote.Identity, result.PeerRecordSequence));
+            push.Identified += result =>
+            {
+                seen = result;
+                pushed.Writer.TryWrite((remote.Identity, result.PeerRecordSequence));
+            };
             remote.AddProtocol(push);
             local.Connect(remote);
         }
@@ -39,6 +44,7 @@ public class IdentifyNotifierTests
         Assert.Equal(everyone, second.Select(p => p.To).OrderBy(p => p.Value));
         Assert.All(first, p => Assert.Equal(1_000UL, p.Sequence));
         Assert.All(second, p => Assert.Equal(1_001UL, p.Sequence));
+        Assert.Equal(("dotnet-libp2p/1.0.0", "ipfs/1.0.0"), (seen!.AgentVersion, seen.ProtocolVersion));
 
         async Task<(PeerId, ulong?)> Next() => await pushed.Reader.ReadAsync().AsTask().WaitAsync(TimeSpan.FromSeconds(5));
     }
