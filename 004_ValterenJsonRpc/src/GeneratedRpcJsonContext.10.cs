@@ -138,7 +138,7 @@ namespace Valteren.JsonRpc
             // over the generated AddressAsKeyConverter.
             if (!TryGetTypeInfoForRuntimeCustomConverter<global::Valteren.Core.AddressAsKey>(options, out global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Valteren.Core.AddressAsKey> jsonTypeInfo))
             {
-                global::System.Text.Json.Serialization.JsonConverter converter = ExpandConverter(typeof(global::Valteren.Core.AddressAsKey), new global::Valteren.Serialization.Json.AddressAsKeyConverter(), options, isNullableValueType: true);
+                global::System.Text.Json.Serialization.JsonConverter converter = ExpandConverter(typeof(global::Valteren.Core.AddressAsKey), new global::Valteren.Serialization.Json.AddressAsKeyConverter(), options, isNullableValueType: false);
                 // AddressAsKey is handled as a single value by its converter, with no member
                 // metadata.
                 jsonTypeInfo = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreateValueInfo<global::Valteren.Core.AddressAsKey>(options, converter);
