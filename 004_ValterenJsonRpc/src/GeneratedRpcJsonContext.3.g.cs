@@ -151,7 +151,7 @@ namespace Valteren.JsonRpc
         private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Valteren.Stats.Model.P2PNodeDetails>? _P2PNodeDetails;
         private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Valteren.Stats.Model.SyncPeerNodeDetails>? _SyncPeerNodeDetails;
 
-        public global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Valteren.Stats.Model.Capability> Capability { get; }
+        public global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Valteren.Stats.Model.Capability> Capability => (global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Valteren.Stats.Model.Capability>)Options.GetTypeInfo(typeof(global::Valteren.Stats.Model.Capability));
         public global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Valteren.Stats.Model.NodeClientType> NodeClientType => _NodeClientType ??= (global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Valteren.Stats.Model.NodeClientType>)Options.GetTypeInfo(typeof(global::Valteren.Stats.Model.NodeClientType));
 
         private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Valteren.Stats.Model.NodeClientType> Create_NodeClientType(global::System.Text.Json.JsonSerializerOptions options)
