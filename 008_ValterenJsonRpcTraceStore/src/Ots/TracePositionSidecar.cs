@@ -213,19 +213,21 @@ internal sealed partial class TracePositionSidecar(
 
     private void Publish(byte[] key, byte[]? value, byte[] progress)
     {
-        using IColumnsWriteBatch<LogIndexColumns> batch = db.StartWriteBatch();
-        // The record and progress are staged in one batch. On failure the batch is cleared before
-        // rethrowing.
-        try
+        using (IColumnsWriteBatch<LogIndexColumns> batch = db.StartWriteBatch())
         {
-            IWriteBatch column = batch.GetColumnBatch(LogIndexColumns.AddressTraceMeta);
-            if (value is not null) column.Set(key, value);
-            column.Set(ProgressKey, progress);
-        }
-        catch
-        {
-            batch.Clear();
-            throw;
+            // The record and progress are staged in one batch. On failure the batch is cleared before
+            // rethrowing.
+            try
+            {
+                IWriteBatch column = batch.GetColumnBatch(LogIndexColumns.AddressTraceMeta);
+                if (value is not null) column.Set(key, value);
+                column.Set(ProgressKey, progress);
+            }
+            catch
+            {
+                batch.Clear();
+                throw;
+            }
         }
 
         db.SyncWal();
