@@ -52,7 +52,7 @@ using JsonNode = System.Text.Json.Nodes.JsonNode;
 
 namespace Valteren.JsonRpc
 {
-    [JsonSourceGenerationOptions(GenerationMode = JsonSourceGenerationMode.Metadata, PropertyNamingPolicy = JsonKnownNamingPolicy.CamelCase, PropertyNameCaseInsensitive = true, DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingDefault, IncludeFields = true)]
+    [JsonSourceGenerationOptions(GenerationMode = JsonSourceGenerationMode.Metadata, PropertyNamingPolicy = JsonKnownNamingPolicy.CamelCase, PropertyNameCaseInsensitive = true, DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull, IncludeFields = true)]
     [JsonSerializable(typeof(BlockParameter))]
     [JsonSerializable(typeof(PruningStatus))]
     [JsonSerializable(typeof(GethLikeTxTrace))]
