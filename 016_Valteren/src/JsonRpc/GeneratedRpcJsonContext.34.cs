@@ -355,7 +355,7 @@ namespace Valteren.JsonRpc
                 IsPublic = true,
                 IsVirtual = false,
                 DeclaringType = typeof(global::Valteren.JsonRpc.Data.ReceiptForRpc),
-                Converter = (global::System.Text.Json.Serialization.JsonConverter<global::System.Collections.Generic.IReadOnlyList<global::Valteren.JsonRpc.Data.LogEntryForRpc>>)(object)ExpandConverter(typeof(global::System.Collections.Generic.IReadOnlyList<global::Valteren.JsonRpc.Data.LogEntryForRpc>), new global::Valteren.JsonRpc.Data.LogsForRpcConverter(), options, isValueType: true),
+                Converter = (global::System.Text.Json.Serialization.JsonConverter<global::System.Collections.Generic.IReadOnlyList<global::Valteren.JsonRpc.Data.LogEntryForRpc>>)(object)ExpandConverter(typeof(global::System.Collections.Generic.IReadOnlyList<global::Valteren.JsonRpc.Data.LogEntryForRpc>), new global::Valteren.JsonRpc.Data.LogsForRpcConverter(), options, isValueType: false),
                 Getter = static obj => ((global::Valteren.JsonRpc.Data.ReceiptForRpc)obj).Logs,
                 Setter = static (obj, value) => ((global::Valteren.JsonRpc.Data.ReceiptForRpc)obj).Logs = value,
                 IgnoreCondition = default,
