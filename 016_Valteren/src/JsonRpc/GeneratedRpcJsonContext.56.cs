@@ -88,8 +88,8 @@ namespace Valteren.JsonRpc
         // Builds the metadata for the twenty settings properties, bound to the given options.
         // Members with no converter of their own use the converters those options hold. The array
         // order is the order keys are written, from "genesis" to "chain_op_config". Reading
-        // accepts the keys in any order. Every entry is marked required, so reading an object that
-        // lacks any of the twenty keys throws a JsonException.
+        // accepts the keys in any order. Every entry except the upgrade times is marked required,
+        // so reading an object that lacks any other key throws a JsonException.
         private static global::System.Text.Json.Serialization.Metadata.JsonPropertyInfo[] OptimismRollupConfigPropInit(global::System.Text.Json.JsonSerializerOptions options)
         {
             // Each slot is filled by a fixed index. Adding or removing a property means changing
@@ -266,8 +266,7 @@ namespace Valteren.JsonRpc
             properties[6].IsRequired = true;
 
             // The upgrade times from regolith_time through jovian_time are ulong?. The key is
-            // still required, but an explicit null satisfies that check. "regolith_time": null
-            // reads as null, while a missing key throws.
+            // optional. "regolith_time": null and a missing key both read as null.
             var info7 = new global::System.Text.Json.Serialization.Metadata.JsonPropertyInfoValues<ulong?>
             {
                 IsProperty = true,
@@ -290,10 +289,8 @@ namespace Valteren.JsonRpc
             properties[7] = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreatePropertyInfo<ulong?>(options, info7);
             // Because null values are left out when writing, a settings object whose RegolithTime
             // is null is written without "regolith_time". Reading that text back through this
-            // context then throws for the missing key. For example, an object with CanyonTime =
-            // null and every other time set fails on exactly one key, "canyon_time". Only an
-            // object whose upgrade times are all set survives a round trip.
-            properties[7].IsRequired = true;
+            // context leaves the property null, so the object survives a round trip.
+            properties[7].IsRequired = false;
 
             var info8 = new global::System.Text.Json.Serialization.Metadata.JsonPropertyInfoValues<ulong?>
             {
@@ -313,7 +310,7 @@ namespace Valteren.JsonRpc
                 AttributeProviderFactory = static () => typeof(global::Valteren.Optimism.Cl.Rpc.OptimismRollupConfig).GetProperty("CanyonTime", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, typeof(ulong?), global::System.Array.Empty<global::System.Type>(), null),
             };
             properties[8] = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreatePropertyInfo<ulong?>(options, info8);
-            properties[8].IsRequired = true;
+            properties[8].IsRequired = false;
 
             var info9 = new global::System.Text.Json.Serialization.Metadata.JsonPropertyInfoValues<ulong?>
             {
@@ -333,7 +330,7 @@ namespace Valteren.JsonRpc
                 AttributeProviderFactory = static () => typeof(global::Valteren.Optimism.Cl.Rpc.OptimismRollupConfig).GetProperty("DeltaTime", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, typeof(ulong?), global::System.Array.Empty<global::System.Type>(), null),
             };
             properties[9] = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreatePropertyInfo<ulong?>(options, info9);
-            properties[9].IsRequired = true;
+            properties[9].IsRequired = false;
 
             var info10 = new global::System.Text.Json.Serialization.Metadata.JsonPropertyInfoValues<ulong?>
             {
@@ -353,7 +350,7 @@ namespace Valteren.JsonRpc
                 AttributeProviderFactory = static () => typeof(global::Valteren.Optimism.Cl.Rpc.OptimismRollupConfig).GetProperty("EcotoneTime", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, typeof(ulong?), global::System.Array.Empty<global::System.Type>(), null),
             };
             properties[10] = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreatePropertyInfo<ulong?>(options, info10);
-            properties[10].IsRequired = true;
+            properties[10].IsRequired = false;
 
             var info11 = new global::System.Text.Json.Serialization.Metadata.JsonPropertyInfoValues<ulong?>
             {
@@ -373,7 +370,7 @@ namespace Valteren.JsonRpc
                 AttributeProviderFactory = static () => typeof(global::Valteren.Optimism.Cl.Rpc.OptimismRollupConfig).GetProperty("FjordTime", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, typeof(ulong?), global::System.Array.Empty<global::System.Type>(), null),
             };
             properties[11] = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreatePropertyInfo<ulong?>(options, info11);
-            properties[11].IsRequired = true;
+            properties[11].IsRequired = false;
 
             var info12 = new global::System.Text.Json.Serialization.Metadata.JsonPropertyInfoValues<ulong?>
             {
@@ -393,7 +390,7 @@ namespace Valteren.JsonRpc
                 AttributeProviderFactory = static () => typeof(global::Valteren.Optimism.Cl.Rpc.OptimismRollupConfig).GetProperty("GraniteTime", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, typeof(ulong?), global::System.Array.Empty<global::System.Type>(), null),
             };
             properties[12] = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreatePropertyInfo<ulong?>(options, info12);
-            properties[12].IsRequired = true;
+            properties[12].IsRequired = false;
 
             var info13 = new global::System.Text.Json.Serialization.Metadata.JsonPropertyInfoValues<ulong?>
             {
@@ -413,7 +410,7 @@ namespace Valteren.JsonRpc
                 AttributeProviderFactory = static () => typeof(global::Valteren.Optimism.Cl.Rpc.OptimismRollupConfig).GetProperty("HoloceneTime", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, typeof(ulong?), global::System.Array.Empty<global::System.Type>(), null),
             };
             properties[13] = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreatePropertyInfo<ulong?>(options, info13);
-            properties[13].IsRequired = true;
+            properties[13].IsRequired = false;
 
             var info14 = new global::System.Text.Json.Serialization.Metadata.JsonPropertyInfoValues<ulong?>
             {
@@ -433,7 +430,7 @@ namespace Valteren.JsonRpc
                 AttributeProviderFactory = static () => typeof(global::Valteren.Optimism.Cl.Rpc.OptimismRollupConfig).GetProperty("IsthmusTime", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, typeof(ulong?), global::System.Array.Empty<global::System.Type>(), null),
             };
             properties[14] = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreatePropertyInfo<ulong?>(options, info14);
-            properties[14].IsRequired = true;
+            properties[14].IsRequired = false;
 
             var info15 = new global::System.Text.Json.Serialization.Metadata.JsonPropertyInfoValues<ulong?>
             {
@@ -453,7 +450,7 @@ namespace Valteren.JsonRpc
                 AttributeProviderFactory = static () => typeof(global::Valteren.Optimism.Cl.Rpc.OptimismRollupConfig).GetProperty("JovianTime", global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, typeof(ulong?), global::System.Array.Empty<global::System.Type>(), null),
             };
             properties[15] = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreatePropertyInfo<ulong?>(options, info15);
-            properties[15].IsRequired = true;
+            properties[15].IsRequired = false;
 
             // The address text is parsed and written by whatever converter the options hold for
             // Address, since Converter is null here. Its format rules come from that converter,
@@ -531,7 +528,7 @@ namespace Valteren.JsonRpc
 
             // chain_op_config is a nested object. Its inner keys and their rules come from its own
             // type metadata, not from this method. The outer key must be present like every other
-            // key here.
+            // required key here.
             var info19 = new global::System.Text.Json.Serialization.Metadata.JsonPropertyInfoValues<global::Valteren.Optimism.Cl.Rpc.OptimismRollupConfig.OptimismChainConfig>
             {
                 IsProperty = true,
