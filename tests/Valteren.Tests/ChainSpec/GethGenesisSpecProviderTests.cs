@@ -94,10 +94,10 @@ public class GethGenesisSpecProviderTests
         if (File.Exists(copied)) return copied;
         for (DirectoryInfo? dir = new(AppContext.BaseDirectory); dir is not null; dir = dir.Parent)
         {
-            string candidate = Path.Combine(dir.FullName, "005_ValterenRunner", "genesis.json");
+            string candidate = Path.Combine(dir.FullName, "Valteren.Runner", "genesis.json");
             if (File.Exists(candidate)) return candidate;
         }
 
-        throw new FileNotFoundException("005_ValterenRunner/genesis.json not found above " + AppContext.BaseDirectory);
+        throw new FileNotFoundException("Valteren.Runner/genesis.json not found above " + AppContext.BaseDirectory);
     }
 }
