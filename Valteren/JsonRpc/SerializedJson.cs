@@ -1,6 +1,6 @@
 namespace Valteren.JsonRpc;
 
-/// <summary>A result already serialized to JSON. 004's committed contract gives no members for it.</summary>
+/// <summary>A result already serialized to JSON.</summary>
 public class SerializedJson
 {
 }

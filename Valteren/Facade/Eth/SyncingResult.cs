@@ -1,6 +1,6 @@
 namespace Valteren.Facade.Eth;
 
-/// <summary>The reply of eth_syncing. 004's committed contract gives no members for it.</summary>
+/// <summary>The reply of eth_syncing.</summary>
 public class SyncingResult
 {
 }

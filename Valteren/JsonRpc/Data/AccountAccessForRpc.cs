@@ -1,6 +1,6 @@
 namespace Valteren.JsonRpc.Data;
 
-/// <summary>The accesses of one account in a block access list. 004's committed contract gives no members for it.</summary>
+/// <summary>The accesses of one account in a block access list.</summary>
 public class AccountAccessForRpc
 {
 }

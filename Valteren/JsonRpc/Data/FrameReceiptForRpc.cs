@@ -1,6 +1,6 @@
 namespace Valteren.JsonRpc.Data;
 
-/// <summary>The receipt of one frame of a frame transaction. 004's committed contract gives no members for it.</summary>
+/// <summary>The receipt of one frame of a frame transaction.</summary>
 public class FrameReceiptForRpc
 {
 }

@@ -1,6 +1,6 @@
 namespace Valteren.JsonRpc.Data;
 
-/// <summary>A block's receipts in their encoded form. 004's committed contract gives no members for it.</summary>
+/// <summary>A block's receipts in their encoded form.</summary>
 public class RawReceiptsResult
 {
 }

@@ -1,6 +1,6 @@
 namespace Valteren.Blockchain.Tracing.GethStyle;
 
-/// <summary>A geth-style transaction trace. 004's committed contract gives no members for it.</summary>
+/// <summary>A geth-style transaction trace.</summary>
 public class GethLikeTxTrace
 {
 }

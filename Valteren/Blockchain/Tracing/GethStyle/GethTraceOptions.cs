@@ -1,6 +1,6 @@
 namespace Valteren.Blockchain.Tracing.GethStyle;
 
-/// <summary>The options of a geth-style trace request. 004's committed contract gives no members for it.</summary>
+/// <summary>The options of a geth-style trace request.</summary>
 public class GethTraceOptions
 {
 }

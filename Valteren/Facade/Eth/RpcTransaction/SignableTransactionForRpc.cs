@@ -1,6 +1,6 @@
 namespace Valteren.Facade.Eth.RpcTransaction;
 
-/// <summary>A transaction submitted for signing. 004's committed contract gives no members for it.</summary>
+/// <summary>A transaction submitted for signing.</summary>
 public class SignableTransactionForRpc
 {
 }

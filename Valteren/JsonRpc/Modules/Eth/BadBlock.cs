@@ -1,6 +1,6 @@
 namespace Valteren.JsonRpc.Modules.Eth;
 
-/// <summary>A block that failed validation, in debug_getBadBlocks. 004's committed contract gives no members for it.</summary>
+/// <summary>A block that failed validation, in debug_getBadBlocks.</summary>
 public class BadBlock
 {
 }

@@ -1,6 +1,6 @@
 namespace Valteren.JsonRpc.Modules.Eth;
 
-/// <summary>The storage values found, by account. 004's committed contract gives no members for it.</summary>
+/// <summary>The storage values found, by account.</summary>
 public class StorageValuesResult
 {
 }

@@ -12,7 +12,7 @@ public class LogIndexStatus
     public string? LastError { get; init; }
     public required string DbSize { get; init; }
 
-    /// <summary>A range of blocks. 004's committed contract gives no members for it.</summary>
+    /// <summary>A range of blocks.</summary>
     public class Range
     {
     }

@@ -1,6 +1,6 @@
 namespace Valteren.JsonRpc.Modules.Parity;
 
-/// <summary>One peer in parity_netPeers. 004's committed contract gives no members for it.</summary>
+/// <summary>One peer in parity_netPeers.</summary>
 public class PeerInfo
 {
 }

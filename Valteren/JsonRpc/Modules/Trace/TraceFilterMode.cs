@@ -1,6 +1,6 @@
 namespace Valteren.JsonRpc.Modules.Trace;
 
-/// <summary>How trace_filter combines its from and to addresses. 004's committed contract gives no values for it.</summary>
+/// <summary>How trace_filter combines its from and to addresses.</summary>
 public enum TraceFilterMode
 {
 }

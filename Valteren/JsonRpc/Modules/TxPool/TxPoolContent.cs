@@ -1,6 +1,6 @@
 namespace Valteren.JsonRpc.Modules.TxPool;
 
-/// <summary>The reply of txpool_content. 004's committed contract gives no members for it.</summary>
+/// <summary>The reply of txpool_content.</summary>
 public class TxPoolContent
 {
 }

@@ -1,6 +1,6 @@
 namespace Valteren.JsonRpc.Modules.TxPool;
 
-/// <summary>The reply of txpool_inspect. 004's committed contract gives no members for it.</summary>
+/// <summary>The reply of txpool_inspect.</summary>
 public class TxPoolInspection
 {
 }

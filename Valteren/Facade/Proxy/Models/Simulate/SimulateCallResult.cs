@@ -1,6 +1,6 @@
 namespace Valteren.Facade.Proxy.Models.Simulate;
 
-/// <summary>The result of one simulated call. 004's committed contract gives no members for it.</summary>
+/// <summary>The result of one simulated call.</summary>
 public class SimulateCallResult
 {
 }

@@ -1,6 +1,6 @@
 namespace Valteren.Facade.Proxy.Models.Simulate;
 
-/// <summary>The request of a simulation over calls of type <typeparamref name="T"/>. 004's committed contract gives no members for it.</summary>
+/// <summary>The request of a simulation over calls of type <typeparamref name="T"/>.</summary>
 public class SimulatePayload<T>
 {
 }
