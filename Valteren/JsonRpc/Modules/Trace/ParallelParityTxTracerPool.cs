@@ -20,7 +20,7 @@ internal sealed class ParallelParityTxTracerPool(
     ParityTraceTypes types,
     IReleaseSpec spec,
     long maxRetainedBytes,
-    int transactions) : IDisposable
+    int transactionCount) : IDisposable
 {
     private readonly Lock _lock = new();
     private readonly Stack<Lease> _idle = new();
@@ -158,7 +158,7 @@ internal sealed class ParallelParityTxTracerPool(
     {
         lock (_room)
         {
-            if (position < _earliest || position >= transactions)
+            if (position < _earliest || position >= transactionCount)
             {
                 return;
             }
@@ -167,7 +167,7 @@ internal sealed class ParallelParityTxTracerPool(
             givenBack[position] = true;
 
             int earliest = _earliest;
-            for (; earliest < transactions && givenBack[earliest]; earliest++)
+            for (; earliest < transactionCount && givenBack[earliest]; earliest++)
             {
             }
 
@@ -182,10 +182,10 @@ internal sealed class ParallelParityTxTracerPool(
 
     private bool[] RentGivenBack()
     {
-        // Shared pool arrays may be longer and hold old values, so only the first transactions
+        // Shared pool arrays may be longer and hold old values, so only the first transactionCount
         // entries are cleared and used.
-        bool[] givenBack = ArrayPool<bool>.Shared.Rent(transactions);
-        Array.Clear(givenBack, 0, transactions);
+        bool[] givenBack = ArrayPool<bool>.Shared.Rent(transactionCount);
+        Array.Clear(givenBack, 0, transactionCount);
         return givenBack;
     }
 

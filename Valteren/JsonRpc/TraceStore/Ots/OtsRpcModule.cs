@@ -239,9 +239,9 @@ public sealed class OtsRpcModule(
     {
         // After Validate succeeds, every flag in matches is true. It must be cleared before reuse
         // as match flags.
-        var trustedBlocks = OtsTraceReader.Validate(block, traces, ct, out var matches);
-        if (trustedBlocks is not null)
-            return new SearchResult<bool[]>(trustedBlocks, ErrorCodes.ResourceUnavailable);
+        var validationError = OtsTraceReader.Validate(block, traces, ct, out var matches);
+        if (validationError is not null)
+            return new SearchResult<bool[]>(validationError, ErrorCodes.ResourceUnavailable);
 
         Array.Clear(matches);
         var stack = new Stack<ParityTraceAction>();
@@ -275,12 +275,11 @@ public sealed class OtsRpcModule(
 
     private string? AddMatches(OtsSearchResult result, Block block, bool[] matches, bool backwards, CancellationToken ct)
     {
-        var receiptsSource = receiptFinder.Get(block, recover: true, canonicalCommitment: true);
+        var receipts = receiptFinder.Get(block, recover: true, canonicalCommitment: true);
         // Receipts must align one to one with the block's transactions. Otherwise positions and
         // log indexes would be wrong.
-        if (receiptsSource.Length != block.Transactions.Length)
+        if (receipts.Length != block.Transactions.Length)
             return $"Receipts for block {block.Number} are unavailable or incomplete.";
-        var receipts = receiptsSource;
         var first = result.Txs.Count;
         var logIndex = 0;
         var spec = specProvider.GetSpec(block.Header);
@@ -423,7 +422,7 @@ public sealed class OtsRpcModule(
     internal static Address? GetDestination(ParityTraceAction action, ParityTraceAction root, Transaction transaction)
         => action.To ?? action.Result?.Address ??
            (ReferenceEquals(action, root) && action.CallType == "init" && action.From is not null && !transaction.IsMessageCall
-               ? ContractAddress.From(action.From, (UInt256)transaction.Nonce)
+               ? ContractAddress.From(action.From, transaction.Nonce)
                : null);
 
     private SearchResult<List<ParityLikeTxTrace>> ReadTraces(BlockHeader header)

@@ -12,11 +12,11 @@ internal sealed class SameBlockTxDataStorage
 
     private readonly List<HashSet<Address>> _transactions = [];
 
-    /// <summary>Starts a block of <paramref name="transactions"/> transactions, each with no addresses yet.</summary>
-    public void Begin(int transactions)
+    /// <summary>Starts a block of <paramref name="transactionCount"/> transactions, each with no addresses yet.</summary>
+    public void Begin(int transactionCount)
     {
-        while (_transactions.Count < transactions) _transactions.Add([]);
-        for (int i = 0; i < transactions; i++) _transactions[i].Clear();
+        while (_transactions.Count < transactionCount) _transactions.Add([]);
+        for (int i = 0; i < transactionCount; i++) _transactions[i].Clear();
     }
 
     public void Add(int position, Address? address)

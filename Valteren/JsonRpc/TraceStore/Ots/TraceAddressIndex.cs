@@ -84,8 +84,8 @@ public sealed partial class TraceAddressIndex : IStoppableService, IAsyncDisposa
         _blocks = blocks;
         _config = config;
         _logger = logManager.GetClassLogger<TraceAddressIndex>();
-        var dedicatedDb = new IndexDbFactory(dbFactory);
-        _storage = new LogIndexStorage(dedicatedDb, logManager, new LogIndexConfig
+        var indexDbFactory = new IndexDbFactory(dbFactory);
+        _storage = new LogIndexStorage(indexDbFactory, logManager, new LogIndexConfig
         {
             Enabled = true,
             Reset = config.AddressIndexReset,
@@ -93,7 +93,7 @@ public sealed partial class TraceAddressIndex : IStoppableService, IAsyncDisposa
             MaxCompressionParallelism = 1,
         });
         // This is set only if LogIndexStorage opened its database through the factory above.
-        _db = dedicatedDb.Database!;
+        _db = indexDbFactory.Database!;
         // The default column holds the checkpoint and the per-block identity records.
         _meta = _db.GetColumnDb(default(LogIndexColumns));
         if (positionsEnabled)
@@ -217,7 +217,7 @@ public sealed partial class TraceAddressIndex : IStoppableService, IAsyncDisposa
         }
         // Only blocks at least AddressIndexLag seconds old are indexed. With now = 1,000,000 and
         // lag = 300, a block stamped 999,701 waits.
-        long accepted = _timeProvider.GetUtcNow().ToUnixTimeSeconds() - (long)_config.AddressIndexLag;
+        long accepted = _timeProvider.GetUtcNow().ToUnixTimeSeconds() - _config.AddressIndexLag;
         Block? next = _blocks.FindBlock(current.To + 1, BlockTreeLookupOptions.None);
         // The next block must extend the stored head. A mismatch does not advance the index;
         // IsCanonical detects a reorg on the next pass.

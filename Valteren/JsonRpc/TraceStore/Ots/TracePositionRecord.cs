@@ -100,9 +100,9 @@ internal static class TracePositionRecord
         foreach (Address address in addresses)
         {
             ct.ThrowIfCancellationRequested();
-            address.Bytes.CopyTo(record.AsSpan(offset, 20));
+            address.Bytes.CopyTo(record.AsSpan(offset, Address.Size));
             HashSet<int> positions = groups[address];
-            Write(record, offset + 20, positions.Count);
+            Write(record, offset + Address.Size, positions.Count);
             offset += 24;
             int[] sorted = new int[positions.Count];
             positions.CopyTo(sorted);
@@ -182,11 +182,11 @@ internal static class TracePositionRecord
         {
             ct.ThrowIfCancellationRequested();
             if (offset > record.Length - DigestSize - 24) throw Invalid();
-            ReadOnlySpan<byte> current = record.Slice(offset, 20);
+            ReadOnlySpan<byte> current = record.Slice(offset, Address.Size);
             // Strictly ascending addresses rule out duplicates, so at most one group can match.
             if (group != 0 && previous.SequenceCompareTo(current) >= 0) throw Invalid();
             previous = current;
-            int count = Read(record, offset + 20);
+            int count = Read(record, offset + Address.Size);
             offset += 24;
             // Each count is bounded by the declared total and the bytes left before any position
             // is read.

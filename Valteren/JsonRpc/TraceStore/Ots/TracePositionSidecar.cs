@@ -243,7 +243,7 @@ internal sealed partial class TracePositionSidecar(
         "OTP1"u8.CopyTo(schema);
         BinaryPrimitives.WriteInt32LittleEndian(schema.AsSpan(4), TracePositionRecord.Version);
         BinaryPrimitives.WriteInt32LittleEndian(schema.AsSpan(8), SerializerFormatVersion);
-        blocks.GenesisHash.Bytes.CopyTo(schema.AsSpan(12, 32));
+        blocks.GenesisHash.Bytes.CopyTo(schema.AsSpan(12, Hash256.Size));
         BinaryPrimitives.WriteInt32LittleEndian(schema.AsSpan(44), config.AddressIndexFromBlock);
         BinaryPrimitives.WriteInt32LittleEndian(schema.AsSpan(48), config.MaxDepth);
         return schema;
@@ -261,7 +261,7 @@ internal sealed partial class TracePositionSidecar(
     /// </summary>
     internal static byte[] Key(byte kind, Hash256? hash = null)
     {
-        var key = new byte[Prefix.Length + 1 + (hash is null ? 0 : 32)];
+        var key = new byte[Prefix.Length + 1 + (hash is null ? 0 : Hash256.Size)];
         Prefix.CopyTo(key);
         key[Prefix.Length] = kind;
         if (hash is not null) hash.Bytes.CopyTo(key.AsSpan(Prefix.Length + 1));
