@@ -60,7 +60,7 @@ public struct BuilderExitRequest : ISszCodec<BuilderExitRequest>
 
         return new Valteren.Core.ExecutionRequest.ExecutionRequest
         {
-            RequestType = (byte)4,
+            RequestType = 4,
             RequestData = bytes
         };
     }
@@ -136,8 +136,7 @@ public struct BuilderExitRequest : ISszCodec<BuilderExitRequest>
         SszCodecHelpers.ValidateSszExactLength(data.Length, 68, "BuilderExitRequest");
         container = new();
         container.SourceAddress = AddressSszVectorTypeConverter.FromSpan(data.Slice(0, 20));
-        byte[] publicKey = SszCodecHelpers.DecodeSszByteVector(data.Slice(20, 48), 48, "BuilderExitRequest", "PublicKey");
-        container.PublicKey = publicKey;
+        container.PublicKey = SszCodecHelpers.DecodeSszByteVector(data.Slice(20, 48), 48, "BuilderExitRequest", "PublicKey");
     }
 
     public static void Decode(ReadOnlySequence<byte> data, out BuilderExitRequest container)
@@ -175,12 +174,12 @@ public struct BuilderExitRequest : ISszCodec<BuilderExitRequest>
         }
         SszCodecHelpers.ValidateSszMultipleOf(data.Length, 68, "BuilderExitRequest[]");
         int count = data.Length / 68;
-        BuilderExitRequest[] ret_ = new BuilderExitRequest[count];
-        container = ret_;
+        BuilderExitRequest[] items = new BuilderExitRequest[count];
+        container = items;
         int offset = 0;
         for (int i = 0; i < count; i++)
         {
-            Decode(data.Slice(offset, 68), out ret_[i]);
+            Decode(data.Slice(offset, 68), out items[i]);
             offset += 68;
         }
     }
@@ -193,8 +192,8 @@ public struct BuilderExitRequest : ISszCodec<BuilderExitRequest>
         Span<UInt256> chunks = stackalloc UInt256[2];
         Merkleizer merkleizer = new(chunks);
         AddressSszVectorTypeConverter.Feed(ref merkleizer, container.SourceAddress);
-        SszCodecHelpers.MerkleizeBasicVector<byte>(container.PublicKey.Span, 1, 48, out UInt256 field0);
-        merkleizer.Feed(field0);
+        SszCodecHelpers.MerkleizeBasicVector<byte>(container.PublicKey.Span, 1, 48, out UInt256 publicKeyRoot);
+        merkleizer.Feed(publicKeyRoot);
         merkleizer.CalculateRoot(out root);
     }
 

@@ -70,7 +70,7 @@ public struct DepositRequest : ISszCodec<DepositRequest>
 
         return new Valteren.Core.ExecutionRequest.ExecutionRequest
         {
-            RequestType = (byte)0,
+            RequestType = 0,
             RequestData = bytes
         };
     }
@@ -146,12 +146,10 @@ public struct DepositRequest : ISszCodec<DepositRequest>
     {
         SszCodecHelpers.ValidateSszExactLength(data.Length, 192, "DepositRequest");
         container = new();
-        byte[] publicKey = SszCodecHelpers.DecodeSszByteVector(data.Slice(0, 48), 48, "DepositRequest", "PublicKey");
-        container.PublicKey = publicKey;
+        container.PublicKey = SszCodecHelpers.DecodeSszByteVector(data.Slice(0, 48), 48, "DepositRequest", "PublicKey");
         container.WithdrawalCredentials = ValueHash256SszVectorTypeConverter.FromSpan(data.Slice(48, 32));
         container.Amount = UInt64SszBasicTypeConverter.FromSpan(data.Slice(80, 8));
-        byte[] signature = SszCodecHelpers.DecodeSszByteVector(data.Slice(88, 96), 96, "DepositRequest", "Signature");
-        container.Signature = signature;
+        container.Signature = SszCodecHelpers.DecodeSszByteVector(data.Slice(88, 96), 96, "DepositRequest", "Signature");
         container.Index = UInt64SszBasicTypeConverter.FromSpan(data.Slice(184, 8));
     }
 
@@ -191,12 +189,12 @@ public struct DepositRequest : ISszCodec<DepositRequest>
         }
         SszCodecHelpers.ValidateSszMultipleOf(data.Length, 192, "DepositRequest[]");
         int count = data.Length / 192;
-        DepositRequest[] ret_ = new DepositRequest[count];
-        container = ret_;
+        DepositRequest[] items = new DepositRequest[count];
+        container = items;
         int offset = 0;
         for (int i = 0; i < count; i++)
         {
-            Decode(data.Slice(offset, 192), out ret_[i]);
+            Decode(data.Slice(offset, 192), out items[i]);
             offset += 192;
         }
     }
@@ -209,12 +207,12 @@ public struct DepositRequest : ISszCodec<DepositRequest>
         Merkleizer merkleizer = new(chunks);
         // Fields are fed in declaration order. Each byte vector is first reduced to its own root
         // and fed as one chunk, while the hash and integers go through their converters.
-        SszCodecHelpers.MerkleizeBasicVector<byte>(container.PublicKey.Span, 1, 48, out UInt256 field0);
-        merkleizer.Feed(field0);
+        SszCodecHelpers.MerkleizeBasicVector<byte>(container.PublicKey.Span, 1, 48, out UInt256 publicKeyRoot);
+        merkleizer.Feed(publicKeyRoot);
         ValueHash256SszVectorTypeConverter.Feed(ref merkleizer, container.WithdrawalCredentials);
         UInt64SszBasicTypeConverter.Feed(ref merkleizer, container.Amount);
-        SszCodecHelpers.MerkleizeBasicVector<byte>(container.Signature.Span, 1, 96, out UInt256 field1);
-        merkleizer.Feed(field1);
+        SszCodecHelpers.MerkleizeBasicVector<byte>(container.Signature.Span, 1, 96, out UInt256 signatureRoot);
+        merkleizer.Feed(signatureRoot);
         UInt64SszBasicTypeConverter.Feed(ref merkleizer, container.Index);
         merkleizer.CalculateRoot(out root);
     }

@@ -33,7 +33,7 @@ public struct ExecutionWitness : ISszCodec<ExecutionWitness>
     [SszProgressiveList]
     public SszWitnessCodes[] Codes { get; set; }
 
-    [SszList(256)]
+    [SszList(HeadersLimit)]
     public SszWitnessHeader[] Headers { get; set; }
 
 private sealed class StateNodeList(SszWitnessState[] nodes) : IOwnedReadOnlyList<byte[]>
@@ -120,9 +120,9 @@ private sealed class StateNodeList(SszWitnessState[] nodes) : IOwnedReadOnlyList
         // than part-way through encoding.
         SszCodecHelpers.ValidateSszListLimit(container.Headers.AsSpan().Length, HeadersLimit, "ExecutionWitness", "Headers");
         return FixedLength
-            + SszWitnessState.GetLength((ReadOnlySpan<SszWitnessState>)container.State.AsSpan())
-            + SszWitnessCodes.GetLength((ReadOnlySpan<SszWitnessCodes>)container.Codes.AsSpan())
-            + SszWitnessHeader.GetLength((ReadOnlySpan<SszWitnessHeader>)container.Headers.AsSpan());
+            + SszWitnessState.GetLength(container.State.AsSpan())
+            + SszWitnessCodes.GetLength(container.Codes.AsSpan())
+            + SszWitnessHeader.GetLength(container.Headers.AsSpan());
     }
 
     public static int GetLength(ReadOnlySpan<ExecutionWitness> container)
@@ -150,14 +150,14 @@ private sealed class StateNodeList(SszWitnessState[] nodes) : IOwnedReadOnlyList
     {
         SszCodecHelpers.ValidateSszListLimit(container.Headers.AsSpan().Length, HeadersLimit, "ExecutionWitness", "Headers");
         int stateOffset = FixedLength;
-        int codesOffset = stateOffset + SszWitnessState.GetLength((ReadOnlySpan<SszWitnessState>)container.State.AsSpan());
-        int headersOffset = codesOffset + SszWitnessCodes.GetLength((ReadOnlySpan<SszWitnessCodes>)container.Codes.AsSpan());
+        int codesOffset = stateOffset + SszWitnessState.GetLength(container.State.AsSpan());
+        int headersOffset = codesOffset + SszWitnessCodes.GetLength(container.Codes.AsSpan());
         SszCodecHelpers.EncodeSszOffset(data.Slice(0, 4), stateOffset);
         SszCodecHelpers.EncodeSszOffset(data.Slice(4, 4), codesOffset);
         SszCodecHelpers.EncodeSszOffset(data.Slice(8, 4), headersOffset);
-        SszWitnessState.Encode(data[stateOffset..codesOffset], (ReadOnlySpan<SszWitnessState>)container.State.AsSpan());
-        SszWitnessCodes.Encode(data[codesOffset..headersOffset], (ReadOnlySpan<SszWitnessCodes>)container.Codes.AsSpan());
-        SszWitnessHeader.Encode(data[headersOffset..], (ReadOnlySpan<SszWitnessHeader>)container.Headers.AsSpan());
+        SszWitnessState.Encode(data[stateOffset..codesOffset], container.State.AsSpan());
+        SszWitnessCodes.Encode(data[codesOffset..headersOffset], container.Codes.AsSpan());
+        SszWitnessHeader.Encode(data[headersOffset..], container.Headers.AsSpan());
     }
 
     public static byte[] Encode(ReadOnlySpan<ExecutionWitness> items)
@@ -232,7 +232,7 @@ private sealed class StateNodeList(SszWitnessState[] nodes) : IOwnedReadOnlyList
         try
         {
             data.CopyTo(buffer.AsSpan(0, length));
-            Decode((ReadOnlySpan<byte>)buffer.AsSpan(0, length), out container);
+            Decode(buffer.AsSpan(0, length), out container);
         }
         finally
         {

@@ -223,21 +223,21 @@ public class SszExecutionPayloadAmsterdam(ExecutionPayloadV4 payload) : SszExecu
         int dynamicOffset = DecodeSszOffset(data.Slice(0, 4));
         int count = ValidateSszVariableItemCount(data, dynamicOffset, $"{nameof(SszExecutionPayloadAmsterdam)}[]");
         container = new SszExecutionPayloadAmsterdam[count];
-        int offset = 0;
+        int index = 0;
         int currentOffset = dynamicOffset;
         int currentOffsetCounter = 4;
         // Only items before the last have a following offset to bound them; the last one is
         // decoded up to the end of data.
-        while (offset < count - 1)
+        while (index < count - 1)
         {
             int nextOffset = DecodeSszOffset(data.Slice(currentOffsetCounter, 4));
             ValidateSszNextOffset(data, currentOffset, nextOffset, $"{nameof(SszExecutionPayloadAmsterdam)}[]");
-            Decode(data.Slice(currentOffset, nextOffset - currentOffset), out container[offset]);
+            Decode(data.Slice(currentOffset, nextOffset - currentOffset), out container[index]);
             currentOffset = nextOffset;
-            offset++;
+            index++;
             currentOffsetCounter += 4;
         }
-        Decode(data.Slice(currentOffset), out container[offset]);
+        Decode(data.Slice(currentOffset), out container[index]);
     }
 
     public static new void Merkleize(SszExecutionPayloadAmsterdam container, out UInt256 root)

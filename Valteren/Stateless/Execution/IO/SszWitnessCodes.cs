@@ -27,7 +27,7 @@ public struct SszWitnessCodes : ISszCodec<SszWitnessCodes>
     /// </summary>
     private const ulong BytesLimit = 65536;
 
-    [SszList(65536)]
+    [SszList(BytesLimit)]
     public WitnessCode Bytes { get; set; }
 
     public static int GetLength(SszWitnessCodes container)
@@ -103,7 +103,7 @@ public struct SszWitnessCodes : ISszCodec<SszWitnessCodes>
         try
         {
             data.CopyTo(buffer.AsSpan(0, length));
-            Decode((ReadOnlySpan<byte>)buffer.AsSpan(0, length), out container);
+            Decode(buffer.AsSpan(0, length), out container);
         }
         finally
         {

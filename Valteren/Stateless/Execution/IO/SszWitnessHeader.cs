@@ -96,8 +96,7 @@ public struct SszWitnessHeader : ISszCodec<SszWitnessHeader>
         container = default;
 
         // The whole of data is one list. Lengths above 1024 are rejected rather than truncated.
-        byte[] bytesValue = SszCodecHelpers.DecodeSszByteList(data, 1024, "SszWitnessHeader", "Bytes");
-        container.Bytes = bytesValue;
+        container.Bytes = SszCodecHelpers.DecodeSszByteList(data, 1024, "SszWitnessHeader", "Bytes");
     }
 
     public static void Decode(ReadOnlySequence<byte> data, out SszWitnessHeader container)
@@ -159,20 +158,12 @@ public struct SszWitnessHeader : ISszCodec<SszWitnessHeader>
 
 
 
-            byte[] bytesValue = SszCodecHelpers.DecodeSszByteList(data.Slice(currentOffset, newOffset - currentOffset), 1024, "SszWitnessHeader", "Bytes");
-
-
-
-            result[index].Bytes = bytesValue;
+            result[index].Bytes = SszCodecHelpers.DecodeSszByteList(data.Slice(currentOffset, newOffset - currentOffset), 1024, "SszWitnessHeader", "Bytes");
             currentOffset = newOffset;
             index++;
             nextOffsetValueIndex += SszVarLenConstants.LengthSize;
         }
-        byte[] bytesValue_lastBytes = SszCodecHelpers.DecodeSszByteList(data.Slice(currentOffset), 1024, "SszWitnessHeader", "Bytes");
-
-
-
-        result[index].Bytes = bytesValue_lastBytes;
+        result[index].Bytes = SszCodecHelpers.DecodeSszByteList(data.Slice(currentOffset), 1024, "SszWitnessHeader", "Bytes");
     }
 
     public static void Merkleize(SszWitnessHeader container, out UInt256 root)

@@ -96,8 +96,7 @@ public struct SszWitnessState : ISszCodec<SszWitnessState>
         SszCodecHelpers.ValidateSszListLimit(data.Length, 1024, "SszWitnessState", "Node");
         // The node does not alias data. Its bytes are copied either into a new array or, while a
         // placement window is open, into spare space in that input.
-        WitnessNode nodeValue = new(data);
-        container.Node = nodeValue;
+        container.Node = new WitnessNode(data);
     }
 
     public static void Decode(ReadOnlySequence<byte> data, out SszWitnessState container)
@@ -161,22 +160,14 @@ public struct SszWitnessState : ISszCodec<SszWitnessState>
             ReadOnlySpan<byte> nodeSlice = data.Slice(currentOffset, newOffset - currentOffset);
             // Each slice has its limit checked before the WitnessNode is constructed.
             SszCodecHelpers.ValidateSszListLimit(nodeSlice.Length, 1024, "SszWitnessState", "Node");
-            WitnessNode nodeValue = new(nodeSlice);
-
-
-
-            result[index].Node = nodeValue;
+            result[index].Node = new WitnessNode(nodeSlice);
             currentOffset = newOffset;
             index++;
             nextOffsetValueIndex += SszVarLenConstants.LengthSize;
         }
-        ReadOnlySpan<byte> node_lastNodeSlice = data.Slice(currentOffset);
-        SszCodecHelpers.ValidateSszListLimit(node_lastNodeSlice.Length, 1024, "SszWitnessState", "Node");
-        WitnessNode nodeValue_lastNode = new(node_lastNodeSlice);
-
-
-
-        result[index].Node = nodeValue_lastNode;
+        ReadOnlySpan<byte> lastNodeSlice = data.Slice(currentOffset);
+        SszCodecHelpers.ValidateSszListLimit(lastNodeSlice.Length, 1024, "SszWitnessState", "Node");
+        result[index].Node = new WitnessNode(lastNodeSlice);
     }
 
     public static void Merkleize(SszWitnessState container, out UInt256 root)

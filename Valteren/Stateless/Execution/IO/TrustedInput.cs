@@ -120,7 +120,7 @@ public static partial class TrustedInput
             + ListLength(encodedTransactions, 0)
             + ListLength(witness.Headers, 0)
             + ListLength(witness.State, 0)
-            + ListLength(witness.Codes, 34);
+            + ListLength(witness.Codes, ExecutableCodeMemory.Padding);
 
         byte[] output = new byte[length];
         Span<byte> span = output;
@@ -142,7 +142,7 @@ public static partial class TrustedInput
         position = WriteList(span, TransactionsList, position, encodedTransactions, 0);
         position = WriteList(span, WitnessHeadersList, position, witness.Headers, 0);
         position = WriteList(span, StateNodesList, position, witness.State, 0);
-        WriteList(span, CodesList, position, witness.Codes, 34);
+        WriteList(span, CodesList, position, witness.Codes, ExecutableCodeMemory.Padding);
         return output;
     }
 
@@ -224,10 +224,10 @@ public static partial class TrustedInput
     internal static byte[] HintWeights(Hash256 blockHash, ReadOnlySpan<byte> senderHints,
         ReadOnlySpan<byte> recoveryHints)
     {
-        byte[] context = new byte[32 + senderHints.Length + recoveryHints.Length];
+        byte[] context = new byte[Hash256.Size + senderHints.Length + recoveryHints.Length];
         blockHash.Bytes.CopyTo(context);
-        senderHints.CopyTo(context.AsSpan(32));
-        recoveryHints.CopyTo(context.AsSpan(32 + senderHints.Length));
+        senderHints.CopyTo(context.AsSpan(Hash256.Size));
+        recoveryHints.CopyTo(context.AsSpan(Hash256.Size + senderHints.Length));
         ValueHash256 prefix = ValueKeccak.Compute(context);
 
         // Each sender hint and each recovery hint gets 16 bytes. They are filled from Keccak of
@@ -236,13 +236,13 @@ public static partial class TrustedInput
         // from indices 0 and 1.
         byte[] weights = new byte[(senderHints.Length / SenderHintLength
             + recoveryHints.Length / RecoveryHintLength) * WeightLength];
-        Span<byte> counted = stackalloc byte[32 + sizeof(int)];
-        ((ReadOnlySpan<byte>)prefix.Bytes).CopyTo(counted);
-        for (int offset = 0, index = 0; offset < weights.Length; offset += 32, index++)
+        Span<byte> counted = stackalloc byte[ValueHash256.Size + sizeof(int)];
+        prefix.Bytes.CopyTo(counted);
+        for (int offset = 0, index = 0; offset < weights.Length; offset += ValueHash256.Size, index++)
         {
-            BinaryPrimitives.WriteInt32LittleEndian(counted[32..], index);
+            BinaryPrimitives.WriteInt32LittleEndian(counted[ValueHash256.Size..], index);
             ReadOnlySpan<byte> block = ValueKeccak.Compute(counted).Bytes;
-            block[..Math.Min(32, weights.Length - offset)].CopyTo(weights.AsSpan(offset));
+            block[..Math.Min(ValueHash256.Size, weights.Length - offset)].CopyTo(weights.AsSpan(offset));
         }
         return weights;
     }
@@ -252,11 +252,11 @@ public static partial class TrustedInput
         int count = recoveryHints.Length / RecoveryHintLength;
         (int offset, int width) = field switch
         {
-            RecoveryHintField.Message => (0, YLength),
-            RecoveryHintField.Signature => (YLength, SignatureLength),
-            RecoveryHintField.Key => (SenderHintLength, KeyLength),
-            RecoveryHintField.Y => (SenderHintLength + KeyLength, YLength),
-            _ => (SenderHintLength + KeyLength + YLength, 1),
+            RecoveryHintField.Message => (0, MessageLength),
+            RecoveryHintField.Signature => (MessageLength, SignatureLength),
+            RecoveryHintField.Key => (MessageLength + SignatureLength, KeyLength),
+            RecoveryHintField.Y => (MessageLength + SignatureLength + KeyLength, YLength),
+            _ => (MessageLength + SignatureLength + KeyLength + YLength, 1),
         };
         // Recovery hints are stored column by column, so each field's per-row offset and width are
         // scaled by the row count. With 2 rows of 193 bytes, the key column starts at byte 192 and
@@ -316,7 +316,7 @@ public static partial class TrustedInput
         // inputs first, then authorizations in transaction order, and duplicates are kept.
         byte[] hints = new byte[count * RecoveryHintLength];
         Span<byte> messages = hints.AsSpan();
-        Span<byte> signatures = messages.Slice(count * YLength);
+        Span<byte> signatures = messages.Slice(count * MessageLength);
         Span<byte> keys = signatures.Slice(count * SignatureLength);
         Span<byte> ys = keys.Slice(count * KeyLength);
         Span<byte> flags = ys.Slice(count * YLength);
@@ -324,7 +324,7 @@ public static partial class TrustedInput
         for (int i = 0; i < count; i++)
         {
             (ValueHash256 messageHash, Signature signature, PublicKey key) = resolved[i];
-            messageHash.Bytes.CopyTo(messages.Slice(i * YLength));
+            messageHash.Bytes.CopyTo(messages.Slice(i * MessageLength));
             signature.Bytes.CopyTo(signatures.Slice(i * SignatureLength));
             key.Bytes.CopyTo(keys.Slice(i * KeyLength));
             WriteSignatureY(signature, ys.Slice(i * YLength, YLength));
@@ -480,11 +480,10 @@ public static partial class TrustedInput
         UInt256 seed = new(blockHash.Bytes, true);
         SpanExtensions.SeedHashes(ref seed);
         RlpReader blockHeaderContext = new(rlp);
-        BlockHeader? headerDecoded = Rlp.GetDecoderOrThrow<BlockHeader>().Decode(ref blockHeaderContext, RlpBehaviors.ExcludeHashes);
-        if (headerDecoded is null) throw new ArgumentException("No block header", nameof(data));
+        BlockHeader? header = Rlp.GetDecoderOrThrow<BlockHeader>().Decode(ref blockHeaderContext, RlpBehaviors.ExcludeHashes);
+        if (header is null) throw new ArgumentException("No block header", nameof(data));
         // Trailing bytes after the header RLP are rejected.
         blockHeaderContext.CheckEnd();
-        BlockHeader header = headerDecoded;
         header.Hash = blockHash;
         // Zero difficulty and nonce are checked only when the block is built lazily.
         header.IsPostMerge = true;
@@ -594,9 +593,9 @@ public static partial class TrustedInput
         ReadOnlyMemory<byte>[] codes = new ReadOnlyMemory<byte>[count];
         for (int i = 0; i < codes.Length; i++)
         {
-            int length = ItemLength(data, position, 34);
+            int length = ItemLength(data, position, ExecutableCodeMemory.Padding);
             codes[i] = Code(data, position + ItemPrefixLength, length);
-            position += ItemStride(length, 34);
+            position += ItemStride(length, ExecutableCodeMemory.Padding);
         }
         return new CodeList(codes);
     }

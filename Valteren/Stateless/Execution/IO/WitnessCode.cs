@@ -90,7 +90,7 @@ public sealed class WitnessCode
             // A placed code may only extend to where the next code's bytes begin, so placing it
             // never overwrites bytes that have not been read yet.
             byte* blockEnd = j + 1 < codes.Length ? Address(codes[j + 1].Bytes.Code.Span) : end;
-            byte* dataEnd = next + s.Length + 34;
+            byte* dataEnd = next + s.Length + ExecutableCodeMemory.Padding;
             if (dataEnd <= blockEnd)
             {
                 code.Code = ExecutableCodeMemory.Place(new Span<byte>(next, (int)(dataEnd - next)), s, ref computedHash);
