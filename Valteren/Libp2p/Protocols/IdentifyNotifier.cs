@@ -28,9 +28,9 @@ public class IdentifyNotifier
         {
             // One number is shared by every session for this change.
             ulong sequenceNumber = NextSequence();
-            foreach (LocalPeer.Session channel in libp2pPeer.Sessions.ToList())
+            foreach (LocalPeer.Session session in libp2pPeer.Sessions.ToList())
             {
-                _ = channel.DialAsync(identifyPush, sequenceNumber);
+                _ = session.DialAsync(identifyPush, sequenceNumber);
             }
         };
     }

@@ -46,9 +46,9 @@ public static class EthereumJsonSerializer
         ArgumentNullException.ThrowIfNull(resolver);
         lock (s_lock)
         {
-            List<(IJsonTypeInfoResolver, JsonTypeInfoResolverPriority)> list = new(s_resolvers);
-            if (list.Exists(r => ReferenceEquals(r.Item1, resolver))) return;
-            int index = list.FindIndex(r => r.Item2 < priority);
+            List<(IJsonTypeInfoResolver Resolver, JsonTypeInfoResolverPriority Priority)> list = new(s_resolvers);
+            if (list.Exists(r => ReferenceEquals(r.Resolver, resolver))) return;
+            int index = list.FindIndex(r => r.Priority < priority);
             list.Insert(index < 0 ? list.Count : index, (resolver, priority));
             s_resolvers = list.ToArray();
         }

@@ -58,11 +58,11 @@ internal sealed class TraceStoreChain
         return new Block(header, transactions, []);
     }
 
-    private static ulong _nonce;
+    private static ulong _txCount;
 
     public static Transaction Tx(Address from, Address? to, byte[]? data = null) => new()
     {
-        Hash = Keccak.Compute(BitConverter.GetBytes(Interlocked.Increment(ref _nonce) + 1_000_000)),
+        Hash = Keccak.Compute(BitConverter.GetBytes(Interlocked.Increment(ref _txCount) + 1_000_000)),
         SenderAddress = from,
         To = to,
         Value = 5,
