@@ -193,7 +193,7 @@ public sealed class TransactionProcessor(ISpecProvider specProvider, IBlockFinde
         public Task<BigInteger> GetBalanceAsync(string address) => Task.FromResult(state[new Address(address)].Balance);
         public Task<byte[]> GetCodeAsync(byte[] address) => Task.FromResult(state[new Address(address)].Code);
         public Task<byte[]> GetCodeAsync(string address) => Task.FromResult(state[new Address(address)].Code);
-        public Task<byte[]> GetBlockHashAsync(BigInteger blockNumber) => Task.FromResult(blockFinder.FindBlockHash((long)blockNumber)?.ToByteArray() ?? new byte[32]);
+        public Task<byte[]> GetBlockHashAsync(BigInteger blockNumber) => Task.FromResult(blockFinder.FindBlockHash((long)blockNumber)?.ToByteArray() ?? new byte[Hash256.Size]);
         public Task<byte[]> GetStorageAtAsync(byte[] address, BigInteger position) => GetStorageAtAsync(new Address(address).ToString(), position);
         public Task<byte[]> GetStorageAtAsync(string address, BigInteger position) =>
             Task.FromResult(state[new Address(address)].Storage.GetValueOrDefault(position) ?? new byte[32]);

@@ -27,7 +27,7 @@ public class Signature : MemoryManager<byte>
     {
         if (r.Length > 32 || s.Length > 32) throw new ArgumentException("r and s have at most 32 bytes each.");
         r.CopyTo(_bytes.AsSpan(32 - r.Length, r.Length));
-        s.CopyTo(_bytes.AsSpan(64 - s.Length, s.Length));
+        s.CopyTo(_bytes.AsSpan(Length - s.Length, s.Length));
         V = v;
     }
 

@@ -25,18 +25,18 @@ public static class Hash256SszVectorTypeConverter
     {
         for (int i = 0; i < values.Length; i++)
         {
-            Span<byte> item = data.Slice(i * 32, 32);
+            Span<byte> item = data.Slice(i * Hash256.Size, Hash256.Size);
             if (values[i] is null) item.Clear();
             else values[i].Bytes.CopyTo(item);
         }
     }
 
-    public static Hash256 FromSpan(ReadOnlySpan<byte> data) => new(data[..32]);
+    public static Hash256 FromSpan(ReadOnlySpan<byte> data) => new(data[..Hash256.Size]);
 
     /// <summary>Fills <paramref name="values"/> from consecutive 32-byte items.</summary>
     public static void FromSpan(ReadOnlySpan<byte> data, Span<Hash256> values)
     {
-        for (int i = 0; i < values.Length; i++) values[i] = new Hash256(data.Slice(i * 32, 32));
+        for (int i = 0; i < values.Length; i++) values[i] = new Hash256(data.Slice(i * Hash256.Size, Hash256.Size));
     }
 
     public static void Feed(ref Merkleizer merkleizer, Hash256? value) =>
@@ -48,7 +48,7 @@ public static class ValueHash256SszVectorTypeConverter
 {
     public static void ToSpan(Span<byte> data, ValueHash256 value) => value.Bytes.CopyTo(data);
 
-    public static ValueHash256 FromSpan(ReadOnlySpan<byte> data) => new(data[..32]);
+    public static ValueHash256 FromSpan(ReadOnlySpan<byte> data) => new(data[..ValueHash256.Size]);
 
     public static void Feed(ref Merkleizer merkleizer, ValueHash256 value) => merkleizer.Feed(new UInt256(value.Bytes));
 }
@@ -58,7 +58,7 @@ public static class AddressSszVectorTypeConverter
 {
     public static void ToSpan(Span<byte> data, Address value) => value.Bytes.CopyTo(data);
 
-    public static Address FromSpan(ReadOnlySpan<byte> data) => new(data[..20]);
+    public static Address FromSpan(ReadOnlySpan<byte> data) => new(data[..Address.Size]);
 
     public static void Feed(ref Merkleizer merkleizer, Address? value) =>
         merkleizer.Feed(value is null ? default : new UInt256(value.Bytes));
