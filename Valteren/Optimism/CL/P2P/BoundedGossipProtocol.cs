@@ -47,7 +47,7 @@ internal sealed class BoundedGossipProtocol(ISessionProtocol inner, GossipStream
         BudgetedChannel bounded = new(channel, budget, peer, bodyReadTimeout ?? TimeSpan.FromSeconds(10));
         try
         {
-            await ((ISessionListenerProtocol)inner).ListenAsync(bounded, context);
+            await inner.ListenAsync(bounded, context);
         }
         finally
         {
