@@ -1,6 +1,6 @@
 namespace Valteren.Serialization.Json;
 
-/// <summary>A storage slot index as an RPC parameter. 004's committed contract gives no members for it.</summary>
+/// <summary>A storage slot index as an RPC parameter. No member of it is used here.</summary>
 public class StorageIndex
 {
 }

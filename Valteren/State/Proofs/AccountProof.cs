@@ -1,6 +1,6 @@
 namespace Valteren.State.Proofs;
 
-/// <summary>An account proof (eth_getProof). 004's committed contract gives no members for it.</summary>
+/// <summary>An account proof (eth_getProof). No member of it is used here.</summary>
 public class AccountProof
 {
 }

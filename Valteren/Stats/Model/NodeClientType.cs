@@ -1,6 +1,6 @@
 namespace Valteren.Stats.Model;
 
-/// <summary>The client software a peer runs. 004's committed contract gives no values for it.</summary>
+/// <summary>The client software a peer runs. No client is told apart here.</summary>
 public enum NodeClientType
 {
     Unknown,

@@ -1,6 +1,6 @@
 namespace Valteren.Specs.ChainSpecStyle.Json;
 
-// The committed contract gives no members for the genesis section.
+// No member of the genesis section is read.
 public class ChainSpecGenesisJson
 {
 }

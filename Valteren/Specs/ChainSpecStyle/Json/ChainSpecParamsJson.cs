@@ -1,6 +1,6 @@
 namespace Valteren.Specs.ChainSpecStyle.Json;
 
-// The committed contract gives no members for the params section.
+// No member of the params section is read.
 public class ChainSpecParamsJson
 {
 }
