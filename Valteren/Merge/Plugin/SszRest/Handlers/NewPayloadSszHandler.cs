@@ -18,8 +18,6 @@ public sealed class NewPayloadSszHandler<TVersion, TWire>(IEngineRpcModule engin
     where TVersion : struct, INewPayloadVersion<TWire>
     where TWire : struct, ISszCodec<TWire>
 {
-    private readonly IEngineRpcModule _engineModule = engineModule;
-
     public override string HttpMethod => "POST";
     public override string Resource => "payloads";
 
@@ -28,18 +26,18 @@ public sealed class NewPayloadSszHandler<TVersion, TWire>(IEngineRpcModule engin
 
         // TVersion is a struct, so this is its default value; the per-version behaviour comes from
         // its methods, not from any state set here.
-        var tv = new TVersion();
+        var newPayloadVersion = new TVersion();
         TWire.Decode(body, out TWire req);
-        ExecutionPayloadV4 payload = tv.GetPayload(in req);
+        ExecutionPayloadV4 payload = newPayloadVersion.GetPayload(in req);
         // The blob versioned hashes are computed from the decoded payload rather than read from
         // the wire container.
         byte[][] hashes = SszCodec.GetBlobVersionedHashes(payload);
-        byte[]? parentRoot = tv.GetParentBeaconBlockRoot(in req);
+        byte[]? parentRoot = newPayloadVersion.GetParentBeaconBlockRoot(in req);
         // The null-conditional keeps "field absent in this version" as null instead of turning it
         // into an empty array.
-        byte[][]? requests = tv.GetRequests(in req)?.ToExecutionRequests();
-        byte[][]? itx = tv.GetInclusionListTransactions(in req)?.ToExecutionRequests();
-        ResultWrapper<PayloadStatusV1> result = await tv.Invoke(_engineModule, payload, hashes, parentRoot, requests, itx);
+        byte[][]? requests = newPayloadVersion.GetRequests(in req)?.ToExecutionRequests();
+        byte[][]? inclusionListTransactions = newPayloadVersion.GetInclusionListTransactions(in req)?.ToExecutionRequests();
+        ResultWrapper<PayloadStatusV1> result = await newPayloadVersion.Invoke(engineModule, payload, hashes, parentRoot, requests, inclusionListTransactions);
         await WriteSszResultAsync(ctx, result, SszCodec.EncodePayloadStatus);
     }
 }

@@ -17,8 +17,6 @@ namespace Valteren.Merge.Plugin.SszRest.Handlers;
 /// </summary>
 public sealed class NewPayloadV6SszHandler(IEngineRpcModule engineModule) : SszEndpointHandlerBase
 {
-    private readonly IEngineRpcModule _engineModule = engineModule;
-
     public override string HttpMethod => "POST";
     public override string Resource => "payloads";
     /// <summary>
@@ -35,9 +33,9 @@ public sealed class NewPayloadV6SszHandler(IEngineRpcModule engineModule) : SszE
         // Unlike the generic handler, there is no null-conditional here, because the v6 container
         // always has both fields.
         byte[][]? requests = req.ExecutionRequests.ToExecutionRequests();
-        byte[][]? itx = req.InclusionListTransactions.ToExecutionRequests();
-        ResultWrapper<PayloadStatusV2> result = await _engineModule.engine_newPayloadV6(
-            payload, hashes, req.ParentBeaconBlockRoot, requests, itx);
+        byte[][]? inclusionListTransactions = req.InclusionListTransactions.ToExecutionRequests();
+        ResultWrapper<PayloadStatusV2> result = await engineModule.engine_newPayloadV6(
+            payload, hashes, req.ParentBeaconBlockRoot, requests, inclusionListTransactions);
         // Must use the V2 encoder to match the PayloadStatusV2 result; the V1 encoder does not
         // accept this type.
         await WriteSszResultAsync(ctx, result, SszCodec.EncodePayloadStatusV2);

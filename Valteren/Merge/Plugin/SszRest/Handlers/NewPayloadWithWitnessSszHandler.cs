@@ -17,8 +17,6 @@ public sealed class NewPayloadWithWitnessSszHandler<TVersion, TWire>(IEngineRpcM
     where TVersion : struct, INewPayloadWithWitnessVersion<TWire>
     where TWire : struct, ISszCodec<TWire>
 {
-    private readonly IEngineRpcModule _engineModule = engineModule;
-
     public override string HttpMethod => "POST";
     /// <summary>
     /// This must differ from "payloads" so that witness requests reach this handler and not the
@@ -29,17 +27,17 @@ public sealed class NewPayloadWithWitnessSszHandler<TVersion, TWire>(IEngineRpcM
     public override async Task HandleAsync(HttpContext ctx, int version, ReadOnlyMemory<char> extra, ReadOnlySequence<byte> body)
     {
 
-        var tv = new TVersion();
+        var newPayloadVersion = new TVersion();
         TWire.Decode(body, out TWire req);
-        ExecutionPayloadV4 payload = tv.GetPayload(in req);
+        ExecutionPayloadV4 payload = newPayloadVersion.GetPayload(in req);
         byte[][] hashes = SszCodec.GetBlobVersionedHashes(payload);
-        byte[]? parentRoot = tv.GetParentBeaconBlockRoot(in req);
+        byte[]? parentRoot = newPayloadVersion.GetParentBeaconBlockRoot(in req);
         // The witness abstraction names this GetExecutionRequests; it is null when the version has
         // no requests field.
-        byte[][]? requests = tv.GetExecutionRequests(in req)?.ToExecutionRequests();
-        byte[][]? itx = tv.GetInclusionListTransactions(in req)?.ToExecutionRequests();
-        ResultWrapper<NewPayloadWithWitnessV1Result> result = await tv
-            .Invoke(_engineModule, payload, hashes, parentRoot, requests, itx);
+        byte[][]? requests = newPayloadVersion.GetExecutionRequests(in req)?.ToExecutionRequests();
+        byte[][]? inclusionListTransactions = newPayloadVersion.GetInclusionListTransactions(in req)?.ToExecutionRequests();
+        ResultWrapper<NewPayloadWithWitnessV1Result> result = await newPayloadVersion
+            .Invoke(engineModule, payload, hashes, parentRoot, requests, inclusionListTransactions);
         await WriteSszResultAsync(ctx, result, EncodeResponse);
     }
 

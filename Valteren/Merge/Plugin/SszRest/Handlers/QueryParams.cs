@@ -21,7 +21,7 @@ internal static class QueryParams
             return true;
         }
         // The caller must return or await errorTask, or the error response may not finish.
-        errorTask = SszEndpointHandlerBase.WriteErrorAsync(ctx, 400, $"Missing or invalid '{name}' query parameter: {validationDescription}", -39001);
+        errorTask = SszEndpointHandlerBase.WriteErrorAsync(ctx, StatusCodes.Status400BadRequest, $"Missing or invalid '{name}' query parameter: {validationDescription}", -39001);
         return false;
     }
 }
