@@ -49,7 +49,7 @@ namespace Valteren.Merge.Plugin.SszRest
             // Each commitment and proof takes 48 bytes. For example, 2 commitments, 3 proofs and
             // null blobs give 12 + 96 + 144 = 252. A null list adds nothing, exactly like an empty
             // one.
-            return 12 + (container.Commitments == null ? 0 : 48 * container.Commitments.AsSpan().Length) + (container.Proofs == null ? 0 : 48 * container.Proofs.AsSpan().Length) + (container.Blobs == null ? 0: SszBlob.GetLength(container.Blobs));
+            return 12 + (container.Commitments == null ? 0 : SszKzgCommitment.Length * container.Commitments.AsSpan().Length) + (container.Proofs == null ? 0 : SszKzgCommitment.Length * container.Proofs.AsSpan().Length) + (container.Blobs == null ? 0: SszBlob.GetLength(container.Blobs));
         }
 
         /// <summary>
@@ -95,34 +95,34 @@ namespace Valteren.Merge.Plugin.SszRest
             if (container.Blobs != null) SszCodecHelpers.ValidateSszListLimit((container.Blobs.AsSpan()).Length, 4096, nameof(BlobsBundleV1Wire), nameof(container.Blobs));
             // Offsets are measured from the start of the container, so the first list always
             // begins right after the 12-byte offset table.
-            uint offset = (uint)(12);
-            uint length_0_1 = (uint)(container.Commitments == null ? 0 : 48 * container.Commitments.AsSpan().Length);
-            // Each region starts where the previous one ends. With 2 commitments, offset_1 = 12 +
-            // 96 = 108, and with 3 proofs after them, offset_2 = 108 + 144 = 252.
-            uint offset_1 = offset + length_0_1;
-            uint length_1_1 = (uint)(container.Proofs == null ? 0 : 48 * container.Proofs.AsSpan().Length);
-            uint offset_2 = offset_1 + length_1_1;
+            int commitmentsOffset = 12;
+            int commitmentsLength = container.Commitments == null ? 0 : SszKzgCommitment.Length * container.Commitments.AsSpan().Length;
+            // Each region starts where the previous one ends. With 2 commitments, proofsOffset =
+            // 12 + 96 = 108, and with 3 proofs after them, blobsOffset = 108 + 144 = 252.
+            int proofsOffset = commitmentsOffset + commitmentsLength;
+            int proofsLength = container.Proofs == null ? 0 : SszKzgCommitment.Length * container.Proofs.AsSpan().Length;
+            int blobsOffset = proofsOffset + proofsLength;
             // encode commitments
-            SszCodecHelpers.EncodeSszOffset(data.Slice(0, 4), (int)(offset));
+            SszCodecHelpers.EncodeSszOffset(data.Slice(0, 4), commitmentsOffset);
             // encode proofs
-            SszCodecHelpers.EncodeSszOffset(data.Slice(4, 4), (int)(offset_1));
+            SszCodecHelpers.EncodeSszOffset(data.Slice(4, 4), proofsOffset);
             // encode blobs
-            SszCodecHelpers.EncodeSszOffset(data.Slice(8, 4), (int)(offset_2));
+            SszCodecHelpers.EncodeSszOffset(data.Slice(8, 4), blobsOffset);
             // A null list writes no bytes, and its offset equals the next one. It therefore
             // decodes as an empty array, not as null.
             if (container.Commitments != null)
             {
-                SszKzgCommitmentVectorTypeConverter.ToSpan(data.Slice((int)offset, (int)(offset_1 - offset)), container.Commitments);
+                SszKzgCommitmentVectorTypeConverter.ToSpan(data.Slice(commitmentsOffset, proofsOffset - commitmentsOffset), container.Commitments);
             }
             if (container.Proofs != null)
             {
-                SszKzgCommitmentVectorTypeConverter.ToSpan(data.Slice((int)offset_1, (int)(offset_2 - offset_1)), container.Proofs);
+                SszKzgCommitmentVectorTypeConverter.ToSpan(data.Slice(proofsOffset, blobsOffset - proofsOffset), container.Proofs);
             }
             if (container.Blobs != null)
             {
                 // Blobs are the last field, so their region runs to the end of the destination
                 // span instead of using a computed end.
-                SszBlob.Encode(data.Slice((int)(offset_2), data.Length - (int)offset_2), container.Blobs);
+                SszBlob.Encode(data.Slice(blobsOffset, data.Length - blobsOffset), container.Blobs);
             }
         }
 
@@ -147,12 +147,12 @@ namespace Valteren.Merge.Plugin.SszRest
             // Item data starts after one 4-byte offset per item. Each offset records where its
             // item begins.
             int offset = items.Length * 4;
-            int currentOffsetOffset = 0;
+            int offsetPosition = 0;
 
             foreach (var item in items)
             {
-                SszCodecHelpers.EncodeSszOffset(data.Slice(currentOffsetOffset, 4), offset);
-                currentOffsetOffset += 4;
+                SszCodecHelpers.EncodeSszOffset(data.Slice(offsetPosition, 4), offset);
+                offsetPosition += 4;
                 int itemLength = GetLength(item);
                 // The slice is exactly the item's length, so each item's trailing region (its
                 // blobs) ends where the next item begins.
@@ -171,49 +171,49 @@ namespace Valteren.Merge.Plugin.SszRest
             // At least the 12-byte offset table must be present before any offset can be read.
             SszCodecHelpers.ValidateSszMinimumLength(data.Length, 12, nameof(BlobsBundleV1Wire));
             container = new BlobsBundleV1Wire();
-            int offset_0_0 = SszCodecHelpers.DecodeSszOffset(data.Slice(0, 4));
-            int offset_1_0 = SszCodecHelpers.DecodeSszOffset(data.Slice(4, 4));
-            int offset_2_0 = SszCodecHelpers.DecodeSszOffset(data.Slice(8, 4));
+            int commitmentsOffset = SszCodecHelpers.DecodeSszOffset(data.Slice(0, 4));
+            int proofsOffset = SszCodecHelpers.DecodeSszOffset(data.Slice(4, 4));
+            int blobsOffset = SszCodecHelpers.DecodeSszOffset(data.Slice(8, 4));
             // The offsets are checked against the data and the fixed size before any of them is
             // used to slice.
-            SszCodecHelpers.ValidateSszDynamicOffsets(data, 12, nameof(BlobsBundleV1Wire), offset_0_0, offset_1_0, offset_2_0);
+            SszCodecHelpers.ValidateSszDynamicOffsets(data, 12, nameof(BlobsBundleV1Wire), commitmentsOffset, proofsOffset, blobsOffset);
             {
                 // The commitments region must hold whole 48-byte items. Any remainder is rejected
                 // rather than truncated.
-                SszCodecHelpers.ValidateSszMultipleOf(offset_1_0 - offset_0_0, 48, "BlobsBundleV1Wire.Commitments");
-                int length_0_0 = (offset_1_0 - offset_0_0) / 48;
+                SszCodecHelpers.ValidateSszMultipleOf(proofsOffset - commitmentsOffset, SszKzgCommitment.Length, "BlobsBundleV1Wire.Commitments");
+                int commitmentCount = (proofsOffset - commitmentsOffset) / SszKzgCommitment.Length;
                 // The count is capped before the array is allocated, so a large region cannot
                 // force a large allocation.
-                if (length_0_0 > 4096)
+                if (commitmentCount > 4096)
                 {
-                    throw new InvalidDataException($"BlobsBundleV1Wire.Commitments: list count {length_0_0} exceeds SSZ limit {4096}");
+                    throw new InvalidDataException($"BlobsBundleV1Wire.Commitments: list count {commitmentCount} exceeds SSZ limit {4096}");
                 }
-                container.Commitments = new global::Valteren.Merge.Plugin.SszRest.SszKzgCommitment[length_0_0];
-                SszKzgCommitmentVectorTypeConverter.FromSpan(data.Slice(offset_0_0, offset_1_0 - offset_0_0), container.Commitments);
+                container.Commitments = new global::Valteren.Merge.Plugin.SszRest.SszKzgCommitment[commitmentCount];
+                SszKzgCommitmentVectorTypeConverter.FromSpan(data.Slice(commitmentsOffset, proofsOffset - commitmentsOffset), container.Commitments);
             }
             if (container.Commitments != null) SszCodecHelpers.ValidateSszListLimit(container.Commitments.Length, 4096, nameof(BlobsBundleV1Wire), nameof(container.Commitments));
             {
-                SszCodecHelpers.ValidateSszMultipleOf(offset_2_0 - offset_1_0, 48, "BlobsBundleV1Wire.Proofs");
-                int length_1_0 = (offset_2_0 - offset_1_0) / 48;
-                if (length_1_0 > 4096)
+                SszCodecHelpers.ValidateSszMultipleOf(blobsOffset - proofsOffset, SszKzgCommitment.Length, "BlobsBundleV1Wire.Proofs");
+                int proofCount = (blobsOffset - proofsOffset) / SszKzgCommitment.Length;
+                if (proofCount > 4096)
                 {
-                    throw new InvalidDataException($"BlobsBundleV1Wire.Proofs: list count {length_1_0} exceeds SSZ limit {4096}");
+                    throw new InvalidDataException($"BlobsBundleV1Wire.Proofs: list count {proofCount} exceeds SSZ limit {4096}");
                 }
-                container.Proofs = new global::Valteren.Merge.Plugin.SszRest.SszKzgCommitment[length_1_0];
-                SszKzgCommitmentVectorTypeConverter.FromSpan(data.Slice(offset_1_0, offset_2_0 - offset_1_0), container.Proofs);
+                container.Proofs = new global::Valteren.Merge.Plugin.SszRest.SszKzgCommitment[proofCount];
+                SszKzgCommitmentVectorTypeConverter.FromSpan(data.Slice(proofsOffset, blobsOffset - proofsOffset), container.Proofs);
             }
             if (container.Proofs != null) SszCodecHelpers.ValidateSszListLimit(container.Proofs.Length, 4096, nameof(BlobsBundleV1Wire), nameof(container.Proofs));
             {
                 // This is an upper bound on the blob count, taken from the region size at 131072
                 // bytes per blob. It rejects more than 4096 before SszBlob.Decode parses the
                 // bytes.
-                int length_2_0 = (data.Length - offset_2_0) / 131072;
-                if (length_2_0 > 4096)
+                int blobCount = (data.Length - blobsOffset) / 131072;
+                if (blobCount > 4096)
                 {
-                    throw new InvalidDataException($"BlobsBundleV1Wire.Blobs: list count {length_2_0} exceeds SSZ limit {4096}");
+                    throw new InvalidDataException($"BlobsBundleV1Wire.Blobs: list count {blobCount} exceeds SSZ limit {4096}");
                 }
-                SszBlob.Decode(data.Slice(offset_2_0, data.Length - offset_2_0), out SszBlob[] handled);
-                container.Blobs = handled;
+                SszBlob.Decode(data.Slice(blobsOffset, data.Length - blobsOffset), out SszBlob[] blobs);
+                container.Blobs = blobs;
             }
             if (container.Blobs != null) SszCodecHelpers.ValidateSszListLimit(container.Blobs.AsSpan().Length, 4096, nameof(BlobsBundleV1Wire), nameof(container.Blobs));
         }

@@ -52,9 +52,9 @@ namespace Valteren.Merge.Plugin.SszRest
 
         public static byte[] Encode(BodyEntryV1Wire container)
         {
-            byte[] container_bytes = GC.AllocateUninitializedArray<byte>(GetLength(container));
-            Encode(container_bytes, container);
-            return container_bytes;
+            byte[] buffer = GC.AllocateUninitializedArray<byte>(GetLength(container));
+            Encode(buffer, container);
+            return buffer;
         }
 
         /// <summary>
@@ -64,12 +64,12 @@ namespace Valteren.Merge.Plugin.SszRest
         {
             // Body is the only variable field, so its offset is always 5, right after the fixed
             // part.
-            int encodedSize = 5;
+            int bodyOffset = 5;
             SszBasicTypeConverters.BooleanSszBasicTypeConverter.ToSpan(data.Slice(0, 1), container.Available);
-            SszCodecHelpers.EncodeSszOffset(data.Slice(1, 4), encodedSize);
+            SszCodecHelpers.EncodeSszOffset(data.Slice(1, 4), bodyOffset);
             // Body gets the rest of the span, so data must be exactly GetLength(container) long;
             // any extra bytes would be handed to the body encoder.
-            ExecutionPayloadBodyV1Wire.Encode(data.Slice(encodedSize, data.Length - encodedSize), container.Body);
+            ExecutionPayloadBodyV1Wire.Encode(data.Slice(bodyOffset, data.Length - bodyOffset), container.Body);
         }
 
         /// <summary>
@@ -77,9 +77,9 @@ namespace Valteren.Merge.Plugin.SszRest
         /// </summary>
         public static byte[] Encode(ReadOnlySpan<BodyEntryV1Wire> items)
         {
-            byte[] container_bytes = GC.AllocateUninitializedArray<byte>(GetLength(items));
-            Encode(container_bytes, items);
-            return container_bytes;
+            byte[] buffer = GC.AllocateUninitializedArray<byte>(GetLength(items));
+            Encode(buffer, items);
+            return buffer;
         }
 
         /// <summary>
@@ -99,11 +99,11 @@ namespace Valteren.Merge.Plugin.SszRest
                 SszCodecHelpers.EncodeSszOffset(data.Slice(currentPosition, 4), currentOffset);
                 currentPosition += 4;
 
-                int dynOffset = GetLength(item);
+                int itemLength = GetLength(item);
                 // Each item is written into a slice of exactly its own length, as the single-item
                 // Encode requires.
-                Encode(data.Slice(currentOffset, dynOffset), item);
-                currentOffset += dynOffset;
+                Encode(data.Slice(currentOffset, itemLength), item);
+                currentOffset += itemLength;
             }
         }
 
@@ -114,14 +114,14 @@ namespace Valteren.Merge.Plugin.SszRest
             container = new();
             container.Available = SszBasicTypeConverters.BooleanSszBasicTypeConverter.FromSpan(data.Slice(0, 1));
             // Byte 0 is the flag, and bytes 1-4 hold the offset of Body.
-            int o1 = SszCodecHelpers.DecodeSszOffset(data.Slice(1, 4));
+            int bodyOffset = SszCodecHelpers.DecodeSszOffset(data.Slice(1, 4));
 
             // The offset is checked against the fixed part and the data length before it is used
             // to slice.
-            SszCodecHelpers.ValidateSszDynamicOffsets(data, 5, nameof(BodyEntryV1Wire), o1);
+            SszCodecHelpers.ValidateSszDynamicOffsets(data, 5, nameof(BodyEntryV1Wire), bodyOffset);
             // Body runs from its offset to the end of the data.
-            ExecutionPayloadBodyV1Wire.Decode(data.Slice(o1, data.Length - o1), out ExecutionPayloadBodyV1Wire tmp_body);
-            container.Body = tmp_body;
+            ExecutionPayloadBodyV1Wire.Decode(data.Slice(bodyOffset, data.Length - bodyOffset), out ExecutionPayloadBodyV1Wire body);
+            container.Body = body;
         }
 
         public static void Decode(ReadOnlySequence<byte> data, out BodyEntryV1Wire container)
@@ -167,8 +167,8 @@ namespace Valteren.Merge.Plugin.SszRest
             // In SSZ the first offset marks the end of the offset table, so it fixes the item
             // count: an offset of 12 means 3 items.
             int itemsCount = SszCodecHelpers.ValidateSszVariableItemCount(data, offset, nameof(BodyEntryV1Wire) + "[]");
-            BodyEntryV1Wire[] tmp_container = new BodyEntryV1Wire[itemsCount];
-            container = tmp_container;
+            BodyEntryV1Wire[] items = new BodyEntryV1Wire[itemsCount];
+            container = items;
 
             int currentOffset = offset;
             int currentPosition = 4;
@@ -179,14 +179,14 @@ namespace Valteren.Merge.Plugin.SszRest
                 // Each next offset is checked against the previous one and the data length before
                 // it bounds an item.
                 SszCodecHelpers.ValidateSszNextOffset(data, currentOffset, nextOffset, nameof(BodyEntryV1Wire) + "[]");
-                Decode(data.Slice(currentOffset, nextOffset - currentOffset), out tmp_container[i]);
+                Decode(data.Slice(currentOffset, nextOffset - currentOffset), out items[i]);
                 currentOffset = nextOffset;
                 currentPosition += 4;
             }
 
             // The last item has no following offset, so it runs to the end of the data. This is
             // why the loop stops one short.
-            Decode(data.Slice(currentOffset), out tmp_container[itemsCount-1]);
+            Decode(data.Slice(currentOffset), out items[itemsCount-1]);
         }
 
         /// <summary>
@@ -200,8 +200,8 @@ namespace Valteren.Merge.Plugin.SszRest
 
             SszBasicTypeConverters.BooleanSszBasicTypeConverter.Feed(ref merkleizer, container.Available);
             // Body is a container, so its root is fed as a single chunk rather than its bytes.
-            ExecutionPayloadBodyV1Wire.Merkleize(container.Body, out UInt256 c1);
-            merkleizer.Feed(c1);
+            ExecutionPayloadBodyV1Wire.Merkleize(container.Body, out UInt256 bodyRoot);
+            merkleizer.Feed(bodyRoot);
 
             merkleizer.CalculateRoot(out root);
         }

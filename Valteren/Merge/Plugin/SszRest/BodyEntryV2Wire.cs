@@ -34,7 +34,7 @@ public partial struct BodyEntryV2Wire : ISszCodec<BodyEntryV2Wire>
   public static byte[] Encode(BodyEntryV2Wire container)
 {
   byte[] buffer = GC.AllocateUninitializedArray<byte>(GetLength(container));
-  Encode((Span<byte>)buffer, container);
+  Encode(buffer, container);
   return buffer;
 }
 
@@ -49,7 +49,7 @@ public static void Encode(Span<byte> data, BodyEntryV2Wire container)
 public static byte[] Encode(ReadOnlySpan<BodyEntryV2Wire> items)
 {
   byte[] buffer = GC.AllocateUninitializedArray<byte>(GetLength(items));
-  Encode((Span<byte>)buffer, items);
+  Encode(buffer, items);
   return buffer;
 }
 
@@ -156,7 +156,7 @@ public static void MerkleizeVector(scoped ReadOnlySpan<BodyEntryV2Wire> containe
     }
 
     // No length is mixed in here, unlike MerkleizeList.
-    Merkle.Merkleize(out root, new ReadOnlySpan<UInt256>(chunkPoolLease, 0, itemCount), (ulong)0);
+    Merkle.Merkleize(out root, new ReadOnlySpan<UInt256>(chunkPoolLease, 0, itemCount), 0);
   }
   finally
   {

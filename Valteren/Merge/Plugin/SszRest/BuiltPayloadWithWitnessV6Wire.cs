@@ -47,15 +47,15 @@ public struct BuiltPayloadWithWitnessV6Wire : ISszCodec<BuiltPayloadWithWitnessV
     public static void Encode(Span<byte> data, BuiltPayloadWithWitnessV6Wire container)
     {
         // The built payload always starts at 8, and the witness starts right after it.
-        int offset = 8;
-        int nextOffset = offset + GetPayloadResponseV6Wire.GetLength(container.BuiltPayload);
+        int builtPayloadOffset = 8;
+        int witnessOffset = builtPayloadOffset + GetPayloadResponseV6Wire.GetLength(container.BuiltPayload);
 
-        SszCodecHelpers.EncodeSszOffset(data.Slice(0, 4), offset);
-        SszCodecHelpers.EncodeSszOffset(data.Slice(4, 4), nextOffset);
-        GetPayloadResponseV6Wire.Encode(data.Slice(offset, nextOffset - offset), container.BuiltPayload);
+        SszCodecHelpers.EncodeSszOffset(data.Slice(0, 4), builtPayloadOffset);
+        SszCodecHelpers.EncodeSszOffset(data.Slice(4, 4), witnessOffset);
+        GetPayloadResponseV6Wire.Encode(data.Slice(builtPayloadOffset, witnessOffset - builtPayloadOffset), container.BuiltPayload);
         // The witness fills the rest of data, so data must be exactly GetLength(container) bytes
         // long.
-        ExecutionWitnessV1Wire.Encode(data.Slice(nextOffset, data.Length - nextOffset), container.Witness);
+        ExecutionWitnessV1Wire.Encode(data.Slice(witnessOffset, data.Length - witnessOffset), container.Witness);
     }
 
     public static byte[] Encode(ReadOnlySpan<BuiltPayloadWithWitnessV6Wire> items)
@@ -70,12 +70,12 @@ public struct BuiltPayloadWithWitnessV6Wire : ISszCodec<BuiltPayloadWithWitnessV
         // Offsets count from the start of the list bytes. For items of 100 and 200 bytes, the
         // offsets are 8 and 108 and the total is 308.
         int fixedPartSize = items.Length * 4;
-        int offset = 0;
+        int offsetPosition = 0;
         int totalLength = 0;
         foreach (BuiltPayloadWithWitnessV6Wire item in items)
         {
-            SszCodecHelpers.EncodeSszOffset(data.Slice(offset, 4), totalLength + fixedPartSize);
-            offset += 4;
+            SszCodecHelpers.EncodeSszOffset(data.Slice(offsetPosition, 4), totalLength + fixedPartSize);
+            offsetPosition += 4;
             int length = GetLength(item);
             Encode(data.Slice(fixedPartSize + totalLength, length), item);
             totalLength += length;
@@ -160,10 +160,10 @@ public struct BuiltPayloadWithWitnessV6Wire : ISszCodec<BuiltPayloadWithWitnessV
         // One chunk for each of the two fields.
         Span<UInt256> chunks = stackalloc UInt256[2];
         var merkleizer = new Merkleizer(chunks) ;
-        GetPayloadResponseV6Wire.Merkleize(container.BuiltPayload, out UInt256 builtPayload);
-        merkleizer.Feed(builtPayload);
-        ExecutionWitnessV1Wire.Merkleize(container.Witness, out UInt256 witness);
-        merkleizer.Feed(witness);
+        GetPayloadResponseV6Wire.Merkleize(container.BuiltPayload, out UInt256 builtPayloadRoot);
+        merkleizer.Feed(builtPayloadRoot);
+        ExecutionWitnessV1Wire.Merkleize(container.Witness, out UInt256 witnessRoot);
+        merkleizer.Feed(witnessRoot);
         merkleizer.CalculateRoot(out root);
     }
 

@@ -51,9 +51,9 @@ public partial struct ClientVersionWire : ISszCodec<ClientVersionWire>
         }
         if (container.Commit is not null)
         {
-            SszCodecHelpers.ValidateSszVectorLength((ReadOnlySpan<byte>)container.Commit.AsSpan(), 4, "ClientVersionWire", "Commit");
+            SszCodecHelpers.ValidateSszVectorLength(container.Commit.AsSpan(), 4, "ClientVersionWire", "Commit");
         }
-        return (int)(16 + (container.Code is null ? 0 : container.Code.AsSpan().Length) + (container.Name is null ? 0 : container.Name.AsSpan().Length) + (container.Version is null ? 0 : container.Version.AsSpan().Length));
+        return 16 + (container.Code is null ? 0 : container.Code.AsSpan().Length) + (container.Name is null ? 0 : container.Name.AsSpan().Length) + (container.Version is null ? 0 : container.Version.AsSpan().Length);
     }
     /// <summary>
     /// Each list element costs one 4-byte offset plus its own size. Two records of 31 and 20 bytes
@@ -66,7 +66,7 @@ public partial struct ClientVersionWire : ISszCodec<ClientVersionWire>
         {
             length += GetLength(element);
         }
-        return (int)length;
+        return length;
     }
     public static byte[] Encode(ClientVersionWire container)
     {
@@ -95,16 +95,17 @@ public partial struct ClientVersionWire : ISszCodec<ClientVersionWire>
         }
         if (container.Commit is not null)
         {
-            SszCodecHelpers.ValidateSszVectorLength((ReadOnlySpan<byte>)container.Commit.AsSpan(), 4, "ClientVersionWire", "Commit");
+            SszCodecHelpers.ValidateSszVectorLength(container.Commit.AsSpan(), 4, "ClientVersionWire", "Commit");
         }
-        var __fixedLength = 16;
-        // These are end positions: __offset_Code is where Name starts, and __offset_Name is where
-        // Version starts. For the 31-byte example the three written offsets are 16, 18 and 26.
-        var __offset_Code = __fixedLength + (container.Code is null ? 0 : container.Code.AsSpan().Length);
-        var __offset_Name = __offset_Code + (container.Name is null ? 0 : container.Name.AsSpan().Length);
-        SszCodecHelpers.EncodeSszOffset(data.Slice(0, 4), __fixedLength);
-        SszCodecHelpers.EncodeSszOffset(data.Slice(4, 4), __offset_Code);
-        SszCodecHelpers.EncodeSszOffset(data.Slice(8, 4), __offset_Name);
+        var fixedLength = 16;
+        // These are end positions: nameOffset is where Code ends and Name starts, and versionOffset
+        // is where Name ends and Version starts. For the 31-byte example the three written offsets
+        // are 16, 18 and 26.
+        var nameOffset = fixedLength + (container.Code is null ? 0 : container.Code.AsSpan().Length);
+        var versionOffset = nameOffset + (container.Name is null ? 0 : container.Name.AsSpan().Length);
+        SszCodecHelpers.EncodeSszOffset(data.Slice(0, 4), fixedLength);
+        SszCodecHelpers.EncodeSszOffset(data.Slice(4, 4), nameOffset);
+        SszCodecHelpers.EncodeSszOffset(data.Slice(8, 4), versionOffset);
         // A null Commit is written as four zero bytes, so the uninitialized buffer from
         // Encode(container) holds no stale bytes there.
         if (container.Commit is null)
@@ -113,19 +114,19 @@ public partial struct ClientVersionWire : ISszCodec<ClientVersionWire>
         }
         else
         {
-            Valteren.Serialization.Ssz.SszBasicTypeConverters.ByteSszBasicTypeConverter.ToSpan(data.Slice(12, 4), (ReadOnlySpan<byte>)container.Commit.AsSpan());
+            Valteren.Serialization.Ssz.SszBasicTypeConverters.ByteSszBasicTypeConverter.ToSpan(data.Slice(12, 4), container.Commit.AsSpan());
         }
         if (container.Code is not null)
         {
-            Valteren.Serialization.Ssz.SszBasicTypeConverters.ByteSszBasicTypeConverter.ToSpan(data.Slice(__fixedLength, __offset_Code - __fixedLength), (ReadOnlySpan<byte>)container.Code.AsSpan());
+            Valteren.Serialization.Ssz.SszBasicTypeConverters.ByteSszBasicTypeConverter.ToSpan(data.Slice(fixedLength, nameOffset - fixedLength), container.Code.AsSpan());
         }
         if (container.Name is not null)
         {
-            Valteren.Serialization.Ssz.SszBasicTypeConverters.ByteSszBasicTypeConverter.ToSpan(data.Slice(__offset_Code, __offset_Name - __offset_Code), (ReadOnlySpan<byte>)container.Name.AsSpan());
+            Valteren.Serialization.Ssz.SszBasicTypeConverters.ByteSszBasicTypeConverter.ToSpan(data.Slice(nameOffset, versionOffset - nameOffset), container.Name.AsSpan());
         }
         if (container.Version is not null)
         {
-            Valteren.Serialization.Ssz.SszBasicTypeConverters.ByteSszBasicTypeConverter.ToSpan(data.Slice(__offset_Name, data.Length - __offset_Name), (ReadOnlySpan<byte>)container.Version.AsSpan());
+            Valteren.Serialization.Ssz.SszBasicTypeConverters.ByteSszBasicTypeConverter.ToSpan(data.Slice(versionOffset, data.Length - versionOffset), container.Version.AsSpan());
         }
     }
     public static byte[] Encode(ReadOnlySpan<ClientVersionWire> items)
@@ -141,15 +142,15 @@ public partial struct ClientVersionWire : ISszCodec<ClientVersionWire>
     /// </summary>
     public static void Encode(Span<byte> data, ReadOnlySpan<ClientVersionWire> items)
     {
-        var fixedLength = items.Length * 4;
-        var dynamicOffset = 0;
+        var itemOffset = items.Length * 4;
+        var offsetPosition = 0;
         foreach (var element in items)
         {
-            SszCodecHelpers.EncodeSszOffset(data.Slice(dynamicOffset, 4), fixedLength);
-            dynamicOffset += 4;
+            SszCodecHelpers.EncodeSszOffset(data.Slice(offsetPosition, 4), itemOffset);
+            offsetPosition += 4;
             var elementLength = GetLength(element);
-            Encode(data.Slice(fixedLength, elementLength), element);
-            fixedLength += elementLength;
+            Encode(data.Slice(itemOffset, elementLength), element);
+            itemOffset += elementLength;
         }
     }
     public static void Decode(ReadOnlySpan<byte> data, out ClientVersionWire container)
@@ -158,23 +159,19 @@ public partial struct ClientVersionWire : ISszCodec<ClientVersionWire>
         // field spans from its offset to the next one, and Version runs to the end of data.
         SszCodecHelpers.ValidateSszMinimumLength(data.Length, 16, "ClientVersionWire");
         container = new();
-        var requiredOffset_Code = SszCodecHelpers.DecodeSszOffset(data.Slice(0, 4));
-        var requiredOffset_Name = SszCodecHelpers.DecodeSszOffset(data.Slice(4, 4));
-        var requiredOffset_Version = SszCodecHelpers.DecodeSszOffset(data.Slice(8, 4));
-        var __requiredCommit = SszCodecHelpers.DecodeSszByteVector(data.Slice(12, 4), 4, "ClientVersionWire", "Commit");
-        container.Commit = __requiredCommit;
-        SszCodecHelpers.ValidateSszDynamicOffsets(data, 16, "ClientVersionWire", requiredOffset_Code, requiredOffset_Name, requiredOffset_Version);
-        var __requiredCode = SszCodecHelpers.DecodeSszByteList(data.Slice(requiredOffset_Code, requiredOffset_Name - requiredOffset_Code), 2UL, "ClientVersionWire", "Code");
-        container.Code = __requiredCode;
-        var __requiredName = SszCodecHelpers.DecodeSszByteList(data.Slice(requiredOffset_Name, requiredOffset_Version - requiredOffset_Name), 64UL, "ClientVersionWire", "Name");
-        container.Name = __requiredName;
-        var __requiredVersion = SszCodecHelpers.DecodeSszByteList(data.Slice(requiredOffset_Version, data.Length - requiredOffset_Version), 64UL, "ClientVersionWire", "Version");
-        container.Version = __requiredVersion;
+        var codeOffset = SszCodecHelpers.DecodeSszOffset(data.Slice(0, 4));
+        var nameOffset = SszCodecHelpers.DecodeSszOffset(data.Slice(4, 4));
+        var versionOffset = SszCodecHelpers.DecodeSszOffset(data.Slice(8, 4));
+        container.Commit = SszCodecHelpers.DecodeSszByteVector(data.Slice(12, 4), 4, "ClientVersionWire", "Commit");
+        SszCodecHelpers.ValidateSszDynamicOffsets(data, 16, "ClientVersionWire", codeOffset, nameOffset, versionOffset);
+        container.Code = SszCodecHelpers.DecodeSszByteList(data.Slice(codeOffset, nameOffset - codeOffset), 2UL, "ClientVersionWire", "Code");
+        container.Name = SszCodecHelpers.DecodeSszByteList(data.Slice(nameOffset, versionOffset - nameOffset), 64UL, "ClientVersionWire", "Name");
+        container.Version = SszCodecHelpers.DecodeSszByteList(data.Slice(versionOffset, data.Length - versionOffset), 64UL, "ClientVersionWire", "Version");
     }
     /// <summary>
     /// A single segment is decoded in place. Multi-segment input is copied into a pooled buffer
     /// because Decode needs one contiguous span. The rented array can be longer than requested, so
-    /// only the first __length bytes are used.
+    /// only the first length bytes are used.
     /// </summary>
     public static void Decode(ReadOnlySequence<byte> data, out ClientVersionWire container)
     {
@@ -183,16 +180,16 @@ public partial struct ClientVersionWire : ISszCodec<ClientVersionWire>
             Decode(data.FirstSpan, out container);
             return;
         }
-        var __length = (int)data.Length;
-        var __rented = System.Buffers.ArrayPool<byte>.Shared.Rent(__length);
+        var length = (int)data.Length;
+        var rented = System.Buffers.ArrayPool<byte>.Shared.Rent(length);
         try
         {
-            data.CopyTo(__rented.AsSpan(0, __length));
-            Decode(__rented.AsSpan(0, __length), out container);
+            data.CopyTo(rented.AsSpan(0, length));
+            Decode(rented.AsSpan(0, length), out container);
         }
         finally
         {
-            System.Buffers.ArrayPool<byte>.Shared.Return(__rented);
+            System.Buffers.ArrayPool<byte>.Shared.Return(rented);
         }
     }
     /// <summary>
@@ -207,23 +204,23 @@ public partial struct ClientVersionWire : ISszCodec<ClientVersionWire>
             return;
         }
         SszCodecHelpers.ValidateSszMinimumLength(data.Length, 4, "ClientVersionWire[]");
-        var __firstOffset = SszCodecHelpers.DecodeSszOffset(data.Slice(0, 4));
-        var __itemCount = SszCodecHelpers.ValidateSszVariableItemCount(data, __firstOffset, "ClientVersionWire[]");
-        var __items = new ClientVersionWire[__itemCount];
-        container = __items;
-        var __currentOffset = __firstOffset;
-        var __offsetPosition = 4;
+        var firstOffset = SszCodecHelpers.DecodeSszOffset(data.Slice(0, 4));
+        var itemCount = SszCodecHelpers.ValidateSszVariableItemCount(data, firstOffset, "ClientVersionWire[]");
+        var items = new ClientVersionWire[itemCount];
+        container = items;
+        var currentOffset = firstOffset;
+        var offsetPosition = 4;
         // Every element but the last is bounded by the next offset. The last element runs to the
         // end of data.
-        for (var index = 0; index < __itemCount - 1; index++)
+        for (var index = 0; index < itemCount - 1; index++)
         {
-            var __nextOffset = SszCodecHelpers.DecodeSszOffset(data.Slice(__offsetPosition, 4));
-            SszCodecHelpers.ValidateSszNextOffset(data, __currentOffset, __nextOffset, "ClientVersionWire[]");
-            Decode(data.Slice(__currentOffset, __nextOffset - __currentOffset), out __items[index]);
-            __currentOffset = __nextOffset;
-            __offsetPosition += 4;
+            var nextOffset = SszCodecHelpers.DecodeSszOffset(data.Slice(offsetPosition, 4));
+            SszCodecHelpers.ValidateSszNextOffset(data, currentOffset, nextOffset, "ClientVersionWire[]");
+            Decode(data.Slice(currentOffset, nextOffset - currentOffset), out items[index]);
+            currentOffset = nextOffset;
+            offsetPosition += 4;
         }
-        Decode(data.Slice(__currentOffset), out __items[__itemCount - 1]);
+        Decode(data.Slice(currentOffset), out items[itemCount - 1]);
     }
     /// <summary>
     /// Fields are fed in declaration order, as the container root requires; reordering the Feed
@@ -246,113 +243,113 @@ public partial struct ClientVersionWire : ISszCodec<ClientVersionWire>
         }
         if (container.Commit is not null)
         {
-            SszCodecHelpers.ValidateSszVectorLength((ReadOnlySpan<byte>)container.Commit.AsSpan(), 4, "ClientVersionWire", "Commit");
+            SszCodecHelpers.ValidateSszVectorLength(container.Commit.AsSpan(), 4, "ClientVersionWire", "Commit");
         }
-        Span<UInt256> __leaves = stackalloc UInt256[3];
-        var __merkleizer = new Merkleizer(__leaves);
-        UInt256 __code;
+        Span<UInt256> levels = stackalloc UInt256[3];
+        var merkleizer = new Merkleizer(levels);
+        UInt256 codeRoot;
         if (container.Code is null)
         {
-            SszCodecHelpers.MerkleizeBasicListWithConverter<byte>(ReadOnlySpan<byte>.Empty, 1, 2UL, Valteren.Serialization.Ssz.SszBasicTypeConverters.ByteSszBasicTypeConverter.ToSpan, out __code);
+            SszCodecHelpers.MerkleizeBasicListWithConverter<byte>(ReadOnlySpan<byte>.Empty, 1, 2UL, Valteren.Serialization.Ssz.SszBasicTypeConverters.ByteSszBasicTypeConverter.ToSpan, out codeRoot);
         }
         else
         {
-            SszCodecHelpers.MerkleizeBasicList((ReadOnlySpan<byte>)container.Code.AsSpan(), 1, 2UL, out __code);
+            SszCodecHelpers.MerkleizeBasicList(container.Code.AsSpan(), 1, 2UL, out codeRoot);
         }
-        __merkleizer.Feed(__code);
-        UInt256 __name;
+        merkleizer.Feed(codeRoot);
+        UInt256 nameRoot;
         if (container.Name is null)
         {
-            SszCodecHelpers.MerkleizeBasicListWithConverter<byte>(ReadOnlySpan<byte>.Empty, 1, 64UL, Valteren.Serialization.Ssz.SszBasicTypeConverters.ByteSszBasicTypeConverter.ToSpan, out __name);
+            SszCodecHelpers.MerkleizeBasicListWithConverter<byte>(ReadOnlySpan<byte>.Empty, 1, 64UL, Valteren.Serialization.Ssz.SszBasicTypeConverters.ByteSszBasicTypeConverter.ToSpan, out nameRoot);
         }
         else
         {
-            SszCodecHelpers.MerkleizeBasicList((ReadOnlySpan<byte>)container.Name.AsSpan(), 1, 64UL, out __name);
+            SszCodecHelpers.MerkleizeBasicList(container.Name.AsSpan(), 1, 64UL, out nameRoot);
         }
-        __merkleizer.Feed(__name);
-        UInt256 __version;
+        merkleizer.Feed(nameRoot);
+        UInt256 versionRoot;
         if (container.Version is null)
         {
-            SszCodecHelpers.MerkleizeBasicListWithConverter<byte>(ReadOnlySpan<byte>.Empty, 1, 64UL, Valteren.Serialization.Ssz.SszBasicTypeConverters.ByteSszBasicTypeConverter.ToSpan, out __version);
+            SszCodecHelpers.MerkleizeBasicListWithConverter<byte>(ReadOnlySpan<byte>.Empty, 1, 64UL, Valteren.Serialization.Ssz.SszBasicTypeConverters.ByteSszBasicTypeConverter.ToSpan, out versionRoot);
         }
         else
         {
-            SszCodecHelpers.MerkleizeBasicList((ReadOnlySpan<byte>)container.Version.AsSpan(), 1, 64UL, out __version);
+            SszCodecHelpers.MerkleizeBasicList(container.Version.AsSpan(), 1, 64UL, out versionRoot);
         }
-        __merkleizer.Feed(__version);
-        UInt256 __commit;
+        merkleizer.Feed(versionRoot);
+        UInt256 commitRoot;
         if (container.Commit is null)
         {
-            SszCodecHelpers.MerkleizeBasicVectorWithConverter<byte>(ReadOnlySpan<byte>.Empty, 1, 4UL, Valteren.Serialization.Ssz.SszBasicTypeConverters.ByteSszBasicTypeConverter.ToSpan, out __commit);
+            SszCodecHelpers.MerkleizeBasicVectorWithConverter<byte>(ReadOnlySpan<byte>.Empty, 1, 4UL, Valteren.Serialization.Ssz.SszBasicTypeConverters.ByteSszBasicTypeConverter.ToSpan, out commitRoot);
         }
         else
         {
-            SszCodecHelpers.MerkleizeBasicVector((ReadOnlySpan<byte>)container.Commit.AsSpan(), 1, 4UL, out __commit);
+            SszCodecHelpers.MerkleizeBasicVector(container.Commit.AsSpan(), 1, 4UL, out commitRoot);
         }
-        __merkleizer.Feed(__commit);
-        __merkleizer.CalculateRoot(out root);
+        merkleizer.Feed(commitRoot);
+        merkleizer.CalculateRoot(out root);
     }
     /// <summary>
-    /// Each record hashes to one leaf. Rent may return a larger array, so only the first __count
+    /// Each record hashes to one leaf. Rent may return a larger array, so only the first count
     /// leaves are passed on. The pooled array is returned even when a record fails its limit
     /// checks.
     /// </summary>
     public static void MerkleizeVector(ReadOnlySpan<ClientVersionWire> container, out UInt256 root)
     {
-        var __count = container.Length;
-        var __leaves = System.Buffers.ArrayPool<UInt256>.Shared.Rent(__count);
+        var count = container.Length;
+        var leaves = System.Buffers.ArrayPool<UInt256>.Shared.Rent(count);
         try
         {
-            for (var index = 0; index < __count; index++)
+            for (var index = 0; index < count; index++)
             {
-                Merkleize(container[index], out __leaves[index]);
+                Merkleize(container[index], out leaves[index]);
             }
-            Merkle.Merkleize(out root, __leaves.AsSpan(0, __count), 0UL);
+            Merkle.Merkleize(out root, leaves.AsSpan(0, count), 0UL);
         }
         finally
         {
-            System.Buffers.ArrayPool<UInt256>.Shared.Return(__leaves);
+            System.Buffers.ArrayPool<UInt256>.Shared.Return(leaves);
         }
     }
     public static void MerkleizeList(ReadOnlySpan<ClientVersionWire> container, ulong limit, out UInt256 root)
     {
-        var __count = container.Length;
-        var __leaves = System.Buffers.ArrayPool<UInt256>.Shared.Rent(__count);
+        var count = container.Length;
+        var leaves = System.Buffers.ArrayPool<UInt256>.Shared.Rent(count);
         try
         {
-            for (var index = 0; index < __count; index++)
+            for (var index = 0; index < count; index++)
             {
-                Merkleize(container[index], out __leaves[index]);
+                Merkleize(container[index], out leaves[index]);
             }
-            Merkle.Merkleize(out root, __leaves.AsSpan(0, __count), limit);
+            Merkle.Merkleize(out root, leaves.AsSpan(0, count), limit);
         }
         finally
         {
-            System.Buffers.ArrayPool<UInt256>.Shared.Return(__leaves);
+            System.Buffers.ArrayPool<UInt256>.Shared.Return(leaves);
         }
         // The element count is mixed in after building the tree over at most limit leaves, so
         // lists that differ only in length get different roots.
-        Merkle.MixIn(ref root, __count);
+        Merkle.MixIn(ref root, count);
     }
     /// <summary>
     /// The progressive form takes no limit, but the count is still mixed in afterwards.
     /// </summary>
     public static void MerkleizeProgressiveList(ReadOnlySpan<ClientVersionWire> container, out UInt256 root)
     {
-        var __count = container.Length;
-        var __leaves = System.Buffers.ArrayPool<UInt256>.Shared.Rent(__count);
+        var count = container.Length;
+        var leaves = System.Buffers.ArrayPool<UInt256>.Shared.Rent(count);
         try
         {
-            for (var index = 0; index < __count; index++)
+            for (var index = 0; index < count; index++)
             {
-                Merkleize(container[index], out __leaves[index]);
+                Merkleize(container[index], out leaves[index]);
             }
-            Merkle.MerkleizeProgressive(out root, __leaves.AsSpan(0, __count), 1UL);
+            Merkle.MerkleizeProgressive(out root, leaves.AsSpan(0, count), 1UL);
         }
         finally
         {
-            System.Buffers.ArrayPool<UInt256>.Shared.Return(__leaves);
+            System.Buffers.ArrayPool<UInt256>.Shared.Return(leaves);
         }
-        Merkle.MixIn(ref root, __count);
+        Merkle.MixIn(ref root, count);
     }
 }

@@ -61,14 +61,14 @@ namespace Valteren.Merge.Plugin.SszRest
         if (container.Withdrawals is not null) SszCodecHelpers.ValidateSszListLimit(container.Withdrawals.AsSpan().Length, 16, nameof(ExecutionPayloadBodyV1Wire), nameof(ExecutionPayloadBodyV1Wire.Withdrawals));
 		// Transactions start right after the 8-byte fixed part, and withdrawals start where
 		// transactions end. For example, 100 bytes of transactions give offsets 8 and 108.
-		int offset = 8;
-		int ___Transactions_Offset = offset + (container.Transactions is null ? 0 : SszTransaction.GetLength(container.Transactions.AsSpan()));
-		SszCodecHelpers.EncodeSszOffset(data.Slice(0, 4), offset);
-		SszCodecHelpers.EncodeSszOffset(data.Slice(4, 4), ___Transactions_Offset);
-		if (container.Transactions is not null) SszTransaction.Encode(data.Slice(offset, ___Transactions_Offset - offset), container.Transactions);
+		int transactionsOffset = 8;
+		int withdrawalsOffset = transactionsOffset + (container.Transactions is null ? 0 : SszTransaction.GetLength(container.Transactions.AsSpan()));
+		SszCodecHelpers.EncodeSszOffset(data.Slice(0, 4), transactionsOffset);
+		SszCodecHelpers.EncodeSszOffset(data.Slice(4, 4), withdrawalsOffset);
+		if (container.Transactions is not null) SszTransaction.Encode(data.Slice(transactionsOffset, withdrawalsOffset - transactionsOffset), container.Transactions);
 		// Withdrawals take the rest of data, so data must be exactly GetLength(container) bytes
 		// long.
-		if (container.Withdrawals is not null) SszWithdrawal.Encode(data.Slice(___Transactions_Offset, data.Length - ___Transactions_Offset), container.Withdrawals);
+		if (container.Withdrawals is not null) SszWithdrawal.Encode(data.Slice(withdrawalsOffset, data.Length - withdrawalsOffset), container.Withdrawals);
 	}
 
 	public static byte[] Encode(System.ReadOnlySpan<ExecutionPayloadBodyV1Wire> items)
@@ -79,18 +79,18 @@ namespace Valteren.Merge.Plugin.SszRest
 	}
 	public static void Encode(Span<byte> data, System.ReadOnlySpan<ExecutionPayloadBodyV1Wire> items)
 	{
-		// fixedOffset is where the next element's bytes go, starting after the offset table;
-		// dynamicOffset walks the table itself.
-		int fixedOffset = items.Length * 4;
-		int dynamicOffset = 0;
+		// itemOffset is where the next element's bytes go, starting after the offset table;
+		// offsetPosition walks the table itself.
+		int itemOffset = items.Length * 4;
+		int offsetPosition = 0;
 
 		foreach (var item in items)
 		{
-			SszCodecHelpers.EncodeSszOffset(data.Slice(dynamicOffset, 4), fixedOffset);
-			dynamicOffset += 4;
+			SszCodecHelpers.EncodeSszOffset(data.Slice(offsetPosition, 4), itemOffset);
+			offsetPosition += 4;
 			int length = GetLength(item);
-			Encode(data.Slice(fixedOffset, length), item);
-			fixedOffset += length;
+			Encode(data.Slice(itemOffset, length), item);
+			itemOffset += length;
 		}
 	}
 
@@ -110,15 +110,15 @@ namespace Valteren.Merge.Plugin.SszRest
 			int transactionsListCount = SszCodecHelpers.DecodeSszOffset(data.Slice(transactionsOffset, withdrawalsOffset - transactionsOffset).Slice(0, 4)) / 4;
 			if (transactionsListCount > 1048576) throw new InvalidDataException($"{nameof(ExecutionPayloadBodyV1Wire)}.{nameof(ExecutionPayloadBodyV1Wire.Transactions)}: list count {transactionsListCount} exceeds SSZ limit {1048576}");
 		}
-		SszTransaction.Decode(data.Slice(transactionsOffset, withdrawalsOffset - transactionsOffset), out SszTransaction[] ___Transactions);
-		container.Transactions = ___Transactions;
+		SszTransaction.Decode(data.Slice(transactionsOffset, withdrawalsOffset - transactionsOffset), out SszTransaction[] transactions);
+		container.Transactions = transactions;
         if (container.Transactions is not null) SszCodecHelpers.ValidateSszListLimit(container.Transactions.AsSpan().Length, 1048576, nameof(ExecutionPayloadBodyV1Wire), nameof(ExecutionPayloadBodyV1Wire.Transactions));
 		// Withdrawals are fixed-size at 44 bytes each, so the count comes from the byte length.
 		// The limit of 16 allows at most 704 bytes.
 		int withdrawalsListCount = data.Slice(withdrawalsOffset, data.Length - withdrawalsOffset).Length / 44;
 		if (withdrawalsListCount > 16) throw new InvalidDataException($"{nameof(ExecutionPayloadBodyV1Wire)}.{nameof(ExecutionPayloadBodyV1Wire.Withdrawals)}: list count {withdrawalsListCount} exceeds SSZ limit {16}");
-		SszWithdrawal.Decode(data.Slice(withdrawalsOffset, data.Length - withdrawalsOffset), out SszWithdrawal[] ___Withdrawals);
-		container.Withdrawals = ___Withdrawals;
+		SszWithdrawal.Decode(data.Slice(withdrawalsOffset, data.Length - withdrawalsOffset), out SszWithdrawal[] withdrawals);
+		container.Withdrawals = withdrawals;
         if (container.Withdrawals is not null) SszCodecHelpers.ValidateSszListLimit(container.Withdrawals.AsSpan().Length, 16, nameof(ExecutionPayloadBodyV1Wire), nameof(ExecutionPayloadBodyV1Wire.Withdrawals));
 	}
 
@@ -177,13 +177,13 @@ namespace Valteren.Merge.Plugin.SszRest
         if (container.Transactions is not null) SszCodecHelpers.ValidateSszListLimit(container.Transactions.AsSpan().Length, 1048576, nameof(ExecutionPayloadBodyV1Wire), nameof(ExecutionPayloadBodyV1Wire.Transactions));
         if (container.Withdrawals is not null) SszCodecHelpers.ValidateSszListLimit(container.Withdrawals.AsSpan().Length, 16, nameof(ExecutionPayloadBodyV1Wire), nameof(ExecutionPayloadBodyV1Wire.Withdrawals));
 		// One leaf for each field, in declaration order: transactions, then withdrawals.
-		Span<UInt256> _merkleizerBuffer = stackalloc UInt256[2];
-		Merkleizer _m = new Merkleizer(_merkleizerBuffer);
+		Span<UInt256> levels = stackalloc UInt256[2];
+		Merkleizer merkleizer = new Merkleizer(levels);
 		// A null list is hashed as an empty list with the same limit, so null and empty give the
 		// same root.
-		UInt256 _transactionsRoot; if (container.Transactions is null) SszTransaction.MerkleizeList(ReadOnlySpan<SszTransaction>.Empty, 1048576, out _transactionsRoot); else SszTransaction.MerkleizeList(container.Transactions.AsSpan(), 1048576, out _transactionsRoot); _m.Feed(_transactionsRoot);
-		UInt256 _withdrawalsRoot; if (container.Withdrawals is null) SszWithdrawal.MerkleizeList(ReadOnlySpan<SszWithdrawal>.Empty, 16, out _withdrawalsRoot); else SszWithdrawal.MerkleizeList(container.Withdrawals.AsSpan(), 16, out _withdrawalsRoot); _m.Feed(_withdrawalsRoot);
-		_m.CalculateRoot(out root);
+		UInt256 transactionsRoot; if (container.Transactions is null) SszTransaction.MerkleizeList(ReadOnlySpan<SszTransaction>.Empty, 1048576, out transactionsRoot); else SszTransaction.MerkleizeList(container.Transactions.AsSpan(), 1048576, out transactionsRoot); merkleizer.Feed(transactionsRoot);
+		UInt256 withdrawalsRoot; if (container.Withdrawals is null) SszWithdrawal.MerkleizeList(ReadOnlySpan<SszWithdrawal>.Empty, 16, out withdrawalsRoot); else SszWithdrawal.MerkleizeList(container.Withdrawals.AsSpan(), 16, out withdrawalsRoot); merkleizer.Feed(withdrawalsRoot);
+		merkleizer.CalculateRoot(out root);
 	}
 
 	public static void MerkleizeVector(System.ReadOnlySpan<ExecutionPayloadBodyV1Wire> container, out UInt256 root)

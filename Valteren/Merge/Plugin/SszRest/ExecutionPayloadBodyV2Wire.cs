@@ -65,23 +65,23 @@ public struct ExecutionPayloadBodyV2Wire: ISszCodec<ExecutionPayloadBodyV2Wire>
         // Each offset is the previous one plus the encoded size of the field before it, so a null
         // field leaves two equal offsets. With 300 bytes of transactions and no withdrawals, the
         // offsets are 12, 312 and 312.
-        int offset0 = 0 + 4*3;
-        int offset1 = offset0 + (container.Transactions is null ? 0 : SszTransaction.GetLength(container.Transactions.AsSpan()));
-        int offset2 = offset1 + (container.Withdrawals is null ? 0 : SszWithdrawal.GetLength(container.Withdrawals.AsSpan()));
-        SszCodecHelpers.EncodeSszOffset(data.Slice(0, 4), offset0);
-        SszCodecHelpers.EncodeSszOffset(data.Slice(4, 4), offset1);
-        SszCodecHelpers.EncodeSszOffset(data.Slice(8, 4), offset2);
+        int transactionsOffset = 0 + 4*3;
+        int withdrawalsOffset = transactionsOffset + (container.Transactions is null ? 0 : SszTransaction.GetLength(container.Transactions.AsSpan()));
+        int blockAccessListOffset = withdrawalsOffset + (container.Withdrawals is null ? 0 : SszWithdrawal.GetLength(container.Withdrawals.AsSpan()));
+        SszCodecHelpers.EncodeSszOffset(data.Slice(0, 4), transactionsOffset);
+        SszCodecHelpers.EncodeSszOffset(data.Slice(4, 4), withdrawalsOffset);
+        SszCodecHelpers.EncodeSszOffset(data.Slice(8, 4), blockAccessListOffset);
         if (container.Transactions is not null)
         {
-            SszTransaction.Encode(data.Slice(offset0, offset1 - offset0), container.Transactions.AsSpan());
+            SszTransaction.Encode(data.Slice(transactionsOffset, withdrawalsOffset - transactionsOffset), container.Transactions.AsSpan());
         }
         if (container.Withdrawals is not null)
         {
-            SszWithdrawal.Encode(data.Slice(offset1, offset2 - offset1), container.Withdrawals.AsSpan());
+            SszWithdrawal.Encode(data.Slice(withdrawalsOffset, blockAccessListOffset - withdrawalsOffset), container.Withdrawals.AsSpan());
         }
         if (container.BlockAccessList is not null)
         {
-            ByteSszBasicTypeConverter.ToSpan(data.Slice(offset2, data.Length - offset2), container.BlockAccessList);
+            ByteSszBasicTypeConverter.ToSpan(data.Slice(blockAccessListOffset, data.Length - blockAccessListOffset), container.BlockAccessList);
         }
     }
 
@@ -112,38 +112,38 @@ public struct ExecutionPayloadBodyV2Wire: ISszCodec<ExecutionPayloadBodyV2Wire>
     {
         SszCodecHelpers.ValidateSszMinimumLength(data.Length, 12, nameof(ExecutionPayloadBodyV2Wire));
         container = default;
-        int offset0 = SszCodecHelpers.DecodeSszOffset(data.Slice(0, 4));
-        int offset1 = SszCodecHelpers.DecodeSszOffset(data.Slice(4, 4));
-        int offset2 = SszCodecHelpers.DecodeSszOffset(data.Slice(8, 4));
+        int transactionsOffset = SszCodecHelpers.DecodeSszOffset(data.Slice(0, 4));
+        int withdrawalsOffset = SszCodecHelpers.DecodeSszOffset(data.Slice(4, 4));
+        int blockAccessListOffset = SszCodecHelpers.DecodeSszOffset(data.Slice(8, 4));
         // The three offsets are validated against the data before any slice is taken from them.
-        SszCodecHelpers.ValidateSszDynamicOffsets(data, 12, nameof(ExecutionPayloadBodyV2Wire), [offset0, offset1, offset2]);
+        SszCodecHelpers.ValidateSszDynamicOffsets(data, 12, nameof(ExecutionPayloadBodyV2Wire), [transactionsOffset, withdrawalsOffset, blockAccessListOffset]);
         // With at least 4 bytes, the first transaction offset divided by 4 gives the transaction
         // count. That count is checked against the limit before any transaction is decoded. Fewer
         // than 4 bytes skips this check.
-        if (data.Slice(offset0, offset1 - offset0).Length >= 4)
+        if (data.Slice(transactionsOffset, withdrawalsOffset - transactionsOffset).Length >= 4)
         {
-            var container_Transactions_firstItemOffset = data.Slice(offset0, offset1 - offset0);
-            var container_Transactions_length = SszCodecHelpers.DecodeSszOffset(container_Transactions_firstItemOffset.Slice(0, 4)) / 4;
-            if (container_Transactions_length > 1048576)
+            var transactionsData = data.Slice(transactionsOffset, withdrawalsOffset - transactionsOffset);
+            var transactionCount = SszCodecHelpers.DecodeSszOffset(transactionsData.Slice(0, 4)) / 4;
+            if (transactionCount > 1048576)
             {
-                throw new InvalidDataException($"{nameof(ExecutionPayloadBodyV2Wire)}.{nameof(container.Transactions)}: list count {container_Transactions_length} exceeds SSZ limit 1048576");
+                throw new InvalidDataException($"{nameof(ExecutionPayloadBodyV2Wire)}.{nameof(container.Transactions)}: list count {transactionCount} exceeds SSZ limit 1048576");
             }
         }
-        SszTransaction.Decode(data.Slice(offset0, offset1 - offset0), out SszTransaction[]? transactions);
+        SszTransaction.Decode(data.Slice(transactionsOffset, withdrawalsOffset - transactionsOffset), out SszTransaction[]? transactions);
         container.Transactions = transactions;
         if (container.Transactions is not null) SszCodecHelpers.ValidateSszListLimit(container.Transactions.AsSpan().Length, 1048576, nameof(ExecutionPayloadBodyV2Wire), nameof(container.Transactions));
         // The withdrawal count is taken as the byte length divided by 44 and is checked against
         // the limit of 16 before decoding.
-        var container_Withdrawals_length = data.Slice(offset1, offset2 - offset1).Length / 44;
-        if (container_Withdrawals_length > 16)
+        var withdrawalCount = data.Slice(withdrawalsOffset, blockAccessListOffset - withdrawalsOffset).Length / 44;
+        if (withdrawalCount > 16)
         {
-            throw new InvalidDataException($"{nameof(ExecutionPayloadBodyV2Wire)}.{nameof(container.Withdrawals)}: list count {container_Withdrawals_length} exceeds SSZ limit 16");
+            throw new InvalidDataException($"{nameof(ExecutionPayloadBodyV2Wire)}.{nameof(container.Withdrawals)}: list count {withdrawalCount} exceeds SSZ limit 16");
         }
-        SszWithdrawal.Decode(data.Slice(offset1, offset2 - offset1), out SszWithdrawal[]? withdrawals);
+        SszWithdrawal.Decode(data.Slice(withdrawalsOffset, blockAccessListOffset - withdrawalsOffset), out SszWithdrawal[]? withdrawals);
         container.Withdrawals = withdrawals;
         if (container.Withdrawals is not null) SszCodecHelpers.ValidateSszListLimit(container.Withdrawals.AsSpan().Length, 16, nameof(ExecutionPayloadBodyV2Wire), nameof(container.Withdrawals));
         // The access list is the last field, so it runs from its offset to the end of the data.
-        container.BlockAccessList = SszCodecHelpers.DecodeSszByteList(data.Slice(offset2, data.Length - offset2), 1073741824, nameof(ExecutionPayloadBodyV2Wire), nameof(container.BlockAccessList));
+        container.BlockAccessList = SszCodecHelpers.DecodeSszByteList(data.Slice(blockAccessListOffset, data.Length - blockAccessListOffset), 1073741824, nameof(ExecutionPayloadBodyV2Wire), nameof(container.BlockAccessList));
     }
 
     public static void Decode(ReadOnlySequence<byte> data, out ExecutionPayloadBodyV2Wire container)
@@ -187,16 +187,16 @@ public struct ExecutionPayloadBodyV2Wire: ISszCodec<ExecutionPayloadBodyV2Wire>
         var result = new ExecutionPayloadBodyV2Wire[count];
         container = result;
         int itemStart = firstOffset;
-        int descriptor = 4;
+        int offsetPosition = 4;
         // Each item ends where the next offset begins. The last item runs to the end of the data,
         // so it is decoded after the loop.
         for (int i = 0; i < count - 1; i++)
         {
-            int nextOffset = SszCodecHelpers.DecodeSszOffset(data.Slice(descriptor, 4));
+            int nextOffset = SszCodecHelpers.DecodeSszOffset(data.Slice(offsetPosition, 4));
             SszCodecHelpers.ValidateSszNextOffset(data, itemStart, nextOffset, nameof(ExecutionPayloadBodyV2Wire) + "[]");
             Decode(data.Slice(itemStart, nextOffset - itemStart), out result[i]);
             itemStart = nextOffset;
-            descriptor += 4;
+            offsetPosition += 4;
         }
         
         Decode(data.Slice(itemStart), out result[count - 1]);
@@ -208,21 +208,21 @@ public struct ExecutionPayloadBodyV2Wire: ISszCodec<ExecutionPayloadBodyV2Wire>
         if (container.Withdrawals is not null) SszCodecHelpers.ValidateSszListLimit(container.Withdrawals.AsSpan().Length, 16, nameof(ExecutionPayloadBodyV2Wire), nameof(container.Withdrawals));
         if (container.BlockAccessList is not null) SszCodecHelpers.ValidateSszListLimit(container.BlockAccessList.AsSpan().Length, 1073741824, nameof(ExecutionPayloadBodyV2Wire), nameof(container.BlockAccessList));
         // Three fields, so the merkleizer needs three slots.
-        Span<UInt256> stack = stackalloc UInt256[3];
-        var merkleizer = new Merkleizer(stack);
-        UInt256 _container_Transactions_root;
+        Span<UInt256> levels = stackalloc UInt256[3];
+        var merkleizer = new Merkleizer(levels);
+        UInt256 transactionsRoot;
         // A null field is merkleized as an empty list with the same limit, so null and empty give
         // the same root.
-        if (container.Transactions is null) SszTransaction.MerkleizeList([], 1048576, out _container_Transactions_root); else SszTransaction.MerkleizeList(container.Transactions.AsSpan(), 1048576, out _container_Transactions_root);
-        merkleizer.Feed(_container_Transactions_root);
-        UInt256 _container_Withdrawals_root;
-        if (container.Withdrawals is null) SszWithdrawal.MerkleizeList([], 16, out _container_Withdrawals_root); else SszWithdrawal.MerkleizeList(container.Withdrawals.AsSpan(), 16, out _container_Withdrawals_root);
-        merkleizer.Feed(_container_Withdrawals_root);
-        UInt256 _container_BlockAccessList_root;
+        if (container.Transactions is null) SszTransaction.MerkleizeList([], 1048576, out transactionsRoot); else SszTransaction.MerkleizeList(container.Transactions.AsSpan(), 1048576, out transactionsRoot);
+        merkleizer.Feed(transactionsRoot);
+        UInt256 withdrawalsRoot;
+        if (container.Withdrawals is null) SszWithdrawal.MerkleizeList([], 16, out withdrawalsRoot); else SszWithdrawal.MerkleizeList(container.Withdrawals.AsSpan(), 16, out withdrawalsRoot);
+        merkleizer.Feed(withdrawalsRoot);
+        UInt256 blockAccessListRoot;
         // The access list is merkleized as a list of 1-byte basic values with a limit of
         // 1073741824 items.
-        if (container.BlockAccessList is null) SszCodecHelpers.MerkleizeBasicListWithConverter<byte>([], 1, 1073741824, ByteSszBasicTypeConverter.ToSpan, out _container_BlockAccessList_root); else SszCodecHelpers.MerkleizeBasicList<byte>(container.BlockAccessList.AsSpan(), 1, 1073741824, out _container_BlockAccessList_root);
-        merkleizer.Feed(_container_BlockAccessList_root);
+        if (container.BlockAccessList is null) SszCodecHelpers.MerkleizeBasicListWithConverter<byte>([], 1, 1073741824, ByteSszBasicTypeConverter.ToSpan, out blockAccessListRoot); else SszCodecHelpers.MerkleizeBasicList<byte>(container.BlockAccessList.AsSpan(), 1, 1073741824, out blockAccessListRoot);
+        merkleizer.Feed(blockAccessListRoot);
         merkleizer.CalculateRoot(out root);
     }
 

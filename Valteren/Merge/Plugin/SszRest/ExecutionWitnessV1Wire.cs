@@ -90,29 +90,29 @@ public struct ExecutionWitnessV1Wire : ISszCodec<ExecutionWitnessV1Wire>
             SszCodecHelpers.ValidateSszListLimit(container.Headers.AsSpan().Length, 256ul, "ExecutionWitnessV1Wire", "Headers");
         }
 
-        int offset = SszCodecHelpers.SszOffsetSize + SszCodecHelpers.SszOffsetSize + SszCodecHelpers.SszOffsetSize;
+        int stateOffset = SszCodecHelpers.SszOffsetSize + SszCodecHelpers.SszOffsetSize + SszCodecHelpers.SszOffsetSize;
         // Each list starts where the previous one ends. With four-byte offsets, State of 10 bytes
         // and Codes of 20 bytes, the offsets written are 12, 22 and 42.
-        int dynOffset = offset + (container.State is null ? 0 : SszWitnessNode.GetLength(container.State.AsSpan()));
-        int dynOffset_2 = dynOffset + (container.Codes is null ? 0 : SszWitnessCode.GetLength(container.Codes.AsSpan()));
-        SszCodecHelpers.EncodeSszOffset(data.Slice(0, SszCodecHelpers.SszOffsetSize), offset);
-        SszCodecHelpers.EncodeSszOffset(data.Slice(SszCodecHelpers.SszOffsetSize, SszCodecHelpers.SszOffsetSize), dynOffset);
-        SszCodecHelpers.EncodeSszOffset(data.Slice(SszCodecHelpers.SszOffsetSize + SszCodecHelpers.SszOffsetSize, SszCodecHelpers.SszOffsetSize), dynOffset_2);
+        int codesOffset = stateOffset + (container.State is null ? 0 : SszWitnessNode.GetLength(container.State.AsSpan()));
+        int headersOffset = codesOffset + (container.Codes is null ? 0 : SszWitnessCode.GetLength(container.Codes.AsSpan()));
+        SszCodecHelpers.EncodeSszOffset(data.Slice(0, SszCodecHelpers.SszOffsetSize), stateOffset);
+        SszCodecHelpers.EncodeSszOffset(data.Slice(SszCodecHelpers.SszOffsetSize, SszCodecHelpers.SszOffsetSize), codesOffset);
+        SszCodecHelpers.EncodeSszOffset(data.Slice(SszCodecHelpers.SszOffsetSize + SszCodecHelpers.SszOffsetSize, SszCodecHelpers.SszOffsetSize), headersOffset);
         if (container.State is not null)
         {
-            SszWitnessNode.Encode(data.Slice(offset, dynOffset - offset), container.State.AsSpan());
+            SszWitnessNode.Encode(data.Slice(stateOffset, codesOffset - stateOffset), container.State.AsSpan());
         }
 
         if (container.Codes is not null)
         {
-            SszWitnessCode.Encode(data.Slice(dynOffset, dynOffset_2 - dynOffset), container.Codes.AsSpan());
+            SszWitnessCode.Encode(data.Slice(codesOffset, headersOffset - codesOffset), container.Codes.AsSpan());
         }
 
         if (container.Headers is not null)
         {
             // Headers fills the rest of data, so data must be exactly GetLength long. Otherwise
             // Headers is encoded into a wrong-sized slice.
-            SszWitnessHeader.Encode(data.Slice(dynOffset_2, data.Length - dynOffset_2), container.Headers.AsSpan());
+            SszWitnessHeader.Encode(data.Slice(headersOffset, data.Length - headersOffset), container.Headers.AsSpan());
         }
     }
     public static byte[] Encode(ReadOnlySpan<ExecutionWitnessV1Wire> items)
@@ -124,15 +124,15 @@ public struct ExecutionWitnessV1Wire : ISszCodec<ExecutionWitnessV1Wire>
     public static void Encode(Span<byte> data, ReadOnlySpan<ExecutionWitnessV1Wire> items)
     {
         // Item bodies follow the offset table, one offset per item.
-        int dynOffset = items.Length * SszCodecHelpers.SszOffsetSize;
-        int offset = 0;
+        int itemOffset = items.Length * SszCodecHelpers.SszOffsetSize;
+        int offsetPosition = 0;
         foreach (ExecutionWitnessV1Wire item in items)
         {
-            SszCodecHelpers.EncodeSszOffset(data.Slice(offset, SszCodecHelpers.SszOffsetSize), dynOffset);
-            offset += SszCodecHelpers.SszOffsetSize;
+            SszCodecHelpers.EncodeSszOffset(data.Slice(offsetPosition, SszCodecHelpers.SszOffsetSize), itemOffset);
+            offsetPosition += SszCodecHelpers.SszOffsetSize;
             int itemLength = GetLength(item);
-            Encode(data.Slice(dynOffset, itemLength), item);
-            dynOffset += itemLength;
+            Encode(data.Slice(itemOffset, itemLength), item);
+            itemOffset += itemLength;
         }
     }
 
@@ -150,18 +150,18 @@ public struct ExecutionWitnessV1Wire : ISszCodec<ExecutionWitnessV1Wire>
         // The first nested offset divided by the offset size gives State's item count. This
         // rejects an over-limit list before the nested decoder allocates an array of that size. A
         // field shorter than one offset skips this check and decodes as an empty list.
-        if (data.Slice(fieldOffsets[0], fieldOffsets[1] - fieldOffsets[0]).Length >= SszCodecHelpers.SszOffsetSize) { int firstListCount = SszCodecHelpers.DecodeSszOffset(data.Slice(fieldOffsets[0], fieldOffsets[1] - fieldOffsets[0]).Slice(0, SszCodecHelpers.SszOffsetSize)) / SszCodecHelpers.SszOffsetSize; if (firstListCount > 1048576) { throw new InvalidDataException($"ExecutionWitnessV1Wire.State: list count {firstListCount} exceeds SSZ limit 1048576"); } }
-        SszWitnessNode.Decode(data.Slice(fieldOffsets[0], fieldOffsets[1] - fieldOffsets[0]), out SszWitnessNode[]? state_sszList);
-        container.State = state_sszList;
+        if (data.Slice(fieldOffsets[0], fieldOffsets[1] - fieldOffsets[0]).Length >= SszCodecHelpers.SszOffsetSize) { int stateCount = SszCodecHelpers.DecodeSszOffset(data.Slice(fieldOffsets[0], fieldOffsets[1] - fieldOffsets[0]).Slice(0, SszCodecHelpers.SszOffsetSize)) / SszCodecHelpers.SszOffsetSize; if (stateCount > 1048576) { throw new InvalidDataException($"ExecutionWitnessV1Wire.State: list count {stateCount} exceeds SSZ limit 1048576"); } }
+        SszWitnessNode.Decode(data.Slice(fieldOffsets[0], fieldOffsets[1] - fieldOffsets[0]), out SszWitnessNode[]? state);
+        container.State = state;
 
         if (container.State is not null)
         {
             SszCodecHelpers.ValidateSszListLimit(container.State.AsSpan().Length, 1048576ul, "ExecutionWitnessV1Wire", "State");
         }
         // Same early count check for Codes, so an over-limit count fails before allocation.
-        if (data.Slice(fieldOffsets[1], fieldOffsets[2] - fieldOffsets[1]).Length >= SszCodecHelpers.SszOffsetSize) { int secondListCount = SszCodecHelpers.DecodeSszOffset(data.Slice(fieldOffsets[1], fieldOffsets[2] - fieldOffsets[1]).Slice(0, SszCodecHelpers.SszOffsetSize)) / SszCodecHelpers.SszOffsetSize; if (secondListCount > 1048576) { throw new InvalidDataException($"ExecutionWitnessV1Wire.Codes: list count {secondListCount} exceeds SSZ limit 1048576"); } }
-        SszWitnessCode.Decode(data.Slice(fieldOffsets[1], fieldOffsets[2] - fieldOffsets[1]), out SszWitnessCode[]? codes_sszList);
-        container.Codes = codes_sszList;
+        if (data.Slice(fieldOffsets[1], fieldOffsets[2] - fieldOffsets[1]).Length >= SszCodecHelpers.SszOffsetSize) { int codeCount = SszCodecHelpers.DecodeSszOffset(data.Slice(fieldOffsets[1], fieldOffsets[2] - fieldOffsets[1]).Slice(0, SszCodecHelpers.SszOffsetSize)) / SszCodecHelpers.SszOffsetSize; if (codeCount > 1048576) { throw new InvalidDataException($"ExecutionWitnessV1Wire.Codes: list count {codeCount} exceeds SSZ limit 1048576"); } }
+        SszWitnessCode.Decode(data.Slice(fieldOffsets[1], fieldOffsets[2] - fieldOffsets[1]), out SszWitnessCode[]? codes);
+        container.Codes = codes;
 
         if (container.Codes is not null)
         {
@@ -169,9 +169,9 @@ public struct ExecutionWitnessV1Wire : ISszCodec<ExecutionWitnessV1Wire>
         }
         // Headers is the last field, so its data runs from its offset to the end of the input. Its
         // limit is 256, not 1048576.
-        if (data.Slice(fieldOffsets[2], data.Length - fieldOffsets[2]).Length >= SszCodecHelpers.SszOffsetSize) { int thirdListCount = SszCodecHelpers.DecodeSszOffset(data.Slice(fieldOffsets[2], data.Length - fieldOffsets[2]).Slice(0, SszCodecHelpers.SszOffsetSize)) / SszCodecHelpers.SszOffsetSize; if (thirdListCount > 256) { throw new InvalidDataException($"ExecutionWitnessV1Wire.Headers: list count {thirdListCount} exceeds SSZ limit 256"); } }
-        SszWitnessHeader.Decode(data.Slice(fieldOffsets[2], data.Length - fieldOffsets[2]), out SszWitnessHeader[]? headers_sszList);
-        container.Headers = headers_sszList;
+        if (data.Slice(fieldOffsets[2], data.Length - fieldOffsets[2]).Length >= SszCodecHelpers.SszOffsetSize) { int headerCount = SszCodecHelpers.DecodeSszOffset(data.Slice(fieldOffsets[2], data.Length - fieldOffsets[2]).Slice(0, SszCodecHelpers.SszOffsetSize)) / SszCodecHelpers.SszOffsetSize; if (headerCount > 256) { throw new InvalidDataException($"ExecutionWitnessV1Wire.Headers: list count {headerCount} exceeds SSZ limit 256"); } }
+        SszWitnessHeader.Decode(data.Slice(fieldOffsets[2], data.Length - fieldOffsets[2]), out SszWitnessHeader[]? headers);
+        container.Headers = headers;
 
         if (container.Headers is not null)
         {
@@ -252,12 +252,12 @@ public struct ExecutionWitnessV1Wire : ISszCodec<ExecutionWitnessV1Wire>
         // list is hashed as an empty list under its own limit.
         Span<UInt256> fieldRoots = stackalloc UInt256[3];
         Merkleizer fieldMerkleizer = new(fieldRoots);
-        SszWitnessNode.MerkleizeList(container.State is null ? Array.Empty<SszWitnessNode>() : container.State.AsSpan(), 1048576ul, out UInt256 merkleRoot);
-        fieldMerkleizer.Feed(merkleRoot);
-        SszWitnessCode.MerkleizeList(container.Codes is null ? Array.Empty<SszWitnessCode>() : container.Codes.AsSpan(), 1048576ul, out UInt256 merkleRoot_2);
-        fieldMerkleizer.Feed(merkleRoot_2);
-        SszWitnessHeader.MerkleizeList(container.Headers is null ? Array.Empty<SszWitnessHeader>() : container.Headers.AsSpan(), 256ul, out UInt256 merkleRoot_3);
-        fieldMerkleizer.Feed(merkleRoot_3);
+        SszWitnessNode.MerkleizeList(container.State is null ? Array.Empty<SszWitnessNode>() : container.State.AsSpan(), 1048576ul, out UInt256 stateRoot);
+        fieldMerkleizer.Feed(stateRoot);
+        SszWitnessCode.MerkleizeList(container.Codes is null ? Array.Empty<SszWitnessCode>() : container.Codes.AsSpan(), 1048576ul, out UInt256 codesRoot);
+        fieldMerkleizer.Feed(codesRoot);
+        SszWitnessHeader.MerkleizeList(container.Headers is null ? Array.Empty<SszWitnessHeader>() : container.Headers.AsSpan(), 256ul, out UInt256 headersRoot);
+        fieldMerkleizer.Feed(headersRoot);
         fieldMerkleizer.CalculateRoot(out root);
     }
     public static void MerkleizeVector(ReadOnlySpan<ExecutionWitnessV1Wire> container, out UInt256 root)
@@ -268,8 +268,7 @@ public struct ExecutionWitnessV1Wire : ISszCodec<ExecutionWitnessV1Wire>
         {
             for (int i = 0; i < itemCount; i++)
             {
-                Merkleize(container[i], out UInt256 itemRoot);
-                itemRoots[i] = itemRoot;
+                Merkleize(container[i], out itemRoots[i]);
             }
 
             Merkle.Merkleize(out root, itemRoots.AsSpan(0, itemCount), 0);
@@ -289,8 +288,7 @@ public struct ExecutionWitnessV1Wire : ISszCodec<ExecutionWitnessV1Wire>
         {
             for (int i = 0; i < itemCount; i++)
             {
-                Merkleize(container[i], out UInt256 itemRoot);
-                itemRoots[i] = itemRoot;
+                Merkleize(container[i], out itemRoots[i]);
             }
 
             Merkle.Merkleize(out root, itemRoots.AsSpan(0, itemCount), limit);
@@ -312,8 +310,7 @@ public struct ExecutionWitnessV1Wire : ISszCodec<ExecutionWitnessV1Wire>
         {
             for (int i = 0; i < itemCount; i++)
             {
-                Merkleize(container[i], out UInt256 itemRoot);
-                itemRoots[i] = itemRoot;
+                Merkleize(container[i], out itemRoots[i]);
             }
 
             Merkle.MerkleizeProgressive(out root, itemRoots.AsSpan(0, itemCount), 1);

@@ -67,16 +67,16 @@ public struct ForkchoiceUpdatedRequestWire : ISszCodec<ForkchoiceUpdatedRequestW
             SszCodecHelpers.ValidateSszListLimit(container.PayloadAttributes.AsSpan().Length, 1, nameof(ForkchoiceUpdatedRequestWire), nameof(PayloadAttributes));
         if (container.CustodyColumns is not null)
             SszCodecHelpers.ValidateSszListLimit(container.CustodyColumns.AsSpan().Length, 1, nameof(ForkchoiceUpdatedRequestWire), nameof(CustodyColumns));
-        int currentOffset = 104;
+        int payloadAttributesOffset = 104;
         // The columns start where the attributes end. With both lists null, both offsets are 104.
-        int nextOffset = currentOffset + (container.PayloadAttributes is null ? 0 : PayloadAttributesWire.GetLength(container.PayloadAttributes));
+        int custodyColumnsOffset = payloadAttributesOffset + (container.PayloadAttributes is null ? 0 : PayloadAttributesWire.GetLength(container.PayloadAttributes));
         ForkchoiceStateWire.Encode(data[..96], container.ForkchoiceState);
-        SszCodecHelpers.EncodeSszOffset(data[96..100], currentOffset);
-        SszCodecHelpers.EncodeSszOffset(data[100..104], nextOffset);
+        SszCodecHelpers.EncodeSszOffset(data[96..100], payloadAttributesOffset);
+        SszCodecHelpers.EncodeSszOffset(data[100..104], custodyColumnsOffset);
         if (container.PayloadAttributes is not null)
-            PayloadAttributesWire.Encode(data.Slice(currentOffset, nextOffset - currentOffset), container.PayloadAttributes);
+            PayloadAttributesWire.Encode(data.Slice(payloadAttributesOffset, custodyColumnsOffset - payloadAttributesOffset), container.PayloadAttributes);
         if (container.CustodyColumns is not null)
-            SszCustodyColumns.Encode(data.Slice(nextOffset, data.Length - nextOffset), container.CustodyColumns);
+            SszCustodyColumns.Encode(data.Slice(custodyColumnsOffset, data.Length - custodyColumnsOffset), container.CustodyColumns);
     }
 
     public static byte[] Encode(ReadOnlySpan<ForkchoiceUpdatedRequestWire> items)
@@ -91,11 +91,11 @@ public struct ForkchoiceUpdatedRequestWire : ISszCodec<ForkchoiceUpdatedRequestW
         // The offset table comes first, then the items back to back. With two 104-byte items the
         // offsets are 8 and 112.
         int currentOffset = items.Length * 4;
-        int elementOffset = 0;
+        int offsetPosition = 0;
         foreach (var item in items)
         {
-            SszCodecHelpers.EncodeSszOffset(data.Slice(elementOffset, 4), currentOffset);
-            elementOffset += 4;
+            SszCodecHelpers.EncodeSszOffset(data.Slice(offsetPosition, 4), currentOffset);
+            offsetPosition += 4;
             int itemLength = GetLength(item);
             Encode(data.Slice(currentOffset, itemLength), item);
             currentOffset += itemLength;
@@ -117,16 +117,15 @@ public struct ForkchoiceUpdatedRequestWire : ISszCodec<ForkchoiceUpdatedRequestW
         // slicing.
         SszCodecHelpers.ValidateSszDynamicOffsets(data, 104, nameof(ForkchoiceUpdatedRequestWire), offsetPayloadAttributes, offsetCustodyColumns);
         {
-            var sszLimitSlice = data.Slice(offsetPayloadAttributes, offsetCustodyColumns - offsetPayloadAttributes);
+            var payloadAttributesData = data.Slice(offsetPayloadAttributes, offsetCustodyColumns - offsetPayloadAttributes);
             // In a list of variable-size items, the first offset is 4 times the count: 4 for one
             // item, 8 for two. This refuses an over-limit count before any item is decoded. A
             // section shorter than one offset skips the check.
-            if (sszLimitSlice.Length >= 4)
+            if (payloadAttributesData.Length >= 4)
             {
-                sszLimitSlice = data.Slice(offsetPayloadAttributes, offsetCustodyColumns - offsetPayloadAttributes);
-                int sszListCount = SszCodecHelpers.DecodeSszOffset(sszLimitSlice.Slice(0, 4)) / 4;
-                if (sszListCount > 1)
-                    throw new InvalidDataException($"ForkchoiceUpdatedRequestWire.PayloadAttributes: list count {sszListCount} exceeds SSZ limit 1");
+                int payloadAttributesCount = SszCodecHelpers.DecodeSszOffset(payloadAttributesData.Slice(0, 4)) / 4;
+                if (payloadAttributesCount > 1)
+                    throw new InvalidDataException($"ForkchoiceUpdatedRequestWire.PayloadAttributes: list count {payloadAttributesCount} exceeds SSZ limit 1");
             }
         }
         PayloadAttributesWire.Decode(data.Slice(offsetPayloadAttributes, offsetCustodyColumns - offsetPayloadAttributes), out PayloadAttributesWire[]? payloadAttributes);
@@ -134,23 +133,21 @@ public struct ForkchoiceUpdatedRequestWire : ISszCodec<ForkchoiceUpdatedRequestW
         // The count is checked again on the decoded array.
         if (container.PayloadAttributes is not null)
         {
-            var sszLimitSpan = container.PayloadAttributes.AsSpan();
-            SszCodecHelpers.ValidateSszListLimit(sszLimitSpan.Length, 1, nameof(ForkchoiceUpdatedRequestWire), nameof(PayloadAttributes));
+            SszCodecHelpers.ValidateSszListLimit(container.PayloadAttributes.AsSpan().Length, 1, nameof(ForkchoiceUpdatedRequestWire), nameof(PayloadAttributes));
         }
         {
             // Column entries are counted as 16-byte items, so a 32-byte section counts as two and
             // is rejected before decoding.
-            int sszListCount = data.Slice(offsetCustodyColumns, data.Length - offsetCustodyColumns).Length / 16;
-            if (sszListCount > 1)
-                throw new InvalidDataException($"ForkchoiceUpdatedRequestWire.CustodyColumns: list count {sszListCount} exceeds SSZ limit 1");
+            int custodyColumnsCount = data.Slice(offsetCustodyColumns, data.Length - offsetCustodyColumns).Length / 16;
+            if (custodyColumnsCount > 1)
+                throw new InvalidDataException($"ForkchoiceUpdatedRequestWire.CustodyColumns: list count {custodyColumnsCount} exceeds SSZ limit 1");
         }
         // The columns are the last field, so they run from their offset to the end of the data.
         SszCustodyColumns.Decode(data.Slice(offsetCustodyColumns, data.Length - offsetCustodyColumns), out SszCustodyColumns[]? custodyColumns);
         container.CustodyColumns = custodyColumns;
         if (container.CustodyColumns is not null)
         {
-            var sszLimitSpan = container.CustodyColumns.AsSpan();
-            SszCodecHelpers.ValidateSszListLimit(sszLimitSpan.Length, 1, nameof(ForkchoiceUpdatedRequestWire), nameof(CustodyColumns));
+            SszCodecHelpers.ValidateSszListLimit(container.CustodyColumns.AsSpan().Length, 1, nameof(ForkchoiceUpdatedRequestWire), nameof(CustodyColumns));
         }
     }
 
@@ -187,20 +184,20 @@ public struct ForkchoiceUpdatedRequestWire : ISszCodec<ForkchoiceUpdatedRequestW
         SszCodecHelpers.ValidateSszMinimumLength(data.Length, 4, $"{nameof(ForkchoiceUpdatedRequestWire)}[]");
         int offset = SszCodecHelpers.DecodeSszOffset(data.Slice(0, 4));
         // The first offset also marks the end of the offset table, so it fixes the item count.
-        int length = SszCodecHelpers.ValidateSszVariableItemCount(data, offset, $"{nameof(ForkchoiceUpdatedRequestWire)}[]");
-        var list = new ForkchoiceUpdatedRequestWire[length];
+        int count = SszCodecHelpers.ValidateSszVariableItemCount(data, offset, $"{nameof(ForkchoiceUpdatedRequestWire)}[]");
+        var list = new ForkchoiceUpdatedRequestWire[count];
         container = list;
 
         // Each item spans from its offset to the next one. The last item runs to the end of the
         // data, so the loop stops one short.
-        for (int i = 0; i < length - 1; i++)
+        for (int i = 0; i < count - 1; i++)
         {
             int nextOffset = SszCodecHelpers.DecodeSszOffset(data.Slice((i * 4) + 4, 4));
             SszCodecHelpers.ValidateSszNextOffset(data, offset, nextOffset, $"{nameof(ForkchoiceUpdatedRequestWire)}[]");
             Decode(data.Slice(offset, nextOffset - offset), out list[i]);
             offset = nextOffset;
         }
-        Decode(data.Slice(offset), out list[length - 1]);
+        Decode(data.Slice(offset), out list[count - 1]);
     }
 
     public static void Merkleize(ForkchoiceUpdatedRequestWire container, out UInt256 root)
@@ -212,18 +209,18 @@ public struct ForkchoiceUpdatedRequestWire : ISszCodec<ForkchoiceUpdatedRequestW
         // One chunk per field, fed in declaration order. Reordering the fields changes the root.
         Span<UInt256> chunks = stackalloc UInt256[3];
         var merkleizer = new Merkleizer(chunks);
-        ForkchoiceStateWire.Merkleize(container.ForkchoiceState, out UInt256 _rootForkchoiceState);
-        merkleizer.Feed(_rootForkchoiceState);
-        UInt256 _rootPayloadAttributes;
+        ForkchoiceStateWire.Merkleize(container.ForkchoiceState, out UInt256 forkchoiceStateRoot);
+        merkleizer.Feed(forkchoiceStateRoot);
+        UInt256 payloadAttributesRoot;
         // A null list hashes as an empty list with limit 1, so null and an empty array give the
         // same root.
-        if (container.PayloadAttributes is null) PayloadAttributesWire.MerkleizeList(ReadOnlySpan<PayloadAttributesWire>.Empty, 1, out _rootPayloadAttributes);
-        else PayloadAttributesWire.MerkleizeList(container.PayloadAttributes, 1, out _rootPayloadAttributes);
-        merkleizer.Feed(_rootPayloadAttributes);
-        UInt256 _rootCustodyColumns;
-        if (container.CustodyColumns is null) SszCustodyColumns.MerkleizeList(ReadOnlySpan<SszCustodyColumns>.Empty, 1, out _rootCustodyColumns);
-        else SszCustodyColumns.MerkleizeList(container.CustodyColumns, 1, out _rootCustodyColumns);
-        merkleizer.Feed(_rootCustodyColumns);
+        if (container.PayloadAttributes is null) PayloadAttributesWire.MerkleizeList(ReadOnlySpan<PayloadAttributesWire>.Empty, 1, out payloadAttributesRoot);
+        else PayloadAttributesWire.MerkleizeList(container.PayloadAttributes, 1, out payloadAttributesRoot);
+        merkleizer.Feed(payloadAttributesRoot);
+        UInt256 custodyColumnsRoot;
+        if (container.CustodyColumns is null) SszCustodyColumns.MerkleizeList(ReadOnlySpan<SszCustodyColumns>.Empty, 1, out custodyColumnsRoot);
+        else SszCustodyColumns.MerkleizeList(container.CustodyColumns, 1, out custodyColumnsRoot);
+        merkleizer.Feed(custodyColumnsRoot);
         merkleizer.CalculateRoot(out root);
     }
 

@@ -60,14 +60,14 @@ public struct ForkchoiceUpdatedResponseWireV2 : ISszCodec<ForkchoiceUpdatedRespo
         }
         // PayloadStatus starts right after the 8-byte fixed part, and PayloadId starts where
         // PayloadStatus ends. For example, a 40-byte status gives offsets 8 and 48.
-        int startOffset = 8;
-        int endOffset = startOffset + PayloadStatusV2Wire.GetLength(container.PayloadStatus);
-        SszCodecHelpers.EncodeSszOffset(data[..4], startOffset);
-        SszCodecHelpers.EncodeSszOffset(data[4..8], endOffset);
-        PayloadStatusV2Wire.Encode(data.Slice(startOffset, endOffset - startOffset), container.PayloadStatus);
+        int payloadStatusOffset = 8;
+        int payloadIdOffset = payloadStatusOffset + PayloadStatusV2Wire.GetLength(container.PayloadStatus);
+        SszCodecHelpers.EncodeSszOffset(data[..4], payloadStatusOffset);
+        SszCodecHelpers.EncodeSszOffset(data[4..8], payloadIdOffset);
+        PayloadStatusV2Wire.Encode(data.Slice(payloadStatusOffset, payloadIdOffset - payloadStatusOffset), container.PayloadStatus);
         if (container.PayloadId is not null)
         {
-            SszPayloadId.Encode(data[endOffset..], container.PayloadId.AsSpan());
+            SszPayloadId.Encode(data[payloadIdOffset..], container.PayloadId.AsSpan());
         }
     }
 
@@ -103,8 +103,8 @@ public struct ForkchoiceUpdatedResponseWireV2 : ISszCodec<ForkchoiceUpdatedRespo
         // Both offsets are checked against the data and the 8-byte fixed part before they are used
         // to slice.
         SszCodecHelpers.ValidateSszDynamicOffsets(data, 8, nameof(ForkchoiceUpdatedResponseWireV2), [startOffsetPayloadStatus, startOffsetPayloadId]);
-        PayloadStatusV2Wire.Decode(data[startOffsetPayloadStatus..startOffsetPayloadId], out PayloadStatusV2Wire payloadStatusNm);
-        container.PayloadStatus = payloadStatusNm;
+        PayloadStatusV2Wire.Decode(data[startOffsetPayloadStatus..startOffsetPayloadId], out PayloadStatusV2Wire payloadStatus);
+        container.PayloadStatus = payloadStatus;
         // PayloadId runs to the end of the buffer at 8 bytes per id. The limit of 1 is enforced
         // before decoding, so 16 trailing bytes (count 2) are rejected.
         int payloadIdCount = data.Slice(startOffsetPayloadId, data.Length - startOffsetPayloadId).Length / 8;

@@ -65,16 +65,16 @@ public struct ForkchoiceUpdatedV5RequestWire : ISszCodec<ForkchoiceUpdatedV5Requ
             SszCodecHelpers.ValidateSszListLimit(container.PayloadAttributes.AsSpan().Length, 1, nameof(ForkchoiceUpdatedV5RequestWire), nameof(PayloadAttributes));
         if (container.CustodyColumns is not null)
             SszCodecHelpers.ValidateSszListLimit(container.CustodyColumns.AsSpan().Length, 1, nameof(ForkchoiceUpdatedV5RequestWire), nameof(CustodyColumns));
-        int currentOffset = 104;
+        int payloadAttributesOffset = 104;
         // Columns follow the attributes directly. With no attributes, both offsets equal 104.
-        int nextOffset = currentOffset + (container.PayloadAttributes is null ? 0 : PayloadAttributesV5Wire.GetLength(container.PayloadAttributes));
+        int custodyColumnsOffset = payloadAttributesOffset + (container.PayloadAttributes is null ? 0 : PayloadAttributesV5Wire.GetLength(container.PayloadAttributes));
         ForkchoiceStateWire.Encode(data[..96], container.ForkchoiceState);
-        SszCodecHelpers.EncodeSszOffset(data[96..100], currentOffset);
-        SszCodecHelpers.EncodeSszOffset(data[100..104], nextOffset);
+        SszCodecHelpers.EncodeSszOffset(data[96..100], payloadAttributesOffset);
+        SszCodecHelpers.EncodeSszOffset(data[100..104], custodyColumnsOffset);
         if (container.PayloadAttributes is not null)
-            PayloadAttributesV5Wire.Encode(data.Slice(currentOffset, nextOffset - currentOffset), container.PayloadAttributes);
+            PayloadAttributesV5Wire.Encode(data.Slice(payloadAttributesOffset, custodyColumnsOffset - payloadAttributesOffset), container.PayloadAttributes);
         if (container.CustodyColumns is not null)
-            SszCustodyColumns.Encode(data.Slice(nextOffset, data.Length - nextOffset), container.CustodyColumns);
+            SszCustodyColumns.Encode(data.Slice(custodyColumnsOffset, data.Length - custodyColumnsOffset), container.CustodyColumns);
     }
 
     public static byte[] Encode(ReadOnlySpan<ForkchoiceUpdatedV5RequestWire> items)
@@ -88,11 +88,11 @@ public struct ForkchoiceUpdatedV5RequestWire : ISszCodec<ForkchoiceUpdatedV5Requ
     {
         // Offsets come first, then the items in order. Two 104-byte items get offsets 8 and 112.
         int currentOffset = items.Length * 4;
-        int elementOffset = 0;
+        int offsetPosition = 0;
         foreach (var item in items)
         {
-            SszCodecHelpers.EncodeSszOffset(data.Slice(elementOffset, 4), currentOffset);
-            elementOffset += 4;
+            SszCodecHelpers.EncodeSszOffset(data.Slice(offsetPosition, 4), currentOffset);
+            offsetPosition += 4;
             int itemLength = GetLength(item);
             Encode(data.Slice(currentOffset, itemLength), item);
             currentOffset += itemLength;
@@ -113,16 +113,15 @@ public struct ForkchoiceUpdatedV5RequestWire : ISszCodec<ForkchoiceUpdatedV5Requ
         // The offsets are validated before they are used to cut slices below.
         SszCodecHelpers.ValidateSszDynamicOffsets(data, 104, nameof(ForkchoiceUpdatedV5RequestWire), offsetPayloadAttributes, offsetCustodyColumns);
         {
-            var sszLimitSlice = data.Slice(offsetPayloadAttributes, offsetCustodyColumns - offsetPayloadAttributes);
+            var payloadAttributesData = data.Slice(offsetPayloadAttributes, offsetCustodyColumns - offsetPayloadAttributes);
             // For variable-size items, the first offset divided by 4 is the item count: 8 means
             // two items and is refused before decoding. A section shorter than 4 bytes skips this
             // check.
-            if (sszLimitSlice.Length >= 4)
+            if (payloadAttributesData.Length >= 4)
             {
-                sszLimitSlice = data.Slice(offsetPayloadAttributes, offsetCustodyColumns - offsetPayloadAttributes);
-                int sszListCount = SszCodecHelpers.DecodeSszOffset(sszLimitSlice.Slice(0, 4)) / 4;
-                if (sszListCount > 1)
-                    throw new InvalidDataException($"ForkchoiceUpdatedV5RequestWire.PayloadAttributes: list count {sszListCount} exceeds SSZ limit 1");
+                int payloadAttributesCount = SszCodecHelpers.DecodeSszOffset(payloadAttributesData.Slice(0, 4)) / 4;
+                if (payloadAttributesCount > 1)
+                    throw new InvalidDataException($"ForkchoiceUpdatedV5RequestWire.PayloadAttributes: list count {payloadAttributesCount} exceeds SSZ limit 1");
             }
         }
         PayloadAttributesV5Wire.Decode(data.Slice(offsetPayloadAttributes, offsetCustodyColumns - offsetPayloadAttributes), out PayloadAttributesV5Wire[]? payloadAttributes);
@@ -130,22 +129,20 @@ public struct ForkchoiceUpdatedV5RequestWire : ISszCodec<ForkchoiceUpdatedV5Requ
         // The decoded array is checked against the limit as well.
         if (container.PayloadAttributes is not null)
         {
-            var sszLimitSpan = container.PayloadAttributes.AsSpan();
-            SszCodecHelpers.ValidateSszListLimit(sszLimitSpan.Length, 1, nameof(ForkchoiceUpdatedV5RequestWire), nameof(PayloadAttributes));
+            SszCodecHelpers.ValidateSszListLimit(container.PayloadAttributes.AsSpan().Length, 1, nameof(ForkchoiceUpdatedV5RequestWire), nameof(PayloadAttributes));
         }
         {
             // Entries are counted as 16 bytes each, so 32 bytes or more exceeds the limit of one.
-            int sszListCount = data.Slice(offsetCustodyColumns, data.Length - offsetCustodyColumns).Length / 16;
-            if (sszListCount > 1)
-                throw new InvalidDataException($"ForkchoiceUpdatedV5RequestWire.CustodyColumns: list count {sszListCount} exceeds SSZ limit 1");
+            int custodyColumnsCount = data.Slice(offsetCustodyColumns, data.Length - offsetCustodyColumns).Length / 16;
+            if (custodyColumnsCount > 1)
+                throw new InvalidDataException($"ForkchoiceUpdatedV5RequestWire.CustodyColumns: list count {custodyColumnsCount} exceeds SSZ limit 1");
         }
         // The last field takes everything from its offset to the end.
         SszCustodyColumns.Decode(data.Slice(offsetCustodyColumns, data.Length - offsetCustodyColumns), out SszCustodyColumns[]? custodyColumns);
         container.CustodyColumns = custodyColumns;
         if (container.CustodyColumns is not null)
         {
-            var sszLimitSpan = container.CustodyColumns.AsSpan();
-            SszCodecHelpers.ValidateSszListLimit(sszLimitSpan.Length, 1, nameof(ForkchoiceUpdatedV5RequestWire), nameof(CustodyColumns));
+            SszCodecHelpers.ValidateSszListLimit(container.CustodyColumns.AsSpan().Length, 1, nameof(ForkchoiceUpdatedV5RequestWire), nameof(CustodyColumns));
         }
     }
 
@@ -182,20 +179,20 @@ public struct ForkchoiceUpdatedV5RequestWire : ISszCodec<ForkchoiceUpdatedV5Requ
         SszCodecHelpers.ValidateSszMinimumLength(data.Length, 4, $"{nameof(ForkchoiceUpdatedV5RequestWire)}[]");
         int offset = SszCodecHelpers.DecodeSszOffset(data.Slice(0, 4));
         // The first offset is where the offset table ends, which gives the number of items.
-        int length = SszCodecHelpers.ValidateSszVariableItemCount(data, offset, $"{nameof(ForkchoiceUpdatedV5RequestWire)}[]");
-        var list = new ForkchoiceUpdatedV5RequestWire[length];
+        int count = SszCodecHelpers.ValidateSszVariableItemCount(data, offset, $"{nameof(ForkchoiceUpdatedV5RequestWire)}[]");
+        var list = new ForkchoiceUpdatedV5RequestWire[count];
         container = list;
 
         // Each item spans from its offset up to the next one. The last item takes the remainder,
         // so the loop stops one short.
-        for (int i = 0; i < length - 1; i++)
+        for (int i = 0; i < count - 1; i++)
         {
             int nextOffset = SszCodecHelpers.DecodeSszOffset(data.Slice((i * 4) + 4, 4));
             SszCodecHelpers.ValidateSszNextOffset(data, offset, nextOffset, $"{nameof(ForkchoiceUpdatedV5RequestWire)}[]");
             Decode(data.Slice(offset, nextOffset - offset), out list[i]);
             offset = nextOffset;
         }
-        Decode(data.Slice(offset), out list[length - 1]);
+        Decode(data.Slice(offset), out list[count - 1]);
     }
 
     public static void Merkleize(ForkchoiceUpdatedV5RequestWire container, out UInt256 root)
@@ -207,17 +204,17 @@ public struct ForkchoiceUpdatedV5RequestWire : ISszCodec<ForkchoiceUpdatedV5Requ
         // One chunk per field, in declaration order. Changing the order changes the root.
         Span<UInt256> chunks = stackalloc UInt256[3];
         var merkleizer = new Merkleizer(chunks);
-        ForkchoiceStateWire.Merkleize(container.ForkchoiceState, out UInt256 _rootForkchoiceState);
-        merkleizer.Feed(_rootForkchoiceState);
-        UInt256 _rootPayloadAttributes;
+        ForkchoiceStateWire.Merkleize(container.ForkchoiceState, out UInt256 forkchoiceStateRoot);
+        merkleizer.Feed(forkchoiceStateRoot);
+        UInt256 payloadAttributesRoot;
         // Null is hashed as an empty list of limit 1, so it matches an empty array's root.
-        if (container.PayloadAttributes is null) PayloadAttributesV5Wire.MerkleizeList(ReadOnlySpan<PayloadAttributesV5Wire>.Empty, 1, out _rootPayloadAttributes);
-        else PayloadAttributesV5Wire.MerkleizeList(container.PayloadAttributes, 1, out _rootPayloadAttributes);
-        merkleizer.Feed(_rootPayloadAttributes);
-        UInt256 _rootCustodyColumns;
-        if (container.CustodyColumns is null) SszCustodyColumns.MerkleizeList(ReadOnlySpan<SszCustodyColumns>.Empty, 1, out _rootCustodyColumns);
-        else SszCustodyColumns.MerkleizeList(container.CustodyColumns, 1, out _rootCustodyColumns);
-        merkleizer.Feed(_rootCustodyColumns);
+        if (container.PayloadAttributes is null) PayloadAttributesV5Wire.MerkleizeList(ReadOnlySpan<PayloadAttributesV5Wire>.Empty, 1, out payloadAttributesRoot);
+        else PayloadAttributesV5Wire.MerkleizeList(container.PayloadAttributes, 1, out payloadAttributesRoot);
+        merkleizer.Feed(payloadAttributesRoot);
+        UInt256 custodyColumnsRoot;
+        if (container.CustodyColumns is null) SszCustodyColumns.MerkleizeList(ReadOnlySpan<SszCustodyColumns>.Empty, 1, out custodyColumnsRoot);
+        else SszCustodyColumns.MerkleizeList(container.CustodyColumns, 1, out custodyColumnsRoot);
+        merkleizer.Feed(custodyColumnsRoot);
         merkleizer.CalculateRoot(out root);
     }
 

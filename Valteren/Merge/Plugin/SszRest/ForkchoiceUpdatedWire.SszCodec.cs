@@ -16,7 +16,7 @@ public partial struct ForkchoiceUpdatedV2RequestWire : ISszCodec<ForkchoiceUpdat
     public static int GetLength(ForkchoiceUpdatedV2RequestWire container)
     {
         // @codec-size-limit PayloadAttributes: 1
-        if (container.PayloadAttributes is not null) SszCodecHelpers.ValidateSszListLimit((int)container.PayloadAttributes.AsSpan().Length, 1, nameof(ForkchoiceUpdatedV2RequestWire), nameof(PayloadAttributes));
+        if (container.PayloadAttributes is not null) SszCodecHelpers.ValidateSszListLimit(container.PayloadAttributes.AsSpan().Length, 1, nameof(ForkchoiceUpdatedV2RequestWire), nameof(PayloadAttributes));
         // Fixed part: 96 bytes of ForkchoiceState plus a 4-byte offset for PayloadAttributes. With
         // no attributes the encoding is exactly 100 bytes.
         int length = 100;
@@ -47,7 +47,7 @@ public partial struct ForkchoiceUpdatedV2RequestWire : ISszCodec<ForkchoiceUpdat
     public static void Encode(Span<byte> data, ForkchoiceUpdatedV2RequestWire container)
     {
         // @codec-size-limit PayloadAttributes: 1
-        if (container.PayloadAttributes is not null) SszCodecHelpers.ValidateSszListLimit((int)container.PayloadAttributes.AsSpan().Length, 1, nameof(ForkchoiceUpdatedV2RequestWire), nameof(PayloadAttributes));
+        if (container.PayloadAttributes is not null) SszCodecHelpers.ValidateSszListLimit(container.PayloadAttributes.AsSpan().Length, 1, nameof(ForkchoiceUpdatedV2RequestWire), nameof(PayloadAttributes));
         // The tail always starts right after the fixed part, so the offset written is always 100.
         int fixedLength = 100;
 
@@ -71,17 +71,17 @@ public partial struct ForkchoiceUpdatedV2RequestWire : ISszCodec<ForkchoiceUpdat
     {
         // The offset table comes first, and the first body starts right after it. For example, 3
         // items put the first body at 12.
-        int fixedLength = items.Length * 4;
+        int itemOffset = items.Length * 4;
         int offsetIndex = 0;
         foreach (ForkchoiceUpdatedV2RequestWire item in items)
         {
-            SszCodecHelpers.EncodeSszOffset(data.Slice(offsetIndex, 4), fixedLength);
+            SszCodecHelpers.EncodeSszOffset(data.Slice(offsetIndex, 4), itemOffset);
             offsetIndex += 4;
 
             // Each slice is sized exactly, so data must be at least GetLength(items) long.
             int itemLength = GetLength(item);
-            Encode(data.Slice(fixedLength, itemLength), item);
-            fixedLength += itemLength;
+            Encode(data.Slice(itemOffset, itemLength), item);
+            itemOffset += itemLength;
         }
     }
 
@@ -114,7 +114,7 @@ public partial struct ForkchoiceUpdatedV2RequestWire : ISszCodec<ForkchoiceUpdat
         // The limit is checked again on the decoded list.
         container.PayloadAttributes = payloadAttributes;
         // @codec-size-limit PayloadAttributes: 1
-        if (container.PayloadAttributes is not null) SszCodecHelpers.ValidateSszListLimit((int)container.PayloadAttributes.AsSpan().Length, 1, nameof(ForkchoiceUpdatedV2RequestWire), nameof(PayloadAttributes));
+        if (container.PayloadAttributes is not null) SszCodecHelpers.ValidateSszListLimit(container.PayloadAttributes.AsSpan().Length, 1, nameof(ForkchoiceUpdatedV2RequestWire), nameof(PayloadAttributes));
     }
 
     public static void Decode(ReadOnlySequence<byte> data, out ForkchoiceUpdatedV2RequestWire container)
@@ -175,7 +175,7 @@ public partial struct ForkchoiceUpdatedV2RequestWire : ISszCodec<ForkchoiceUpdat
     public static void Merkleize(ForkchoiceUpdatedV2RequestWire container, out UInt256 root)
     {
         // @codec-size-limit PayloadAttributes: 1
-        if (container.PayloadAttributes is not null) SszCodecHelpers.ValidateSszListLimit((int)container.PayloadAttributes.AsSpan().Length, 1, nameof(ForkchoiceUpdatedV2RequestWire), nameof(PayloadAttributes));
+        if (container.PayloadAttributes is not null) SszCodecHelpers.ValidateSszListLimit(container.PayloadAttributes.AsSpan().Length, 1, nameof(ForkchoiceUpdatedV2RequestWire), nameof(PayloadAttributes));
         // Two leaves in field order: the ForkchoiceState root, then the PayloadAttributes list
         // root. Changing the order changes the root.
         Span<UInt256> buffer = stackalloc UInt256[2];
@@ -263,7 +263,7 @@ public partial struct ForkchoiceUpdatedV3RequestWire : ISszCodec<ForkchoiceUpdat
     public static int GetLength(ForkchoiceUpdatedV3RequestWire container)
     {
         // @codec-size-limit PayloadAttributes: 1
-        if (container.PayloadAttributes is not null) SszCodecHelpers.ValidateSszListLimit((int)container.PayloadAttributes.AsSpan().Length, 1, nameof(ForkchoiceUpdatedV3RequestWire), nameof(PayloadAttributes));
+        if (container.PayloadAttributes is not null) SszCodecHelpers.ValidateSszListLimit(container.PayloadAttributes.AsSpan().Length, 1, nameof(ForkchoiceUpdatedV3RequestWire), nameof(PayloadAttributes));
         // Same layout as V2: 96 bytes of ForkchoiceState plus a 4-byte offset.
         int length = 100;
         length += (container.PayloadAttributes is null ? 0 : PayloadAttributesV3Wire.GetLength(container.PayloadAttributes.AsSpan()));
@@ -292,7 +292,7 @@ public partial struct ForkchoiceUpdatedV3RequestWire : ISszCodec<ForkchoiceUpdat
     public static void Encode(Span<byte> data, ForkchoiceUpdatedV3RequestWire container)
     {
         // @codec-size-limit PayloadAttributes: 1
-        if (container.PayloadAttributes is not null) SszCodecHelpers.ValidateSszListLimit((int)container.PayloadAttributes.AsSpan().Length, 1, nameof(ForkchoiceUpdatedV3RequestWire), nameof(PayloadAttributes));
+        if (container.PayloadAttributes is not null) SszCodecHelpers.ValidateSszListLimit(container.PayloadAttributes.AsSpan().Length, 1, nameof(ForkchoiceUpdatedV3RequestWire), nameof(PayloadAttributes));
         int fixedLength = 100;
 
         // ForkchoiceState (static container): encode directly into fixed slot
@@ -314,16 +314,16 @@ public partial struct ForkchoiceUpdatedV3RequestWire : ISszCodec<ForkchoiceUpdat
     public static void Encode(Span<byte> data, ReadOnlySpan<ForkchoiceUpdatedV3RequestWire> items)
     {
         // Bodies start after the table of items.Length * 4 offsets.
-        int fixedLength = items.Length * 4;
+        int itemOffset = items.Length * 4;
         int offsetIndex = 0;
         foreach (ForkchoiceUpdatedV3RequestWire item in items)
         {
-            SszCodecHelpers.EncodeSszOffset(data.Slice(offsetIndex, 4), fixedLength);
+            SszCodecHelpers.EncodeSszOffset(data.Slice(offsetIndex, 4), itemOffset);
             offsetIndex += 4;
 
             int itemLength = GetLength(item);
-            Encode(data.Slice(fixedLength, itemLength), item);
-            fixedLength += itemLength;
+            Encode(data.Slice(itemOffset, itemLength), item);
+            itemOffset += itemLength;
         }
     }
 
@@ -353,7 +353,7 @@ public partial struct ForkchoiceUpdatedV3RequestWire : ISszCodec<ForkchoiceUpdat
         PayloadAttributesV3Wire.Decode(data.Slice(offset, data.Length - offset), out PayloadAttributesV3Wire[]? payloadAttributes);
         container.PayloadAttributes = payloadAttributes;
         // @codec-size-limit PayloadAttributes: 1
-        if (container.PayloadAttributes is not null) SszCodecHelpers.ValidateSszListLimit((int)container.PayloadAttributes.AsSpan().Length, 1, nameof(ForkchoiceUpdatedV3RequestWire), nameof(PayloadAttributes));
+        if (container.PayloadAttributes is not null) SszCodecHelpers.ValidateSszListLimit(container.PayloadAttributes.AsSpan().Length, 1, nameof(ForkchoiceUpdatedV3RequestWire), nameof(PayloadAttributes));
     }
 
     /// <summary>
@@ -413,7 +413,7 @@ public partial struct ForkchoiceUpdatedV3RequestWire : ISszCodec<ForkchoiceUpdat
     public static void Merkleize(ForkchoiceUpdatedV3RequestWire container, out UInt256 root)
     {
         // @codec-size-limit PayloadAttributes: 1
-        if (container.PayloadAttributes is not null) SszCodecHelpers.ValidateSszListLimit((int)container.PayloadAttributes.AsSpan().Length, 1, nameof(ForkchoiceUpdatedV3RequestWire), nameof(PayloadAttributes));
+        if (container.PayloadAttributes is not null) SszCodecHelpers.ValidateSszListLimit(container.PayloadAttributes.AsSpan().Length, 1, nameof(ForkchoiceUpdatedV3RequestWire), nameof(PayloadAttributes));
         // Two leaves, in field order.
         Span<UInt256> buffer = stackalloc UInt256[2];
         Merkleizer merkleizer = new(buffer);

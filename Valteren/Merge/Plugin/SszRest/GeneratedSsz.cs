@@ -135,17 +135,17 @@ public struct SszCustodyColumns : ISszCodec<SszCustodyColumns>
         if (container.Bits != null) SszCodecHelpers.ValidateSszBitvectorLength(container.Bits, 128, "SszCustodyColumns", "Bits"); // SSZ bitvector
         Span<UInt256> chunks = stackalloc UInt256[1];
         Merkleizer merkleizer = new Merkleizer(chunks);
-        UInt256 part1;
+        UInt256 bitsRoot;
         // Null BitVector falls back to an all-zero 128-bit field.
         if (container.Bits == null)
         {
-            Valteren.Serialization.Ssz.Merkleization.Merkle.Merkleize(out part1, new System.Collections.BitArray(128), null);
+            Valteren.Serialization.Ssz.Merkleization.Merkle.Merkleize(out bitsRoot, new System.Collections.BitArray(128), null);
         }
         else
         {
-            Valteren.Serialization.Ssz.Merkleization.Merkle.Merkleize(out part1, container.Bits, null);
+            Valteren.Serialization.Ssz.Merkleization.Merkle.Merkleize(out bitsRoot, container.Bits, null);
         }
-        merkleizer.Feed(part1);
+        merkleizer.Feed(bitsRoot);
         merkleizer.CalculateRoot(out root);
     }
 
@@ -204,7 +204,7 @@ public struct SszPayloadId : ISszCodec<SszPayloadId>
     {
         // The id is always 8 bytes. A non-null array of any other length throws instead of being
         // truncated or padded.
-        if (container.Bytes != null) SszCodecHelpers.ValidateSszVectorLength((ReadOnlySpan<byte>)container.Bytes, 8, "SszPayloadId", "Bytes");
+        if (container.Bytes != null) SszCodecHelpers.ValidateSszVectorLength(container.Bytes, 8, "SszPayloadId", "Bytes");
         return 8;
     }
 
@@ -218,7 +218,7 @@ public struct SszPayloadId : ISszCodec<SszPayloadId>
 
     public static void Encode(Span<byte> data, SszPayloadId container)
     {
-        if (container.Bytes != null) SszCodecHelpers.ValidateSszVectorLength((ReadOnlySpan<byte>)container.Bytes, 8, "SszPayloadId", "Bytes");
+        if (container.Bytes != null) SszCodecHelpers.ValidateSszVectorLength(container.Bytes, 8, "SszPayloadId", "Bytes");
         // SSZ vector-of-fixed: write raw bytes (exact dimension).
         if (container.Bytes is null)
         {
@@ -254,9 +254,7 @@ public struct SszPayloadId : ISszCodec<SszPayloadId>
         // slices of 8 bytes each.
         SszCodecHelpers.ValidateSszExactLength(data.Length, 8, "SszPayloadId");
         container = new SszPayloadId(); // Fixed size container
-        byte[] containerBytes;
-        containerBytes = SszCodecHelpers.DecodeSszByteVector(data.Slice(0, 8), 8, "SszPayloadId", "Bytes");
-        container.Bytes = containerBytes;
+        container.Bytes = SszCodecHelpers.DecodeSszByteVector(data.Slice(0, 8), 8, "SszPayloadId", "Bytes");
     }
 
     public static void Decode(ReadOnlySequence<byte> data, out SszPayloadId container)
@@ -302,21 +300,21 @@ public struct SszPayloadId : ISszCodec<SszPayloadId>
     }
     public static void Merkleize(SszPayloadId container, out UInt256 root)
     {
-        if (container.Bytes != null) SszCodecHelpers.ValidateSszVectorLength((ReadOnlySpan<byte>)container.Bytes, 8, "SszPayloadId", "Bytes");
+        if (container.Bytes != null) SszCodecHelpers.ValidateSszVectorLength(container.Bytes, 8, "SszPayloadId", "Bytes");
         Span<UInt256> chunks = stackalloc UInt256[1];
         Merkleizer merkleizer = new Merkleizer(chunks);
-        UInt256 part1;
+        UInt256 bytesRoot;
         if (container.Bytes == null)
         {
             // A null id is merkleized from an empty span declared as 8 elements of 1 byte.
-            SszCodecHelpers.MerkleizeBasicVectorWithConverter(ReadOnlySpan<byte>.Empty, 1, 8, Valteren.Serialization.Ssz.SszBasicTypeConverters.ByteSszBasicTypeConverter.ToSpan, out part1);
+            SszCodecHelpers.MerkleizeBasicVectorWithConverter(ReadOnlySpan<byte>.Empty, 1, 8, Valteren.Serialization.Ssz.SszBasicTypeConverters.ByteSszBasicTypeConverter.ToSpan, out bytesRoot);
         }
         else
         {
             // Hashed as 8 one-byte elements, which fit in a single 32-byte chunk.
-            SszCodecHelpers.MerkleizeBasicVector((ReadOnlySpan<byte>)container.Bytes, 1, 8, out part1); // SSZ byte vector
+            SszCodecHelpers.MerkleizeBasicVector(container.Bytes, 1, 8, out bytesRoot); // SSZ byte vector
         }
-        merkleizer.Feed(part1);
+        merkleizer.Feed(bytesRoot);
         merkleizer.CalculateRoot(out root);
     }
 
@@ -448,26 +446,26 @@ public struct ForkchoiceUpdatedResponseWire : ISszCodec<ForkchoiceUpdatedRespons
         // offsets.
         SszCodecHelpers.ValidateSszMinimumLength(data.Length, 8, "ForkchoiceUpdatedResponseWire");
         container = new ForkchoiceUpdatedResponseWire(); // Container Decode
-        int offset_PayloadStatus = SszCodecHelpers.DecodeSszOffset(data.Slice(0, 4)); // Container-implicit field (variable size)
-        int offset_PayloadId = SszCodecHelpers.DecodeSszOffset(data.Slice(4, 4)); // Container-implicit field (variable size)
-        // The slices below rely on 8 ≤ offset_PayloadStatus ≤ offset_PayloadId ≤ data.Length. A
+        int payloadStatusOffset = SszCodecHelpers.DecodeSszOffset(data.Slice(0, 4)); // Container-implicit field (variable size)
+        int payloadIdOffset = SszCodecHelpers.DecodeSszOffset(data.Slice(4, 4)); // Container-implicit field (variable size)
+        // The slices below rely on 8 ≤ payloadStatusOffset ≤ payloadIdOffset ≤ data.Length. A
         // negative slice length would throw ArgumentOutOfRangeException instead of
         // InvalidDataException.
-        SszCodecHelpers.ValidateSszDynamicOffsets(data, 8, "ForkchoiceUpdatedResponseWire", offset_PayloadStatus, offset_PayloadId);
+        SszCodecHelpers.ValidateSszDynamicOffsets(data, 8, "ForkchoiceUpdatedResponseWire", payloadStatusOffset, payloadIdOffset);
         // Container-implicit field (variable size)
-        PayloadStatusWire valueContainerPayloadStatus;
-        PayloadStatusWire.Decode(data.Slice(offset_PayloadStatus, offset_PayloadId - offset_PayloadStatus), out valueContainerPayloadStatus);
-        container.PayloadStatus = valueContainerPayloadStatus;
+        PayloadStatusWire payloadStatus;
+        PayloadStatusWire.Decode(data.Slice(payloadStatusOffset, payloadIdOffset - payloadStatusOffset), out payloadStatus);
+        container.PayloadStatus = payloadStatus;
         // Container-implicit field (variable size)
-        int maxPayloadId = (data.Slice(offset_PayloadId, data.Length - offset_PayloadId)).Length / 8;
-        if (maxPayloadId > 1) throw new System.IO.InvalidDataException($"ForkchoiceUpdatedResponseWire.PayloadId: list count {maxPayloadId} exceeds SSZ limit 1");
-        SszPayloadId[] valueContainerPayloadId;
+        int payloadIdCount = (data.Slice(payloadIdOffset, data.Length - payloadIdOffset)).Length / 8;
+        if (payloadIdCount > 1) throw new System.IO.InvalidDataException($"ForkchoiceUpdatedResponseWire.PayloadId: list count {payloadIdCount} exceeds SSZ limit 1");
+        SszPayloadId[] payloadIds;
         // An empty tail decodes to an empty array, never null. A response encoded with a null
         // PayloadId therefore decodes with an empty array; both encode and merkleize the same way.
-        SszPayloadId.Decode(data.Slice(offset_PayloadId, data.Length - offset_PayloadId), out valueContainerPayloadId);
-        container.PayloadId = valueContainerPayloadId;
-        // maxPayloadId already held the count to at most 1; this repeats the limit on the decoded
-        // array.
+        SszPayloadId.Decode(data.Slice(payloadIdOffset, data.Length - payloadIdOffset), out payloadIds);
+        container.PayloadId = payloadIds;
+        // The payloadIdCount check already held the count to at most 1; this repeats the limit on
+        // the decoded array.
         if (container.PayloadId != null) SszCodecHelpers.ValidateSszListLimit(container.PayloadId.AsSpan().Length, 1, "ForkchoiceUpdatedResponseWire", "PayloadId");
     }
 
@@ -528,21 +526,21 @@ public struct ForkchoiceUpdatedResponseWire : ISszCodec<ForkchoiceUpdatedRespons
         // Two fields give two chunks: the status root and the id-list root.
         Span<UInt256> chunks = stackalloc UInt256[2];
         Merkleizer merkleizer = new Merkleizer(chunks);
-        UInt256 part1;
-        PayloadStatusWire.Merkleize(container.PayloadStatus, out part1);
-        merkleizer.Feed(part1);
-        UInt256 part2;
+        UInt256 payloadStatusRoot;
+        PayloadStatusWire.Merkleize(container.PayloadStatus, out payloadStatusRoot);
+        merkleizer.Feed(payloadStatusRoot);
+        UInt256 payloadIdRoot;
         // A null PayloadId is hashed as an empty list with limit 1, the same as an empty array, so
         // the root survives a round trip through Decode.
         if (container.PayloadId == null)
         {
-            SszPayloadId.MerkleizeList(ReadOnlySpan<SszPayloadId>.Empty, 1, out part2); // Dynamic container list/vector
+            SszPayloadId.MerkleizeList(ReadOnlySpan<SszPayloadId>.Empty, 1, out payloadIdRoot); // Dynamic container list/vector
         }
         else
         {
-            SszPayloadId.MerkleizeList(container.PayloadId.AsSpan(), 1, out part2); // Dynamic container list/vector
+            SszPayloadId.MerkleizeList(container.PayloadId.AsSpan(), 1, out payloadIdRoot); // Dynamic container list/vector
         }
-        merkleizer.Feed(part2);
+        merkleizer.Feed(payloadIdRoot);
         merkleizer.CalculateRoot(out root);
     }
 

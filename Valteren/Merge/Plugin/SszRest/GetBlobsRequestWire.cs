@@ -87,11 +87,11 @@ public struct GetBlobsRequestWire
     public static void Encode(Span<byte> data, ReadOnlySpan<GetBlobsRequestWire> items)
     {
         int offset = items.Length * 4;
-        int dataOffset = 0;
+        int offsetPosition = 0;
         foreach (GetBlobsRequestWire item in items)
         {
-            global::Valteren.Serialization.SszCodecHelpers.EncodeSszOffset(data.Slice(dataOffset, 4), offset);
-            dataOffset += 4;
+            global::Valteren.Serialization.SszCodecHelpers.EncodeSszOffset(data.Slice(offsetPosition, 4), offset);
+            offsetPosition += 4;
             var length = GetLength(item);
             Encode(data.Slice(offset, length), item);
             offset += length;
@@ -102,20 +102,20 @@ public struct GetBlobsRequestWire
     {
         global::Valteren.Serialization.SszCodecHelpers.ValidateSszMinimumLength(data.Length, 4, "GetBlobsRequestWire");
         container = new GetBlobsRequestWire();
-        int offsetVersionedHashes = global::Valteren.Serialization.SszCodecHelpers.DecodeSszOffset(data.Slice(0, 4));
+        int versionedHashesOffset = global::Valteren.Serialization.SszCodecHelpers.DecodeSszOffset(data.Slice(0, 4));
         // The offset must be validated before it is used to slice the remaining bytes.
-        global::Valteren.Serialization.SszCodecHelpers.ValidateSszDynamicOffsets(data, 4, "GetBlobsRequestWire", offsetVersionedHashes);
+        global::Valteren.Serialization.SszCodecHelpers.ValidateSszDynamicOffsets(data, 4, "GetBlobsRequestWire", versionedHashesOffset);
         // Leftover bytes that are not a whole number of 32-byte hashes are rejected.
-        global::Valteren.Serialization.SszCodecHelpers.ValidateSszMultipleOf(data.Slice(offsetVersionedHashes, data.Length - offsetVersionedHashes).Length, 32, "GetBlobsRequestWire.VersionedHashes");
-        int __hashListLen_GetBlobsRequest = data.Slice(offsetVersionedHashes, data.Length - offsetVersionedHashes).Length / 32;
+        global::Valteren.Serialization.SszCodecHelpers.ValidateSszMultipleOf(data.Slice(versionedHashesOffset, data.Length - versionedHashesOffset).Length, 32, "GetBlobsRequestWire.VersionedHashes");
+        int hashCount = data.Slice(versionedHashesOffset, data.Length - versionedHashesOffset).Length / 32;
         // The count is checked against 128 before the array is allocated, so oversized input never
         // allocates.
-        if (__hashListLen_GetBlobsRequest > 128)
+        if (hashCount > 128)
         {
-            throw new InvalidDataException($"GetBlobsRequestWire.VersionedHashes: list count {__hashListLen_GetBlobsRequest} exceeds SSZ limit 128");
+            throw new InvalidDataException($"GetBlobsRequestWire.VersionedHashes: list count {hashCount} exceeds SSZ limit 128");
         }
-        Hash256[] decodedVersionedHashes = new Hash256[__hashListLen_GetBlobsRequest];
-        Hash256SszVectorTypeConverter.FromSpan(data.Slice(offsetVersionedHashes, data.Length - offsetVersionedHashes), decodedVersionedHashes);
+        Hash256[] decodedVersionedHashes = new Hash256[hashCount];
+        Hash256SszVectorTypeConverter.FromSpan(data.Slice(versionedHashesOffset, data.Length - versionedHashesOffset), decodedVersionedHashes);
         container.VersionedHashes = decodedVersionedHashes;
         if (container.VersionedHashes is not null)
         {
@@ -159,12 +159,12 @@ public struct GetBlobsRequestWire
         global::Valteren.Serialization.SszCodecHelpers.ValidateSszMinimumLength(data.Length, 4, "GetBlobsRequestWire[]");
         int offset = global::Valteren.Serialization.SszCodecHelpers.DecodeSszOffset(data.Slice(0, 4));
         // The first offset marks the end of the offset table, so it fixes the element count.
-        int __listCount = global::Valteren.Serialization.SszCodecHelpers.ValidateSszVariableItemCount(data, offset, "GetBlobsRequestWire[]");
-        var items = new GetBlobsRequestWire[__listCount];
+        int count = global::Valteren.Serialization.SszCodecHelpers.ValidateSszVariableItemCount(data, offset, "GetBlobsRequestWire[]");
+        var items = new GetBlobsRequestWire[count];
         container = items;
         int itemStart = offset;
         int offsetPointer = 4;
-        for (int i = 0; i < __listCount - 1; i++)
+        for (int i = 0; i < count - 1; i++)
         {
             var nextOffset = global::Valteren.Serialization.SszCodecHelpers.DecodeSszOffset(data.Slice(offsetPointer, 4));
             global::Valteren.Serialization.SszCodecHelpers.ValidateSszNextOffset(data, itemStart, nextOffset, "GetBlobsRequestWire[]");
@@ -173,7 +173,7 @@ public struct GetBlobsRequestWire
             offsetPointer += 4;
         }
         // The last element has no following offset and takes the rest of the data.
-        Decode(data.Slice(itemStart), out items[__listCount - 1]);
+        Decode(data.Slice(itemStart), out items[count - 1]);
     }
 
     public static void Merkleize(GetBlobsRequestWire container, out UInt256 root)
@@ -184,21 +184,19 @@ public struct GetBlobsRequestWire
         }
 
         Span<UInt256> fieldRoots = stackalloc UInt256[1];
-        Merkleizer m = new Merkleizer(fieldRoots);
-        UInt256 fieldRoot_VersionedHashes;
+        Merkleizer merkleizer = new Merkleizer(fieldRoots);
+        UInt256 versionedHashesRoot;
         // Null is hashed as an empty list with limit 128, so null and empty give the same root.
         if (container.VersionedHashes is null)
         {
-            ReadOnlySpan<Hash256> __listSpan_VersionedHashes = ReadOnlySpan<Hash256>.Empty;
-            global::Valteren.Serialization.SszCodecHelpers.MerkleizeCompositeListWithConverter<Hash256>(__listSpan_VersionedHashes, 128UL, Hash256SszVectorTypeConverter.Feed, out fieldRoot_VersionedHashes);
+            global::Valteren.Serialization.SszCodecHelpers.MerkleizeCompositeListWithConverter<Hash256>(ReadOnlySpan<Hash256>.Empty, 128UL, Hash256SszVectorTypeConverter.Feed, out versionedHashesRoot);
         }
         else
         {
-            ReadOnlySpan<Hash256> __listSpan_VersionedHashes = container.VersionedHashes.AsSpan();
-            global::Valteren.Serialization.SszCodecHelpers.MerkleizeCompositeListWithConverter<Hash256>(__listSpan_VersionedHashes, 128UL, Hash256SszVectorTypeConverter.Feed, out fieldRoot_VersionedHashes);
+            global::Valteren.Serialization.SszCodecHelpers.MerkleizeCompositeListWithConverter<Hash256>(container.VersionedHashes.AsSpan(), 128UL, Hash256SszVectorTypeConverter.Feed, out versionedHashesRoot);
         }
-        m.Feed(fieldRoot_VersionedHashes);
-        m.CalculateRoot(out root);
+        merkleizer.Feed(versionedHashesRoot);
+        merkleizer.CalculateRoot(out root);
     }
 
     public static void MerkleizeVector(ReadOnlySpan<GetBlobsRequestWire> container, out UInt256 root)

@@ -26,7 +26,7 @@ public partial struct GetClientVersionRequestWire : ISszCodec<GetClientVersionRe
     /// </summary>
     public static int GetLength(GetClientVersionRequestWire container)
     {
-        return (int)(4 + ClientVersionWire.GetLength(container.ClientVersion));
+        return 4 + ClientVersionWire.GetLength(container.ClientVersion);
     }
     public static int GetLength(ReadOnlySpan<GetClientVersionRequestWire> container)
     {
@@ -35,7 +35,7 @@ public partial struct GetClientVersionRequestWire : ISszCodec<GetClientVersionRe
         {
             length += GetLength(element);
         }
-        return (int)length;
+        return length;
     }
     public static byte[] Encode(GetClientVersionRequestWire container)
     {
@@ -49,9 +49,9 @@ public partial struct GetClientVersionRequestWire : ISszCodec<GetClientVersionRe
     /// </summary>
     public static void Encode(Span<byte> data, GetClientVersionRequestWire container)
     {
-        var __fixedLength = 4;
-        SszCodecHelpers.EncodeSszOffset(data.Slice(0, 4), __fixedLength);
-        ClientVersionWire.Encode(data.Slice(__fixedLength, data.Length - __fixedLength), container.ClientVersion);
+        var fixedLength = 4;
+        SszCodecHelpers.EncodeSszOffset(data.Slice(0, 4), fixedLength);
+        ClientVersionWire.Encode(data.Slice(fixedLength, data.Length - fixedLength), container.ClientVersion);
     }
     public static byte[] Encode(ReadOnlySpan<GetClientVersionRequestWire> items)
     {
@@ -65,15 +65,15 @@ public partial struct GetClientVersionRequestWire : ISszCodec<GetClientVersionRe
     /// </summary>
     public static void Encode(Span<byte> data, ReadOnlySpan<GetClientVersionRequestWire> items)
     {
-        var fixedLength = items.Length * 4;
-        var dynamicOffset = 0;
+        var itemOffset = items.Length * 4;
+        var offsetPosition = 0;
         foreach (var element in items)
         {
-            SszCodecHelpers.EncodeSszOffset(data.Slice(dynamicOffset, 4), fixedLength);
-            dynamicOffset += 4;
+            SszCodecHelpers.EncodeSszOffset(data.Slice(offsetPosition, 4), itemOffset);
+            offsetPosition += 4;
             var elementLength = GetLength(element);
-            Encode(data.Slice(fixedLength, elementLength), element);
-            fixedLength += elementLength;
+            Encode(data.Slice(itemOffset, elementLength), element);
+            itemOffset += elementLength;
         }
     }
     /// <summary>
@@ -85,10 +85,10 @@ public partial struct GetClientVersionRequestWire : ISszCodec<GetClientVersionRe
     {
         SszCodecHelpers.ValidateSszMinimumLength(data.Length, 4, "GetClientVersionRequestWire");
         container = new();
-        var requiredOffset_ClientVersion = SszCodecHelpers.DecodeSszOffset(data.Slice(0, 4));
-        SszCodecHelpers.ValidateSszDynamicOffsets(data, 4, "GetClientVersionRequestWire", requiredOffset_ClientVersion);
-        ClientVersionWire.Decode(data.Slice(requiredOffset_ClientVersion, data.Length - requiredOffset_ClientVersion), out ClientVersionWire __requiredClientVersion);
-        container.ClientVersion = __requiredClientVersion;
+        var clientVersionOffset = SszCodecHelpers.DecodeSszOffset(data.Slice(0, 4));
+        SszCodecHelpers.ValidateSszDynamicOffsets(data, 4, "GetClientVersionRequestWire", clientVersionOffset);
+        ClientVersionWire.Decode(data.Slice(clientVersionOffset, data.Length - clientVersionOffset), out ClientVersionWire clientVersion);
+        container.ClientVersion = clientVersion;
     }
     public static void Decode(ReadOnlySequence<byte> data, out GetClientVersionRequestWire container)
     {
@@ -97,16 +97,16 @@ public partial struct GetClientVersionRequestWire : ISszCodec<GetClientVersionRe
             Decode(data.FirstSpan, out container);
             return;
         }
-        var __length = (int)data.Length;
-        var __rented = System.Buffers.ArrayPool<byte>.Shared.Rent(__length);
+        var length = (int)data.Length;
+        var rented = System.Buffers.ArrayPool<byte>.Shared.Rent(length);
         try
         {
-            data.CopyTo(__rented.AsSpan(0, __length));
-            Decode(__rented.AsSpan(0, __length), out container);
+            data.CopyTo(rented.AsSpan(0, length));
+            Decode(rented.AsSpan(0, length), out container);
         }
         finally
         {
-            System.Buffers.ArrayPool<byte>.Shared.Return(__rented);
+            System.Buffers.ArrayPool<byte>.Shared.Return(rented);
         }
     }
     /// <summary>
@@ -121,21 +121,21 @@ public partial struct GetClientVersionRequestWire : ISszCodec<GetClientVersionRe
             return;
         }
         SszCodecHelpers.ValidateSszMinimumLength(data.Length, 4, "GetClientVersionRequestWire[]");
-        var __firstOffset = SszCodecHelpers.DecodeSszOffset(data.Slice(0, 4));
-        var __itemCount = SszCodecHelpers.ValidateSszVariableItemCount(data, __firstOffset, "GetClientVersionRequestWire[]");
-        var __items = new GetClientVersionRequestWire[__itemCount];
-        container = __items;
-        var __currentOffset = __firstOffset;
-        var __offsetPosition = 4;
-        for (var index = 0; index < __itemCount - 1; index++)
+        var firstOffset = SszCodecHelpers.DecodeSszOffset(data.Slice(0, 4));
+        var itemCount = SszCodecHelpers.ValidateSszVariableItemCount(data, firstOffset, "GetClientVersionRequestWire[]");
+        var items = new GetClientVersionRequestWire[itemCount];
+        container = items;
+        var currentOffset = firstOffset;
+        var offsetPosition = 4;
+        for (var index = 0; index < itemCount - 1; index++)
         {
-            var __nextOffset = SszCodecHelpers.DecodeSszOffset(data.Slice(__offsetPosition, 4));
-            SszCodecHelpers.ValidateSszNextOffset(data, __currentOffset, __nextOffset, "GetClientVersionRequestWire[]");
-            Decode(data.Slice(__currentOffset, __nextOffset - __currentOffset), out __items[index]);
-            __currentOffset = __nextOffset;
-            __offsetPosition += 4;
+            var nextOffset = SszCodecHelpers.DecodeSszOffset(data.Slice(offsetPosition, 4));
+            SszCodecHelpers.ValidateSszNextOffset(data, currentOffset, nextOffset, "GetClientVersionRequestWire[]");
+            Decode(data.Slice(currentOffset, nextOffset - currentOffset), out items[index]);
+            currentOffset = nextOffset;
+            offsetPosition += 4;
         }
-        Decode(data.Slice(__currentOffset), out __items[__itemCount - 1]);
+        Decode(data.Slice(currentOffset), out items[itemCount - 1]);
     }
     /// <summary>
     /// This is a one-field container, so the root is built from a single leaf: the inner record's
@@ -143,67 +143,67 @@ public partial struct GetClientVersionRequestWire : ISszCodec<GetClientVersionRe
     /// </summary>
     public static void Merkleize(GetClientVersionRequestWire container, out UInt256 root)
     {
-        Span<UInt256> __leaves = stackalloc UInt256[1];
-        var __merkleizer = new Merkleizer(__leaves);
-        ClientVersionWire.Merkleize(container.ClientVersion, out var __clientVersion);
-        __merkleizer.Feed(__clientVersion);
-        __merkleizer.CalculateRoot(out root);
+        Span<UInt256> levels = stackalloc UInt256[1];
+        var merkleizer = new Merkleizer(levels);
+        ClientVersionWire.Merkleize(container.ClientVersion, out var clientVersionRoot);
+        merkleizer.Feed(clientVersionRoot);
+        merkleizer.CalculateRoot(out root);
     }
     public static void MerkleizeVector(ReadOnlySpan<GetClientVersionRequestWire> container, out UInt256 root)
     {
-        var __count = container.Length;
-        var __leaves = System.Buffers.ArrayPool<UInt256>.Shared.Rent(__count);
+        var count = container.Length;
+        var leaves = System.Buffers.ArrayPool<UInt256>.Shared.Rent(count);
         try
         {
-            for (var index = 0; index < __count; index++)
+            for (var index = 0; index < count; index++)
             {
-                Merkleize(container[index], out __leaves[index]);
+                Merkleize(container[index], out leaves[index]);
             }
-            Merkle.Merkleize(out root, __leaves.AsSpan(0, __count), 0UL);
+            Merkle.Merkleize(out root, leaves.AsSpan(0, count), 0UL);
         }
         finally
         {
-            System.Buffers.ArrayPool<UInt256>.Shared.Return(__leaves);
+            System.Buffers.ArrayPool<UInt256>.Shared.Return(leaves);
         }
     }
     /// <summary>
-    /// Only the first __count leaves of the rented array are used. The length is mixed in after the
+    /// Only the first count leaves of the rented array are used. The length is mixed in after the
     /// pooled array has been returned.
     /// </summary>
     public static void MerkleizeList(ReadOnlySpan<GetClientVersionRequestWire> container, ulong limit, out UInt256 root)
     {
-        var __count = container.Length;
-        var __leaves = System.Buffers.ArrayPool<UInt256>.Shared.Rent(__count);
+        var count = container.Length;
+        var leaves = System.Buffers.ArrayPool<UInt256>.Shared.Rent(count);
         try
         {
-            for (var index = 0; index < __count; index++)
+            for (var index = 0; index < count; index++)
             {
-                Merkleize(container[index], out __leaves[index]);
+                Merkleize(container[index], out leaves[index]);
             }
-            Merkle.Merkleize(out root, __leaves.AsSpan(0, __count), limit);
+            Merkle.Merkleize(out root, leaves.AsSpan(0, count), limit);
         }
         finally
         {
-            System.Buffers.ArrayPool<UInt256>.Shared.Return(__leaves);
+            System.Buffers.ArrayPool<UInt256>.Shared.Return(leaves);
         }
-        Merkle.MixIn(ref root, __count);
+        Merkle.MixIn(ref root, count);
     }
     public static void MerkleizeProgressiveList(ReadOnlySpan<GetClientVersionRequestWire> container, out UInt256 root)
     {
-        var __count = container.Length;
-        var __leaves = System.Buffers.ArrayPool<UInt256>.Shared.Rent(__count);
+        var count = container.Length;
+        var leaves = System.Buffers.ArrayPool<UInt256>.Shared.Rent(count);
         try
         {
-            for (var index = 0; index < __count; index++)
+            for (var index = 0; index < count; index++)
             {
-                Merkleize(container[index], out __leaves[index]);
+                Merkleize(container[index], out leaves[index]);
             }
-            Merkle.MerkleizeProgressive(out root, __leaves.AsSpan(0, __count), 1UL);
+            Merkle.MerkleizeProgressive(out root, leaves.AsSpan(0, count), 1UL);
         }
         finally
         {
-            System.Buffers.ArrayPool<UInt256>.Shared.Return(__leaves);
+            System.Buffers.ArrayPool<UInt256>.Shared.Return(leaves);
         }
-        Merkle.MixIn(ref root, __count);
+        Merkle.MixIn(ref root, count);
     }
 }

@@ -71,18 +71,18 @@ namespace Valteren.Merge.Plugin.SszRest
 	}
 	public static void Encode(Span<byte> data, System.ReadOnlySpan<GetClientVersionResponseWire> items)
 	{
-		// fixedOffset is where the next element's bytes go, starting after the offset table;
-		// dynamicOffset walks the table itself.
-		int fixedOffset = items.Length * 4;
-		int dynamicOffset = 0;
+		// itemOffset is where the next element's bytes go, starting after the offset table;
+		// offsetPosition walks the table itself.
+		int itemOffset = items.Length * 4;
+		int offsetPosition = 0;
 
 		foreach (var item in items)
 		{
-			SszCodecHelpers.EncodeSszOffset(data.Slice(dynamicOffset, 4), fixedOffset);
-			dynamicOffset += 4;
+			SszCodecHelpers.EncodeSszOffset(data.Slice(offsetPosition, 4), itemOffset);
+			offsetPosition += 4;
 			int length = GetLength(item);
-			Encode(data.Slice(fixedOffset, length), item);
-			fixedOffset += length;
+			Encode(data.Slice(itemOffset, length), item);
+			itemOffset += length;
 		}
 	}
 
@@ -98,11 +98,11 @@ namespace Valteren.Merge.Plugin.SszRest
 		// element is decoded. With fewer than 4 bytes the list is empty and the check is skipped.
 		if (data.Slice(versionsOffset, data.Length - versionsOffset).Length >= 4)
 		{
-			int versionsListCount = SszCodecHelpers.DecodeSszOffset(data.Slice(versionsOffset, data.Length - versionsOffset).Slice(0, 4)) / 4;
-			if (versionsListCount > 4) throw new InvalidDataException($"{nameof(GetClientVersionResponseWire)}.{nameof(GetClientVersionResponseWire.Versions)}: list count {versionsListCount} exceeds SSZ limit {4}");
+			int versionCount = SszCodecHelpers.DecodeSszOffset(data.Slice(versionsOffset, data.Length - versionsOffset).Slice(0, 4)) / 4;
+			if (versionCount > 4) throw new InvalidDataException($"{nameof(GetClientVersionResponseWire)}.{nameof(GetClientVersionResponseWire.Versions)}: list count {versionCount} exceeds SSZ limit {4}");
 		}
-		ClientVersionWire.Decode(data.Slice(versionsOffset, data.Length - versionsOffset), out ClientVersionWire[] ___Versions);
-		container.Versions = ___Versions;
+		ClientVersionWire.Decode(data.Slice(versionsOffset, data.Length - versionsOffset), out ClientVersionWire[] versions);
+		container.Versions = versions;
         if (container.Versions is not null) SszCodecHelpers.ValidateSszListLimit(container.Versions.AsSpan().Length, 4, nameof(GetClientVersionResponseWire), nameof(GetClientVersionResponseWire.Versions));
 	}
 
@@ -159,12 +159,12 @@ namespace Valteren.Merge.Plugin.SszRest
 	public static void Merkleize(GetClientVersionResponseWire container, out UInt256 root)
 	{
         if (container.Versions is not null) SszCodecHelpers.ValidateSszListLimit(container.Versions.AsSpan().Length, 4, nameof(GetClientVersionResponseWire), nameof(GetClientVersionResponseWire.Versions));
-		Span<UInt256> _merkleizerBuffer = stackalloc UInt256[1];
-		Merkleizer _m = new Merkleizer(_merkleizerBuffer);
+		Span<UInt256> levels = stackalloc UInt256[1];
+		Merkleizer merkleizer = new Merkleizer(levels);
 		// A null list is hashed as an empty list with the same limit of 4, so null and empty give
 		// the same root.
-		UInt256 _versionsRoot; if (container.Versions is null) ClientVersionWire.MerkleizeList(ReadOnlySpan<ClientVersionWire>.Empty, 4, out _versionsRoot); else ClientVersionWire.MerkleizeList(container.Versions.AsSpan(), 4, out _versionsRoot); _m.Feed(_versionsRoot);
-		_m.CalculateRoot(out root);
+		UInt256 versionsRoot; if (container.Versions is null) ClientVersionWire.MerkleizeList(ReadOnlySpan<ClientVersionWire>.Empty, 4, out versionsRoot); else ClientVersionWire.MerkleizeList(container.Versions.AsSpan(), 4, out versionsRoot); merkleizer.Feed(versionsRoot);
+		merkleizer.CalculateRoot(out root);
 	}
 
 	public static void MerkleizeVector(System.ReadOnlySpan<GetClientVersionResponseWire> container, out UInt256 root)

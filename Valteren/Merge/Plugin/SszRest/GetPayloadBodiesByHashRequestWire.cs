@@ -58,11 +58,11 @@ public struct GetPayloadBodiesByHashRequestWire: ISszCodec<GetPayloadBodiesByHas
         if (container.BlockHashes is not null) SszCodecHelpers.ValidateSszListLimit(container.BlockHashes.AsSpan().Length, 32, nameof(GetPayloadBodiesByHashRequestWire), nameof(container.BlockHashes));
         // The only offset always points just past itself, because no fixed-size fields sit between
         // it and the list.
-        int offset0 = 4;
-        SszCodecHelpers.EncodeSszOffset(data.Slice(0, 4), offset0);
+        int blockHashesOffset = 4;
+        SszCodecHelpers.EncodeSszOffset(data.Slice(0, 4), blockHashesOffset);
         if (container.BlockHashes is not null)
         {
-            Hash256SszVectorTypeConverter.ToSpan(data.Slice(offset0, data.Length - offset0), container.BlockHashes);
+            Hash256SszVectorTypeConverter.ToSpan(data.Slice(blockHashesOffset, data.Length - blockHashesOffset), container.BlockHashes);
         }
     }
 
@@ -93,20 +93,20 @@ public struct GetPayloadBodiesByHashRequestWire: ISszCodec<GetPayloadBodiesByHas
     {
         SszCodecHelpers.ValidateSszMinimumLength(data.Length, 4, nameof(GetPayloadBodiesByHashRequestWire));
         container = default;
-        int offset0 = SszCodecHelpers.DecodeSszOffset(data.Slice(0, 4));
-        SszCodecHelpers.ValidateSszDynamicOffsets(data, 4, nameof(GetPayloadBodiesByHashRequestWire), [offset0]);
+        int blockHashesOffset = SszCodecHelpers.DecodeSszOffset(data.Slice(0, 4));
+        SszCodecHelpers.ValidateSszDynamicOffsets(data, 4, nameof(GetPayloadBodiesByHashRequestWire), [blockHashesOffset]);
         // Everything after the offset is the hash list, so its byte length must be a whole number
         // of 32-byte hashes.
-        SszCodecHelpers.ValidateSszMultipleOf(data.Slice(offset0, data.Length - offset0).Length, 32, $"{nameof(GetPayloadBodiesByHashRequestWire)}.{nameof(container.BlockHashes)}");
-        var container_BlockHashes_length = data.Slice(offset0, data.Length - offset0).Length / 32;
+        SszCodecHelpers.ValidateSszMultipleOf(data.Slice(blockHashesOffset, data.Length - blockHashesOffset).Length, 32, $"{nameof(GetPayloadBodiesByHashRequestWire)}.{nameof(container.BlockHashes)}");
+        var blockHashCount = data.Slice(blockHashesOffset, data.Length - blockHashesOffset).Length / 32;
         // The count is checked before the array is allocated, so input with too many hashes fails
         // before any allocation for it.
-        if (container_BlockHashes_length > 32)
+        if (blockHashCount > 32)
         {
-            throw new InvalidDataException($"{nameof(GetPayloadBodiesByHashRequestWire)}.{nameof(container.BlockHashes)}: list count {container_BlockHashes_length} exceeds SSZ limit 32");
+            throw new InvalidDataException($"{nameof(GetPayloadBodiesByHashRequestWire)}.{nameof(container.BlockHashes)}: list count {blockHashCount} exceeds SSZ limit 32");
         }
-        container.BlockHashes = new Hash256[container_BlockHashes_length];
-        Hash256SszVectorTypeConverter.FromSpan(data.Slice(offset0, data.Length - offset0), container.BlockHashes);
+        container.BlockHashes = new Hash256[blockHashCount];
+        Hash256SszVectorTypeConverter.FromSpan(data.Slice(blockHashesOffset, data.Length - blockHashesOffset), container.BlockHashes);
         if (container.BlockHashes is not null) SszCodecHelpers.ValidateSszListLimit(container.BlockHashes.AsSpan().Length, 32, nameof(GetPayloadBodiesByHashRequestWire), nameof(container.BlockHashes));
     }
 
@@ -151,16 +151,16 @@ public struct GetPayloadBodiesByHashRequestWire: ISszCodec<GetPayloadBodiesByHas
         var result = new GetPayloadBodiesByHashRequestWire[count];
         container = result;
         int itemStart = firstOffset;
-        int descriptor = 4;
+        int offsetPosition = 4;
         // Each item ends where the next offset begins. The last item runs to the end of the data,
         // so it is decoded after the loop.
         for (int i = 0; i < count - 1; i++)
         {
-            int nextOffset = SszCodecHelpers.DecodeSszOffset(data.Slice(descriptor, 4));
+            int nextOffset = SszCodecHelpers.DecodeSszOffset(data.Slice(offsetPosition, 4));
             SszCodecHelpers.ValidateSszNextOffset(data, itemStart, nextOffset, nameof(GetPayloadBodiesByHashRequestWire) + "[]");
             Decode(data.Slice(itemStart, nextOffset - itemStart), out result[i]);
             itemStart = nextOffset;
-            descriptor += 4;
+            offsetPosition += 4;
         }
         
         Decode(data.Slice(itemStart), out result[count - 1]);
@@ -173,8 +173,8 @@ public struct GetPayloadBodiesByHashRequestWire: ISszCodec<GetPayloadBodiesByHas
         Span<UInt256> stack = stackalloc UInt256[1];
         var merkleizer = new Merkleizer(stack);
         // A null list hashes the same as an empty one, taken against the limit of 32.
-        SszCodecHelpers.MerkleizeCompositeListWithConverter(container.BlockHashes is null ? [] : container.BlockHashes.AsSpan(), 32, Hash256SszVectorTypeConverter.Feed, out UInt256 _container_BlockHashes_root);
-        merkleizer.Feed(_container_BlockHashes_root);
+        SszCodecHelpers.MerkleizeCompositeListWithConverter(container.BlockHashes is null ? [] : container.BlockHashes.AsSpan(), 32, Hash256SszVectorTypeConverter.Feed, out UInt256 blockHashesRoot);
+        merkleizer.Feed(blockHashesRoot);
         merkleizer.CalculateRoot(out root);
     }
 

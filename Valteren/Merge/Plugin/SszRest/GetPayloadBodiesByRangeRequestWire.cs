@@ -48,9 +48,9 @@ namespace Valteren.Merge.Plugin.SszRest
         public static byte[] Encode(GetPayloadBodiesByRangeRequestWire container)
         {
             // Encode writes all 16 bytes, so no byte of the uninitialized array is left unset.
-            byte[] container_bytes = GC.AllocateUninitializedArray<byte>(GetLength(container));
-            Encode(container_bytes, container);
-            return container_bytes;
+            byte[] buffer = GC.AllocateUninitializedArray<byte>(GetLength(container));
+            Encode(buffer, container);
+            return buffer;
         }
 
         /// <summary>
@@ -69,9 +69,9 @@ namespace Valteren.Merge.Plugin.SszRest
         /// </summary>
         public static byte[] Encode(ReadOnlySpan<GetPayloadBodiesByRangeRequestWire> items)
         {
-            byte[] container_bytes = GC.AllocateUninitializedArray<byte>(GetLength(items));
-            Encode(container_bytes, items);
-            return container_bytes;
+            byte[] buffer = GC.AllocateUninitializedArray<byte>(GetLength(items));
+            Encode(buffer, items);
+            return buffer;
         }
 
         /// <summary>
@@ -83,9 +83,9 @@ namespace Valteren.Merge.Plugin.SszRest
             foreach (GetPayloadBodiesByRangeRequestWire item in items)
             {
                 // Item i starts at i * 16; for example, item 2 starts at byte 32.
-                int dynOffset = 16;
-                Encode(data.Slice(currentPosition, dynOffset), item);
-                currentPosition += dynOffset;
+                int itemLength = 16;
+                Encode(data.Slice(currentPosition, itemLength), item);
+                currentPosition += itemLength;
             }
         }
 
@@ -141,13 +141,13 @@ namespace Valteren.Merge.Plugin.SszRest
             // items and 40 bytes are rejected.
             SszCodecHelpers.ValidateSszMultipleOf(data.Length, 16, nameof(GetPayloadBodiesByRangeRequestWire) + "[]");
             int itemsCount = data.Length / 16;
-            GetPayloadBodiesByRangeRequestWire[] tmp_container = new GetPayloadBodiesByRangeRequestWire[itemsCount];
-            container = tmp_container;
+            GetPayloadBodiesByRangeRequestWire[] items = new GetPayloadBodiesByRangeRequestWire[itemsCount];
+            container = items;
 
             int currentPosition = 0;
             for (int i = 0; i < itemsCount; i++)
             {
-                Decode(data.Slice(currentPosition, 16), out tmp_container[i]);
+                Decode(data.Slice(currentPosition, 16), out items[i]);
                 currentPosition += 16;
             }
         }

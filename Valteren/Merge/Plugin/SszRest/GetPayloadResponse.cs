@@ -137,19 +137,19 @@ public struct GetPayloadResponseV2Wire : ISszCodec<GetPayloadResponseV2Wire>
         var firstOffset = SszCodecHelpers.DecodeSszOffset(data.Slice(0, 4));
         int count = SszCodecHelpers.ValidateSszVariableItemCount(data, firstOffset, $"{nameof(GetPayloadResponseV2Wire)}[]");
         container = new GetPayloadResponseV2Wire[count];
-        var next = firstOffset;
+        var itemStart = firstOffset;
         var pos = 4;
         for (var i = 0; i < count - 1; i++)
         {
             var nextOffset = SszCodecHelpers.DecodeSszOffset(data.Slice(pos, 4));
-            SszCodecHelpers.ValidateSszNextOffset(data, next, nextOffset, $"{nameof(GetPayloadResponseV2Wire)}[]");
+            SszCodecHelpers.ValidateSszNextOffset(data, itemStart, nextOffset, $"{nameof(GetPayloadResponseV2Wire)}[]");
             // An item's length is the distance between its offset and the next one.
-            Decode(data.Slice(next, nextOffset - next), out container[i]);
-            next = nextOffset;
+            Decode(data.Slice(itemStart, nextOffset - itemStart), out container[i]);
+            itemStart = nextOffset;
             pos += 4;
         }
         // The last item has no following offset and runs to the end of data.
-        Decode(data.Slice(next), out container[^1]);
+        Decode(data.Slice(itemStart), out container[^1]);
     }
 
     public static void Merkleize(GetPayloadResponseV2Wire container, out UInt256 root)
@@ -358,18 +358,18 @@ public struct GetPayloadResponseV3Wire : ISszCodec<GetPayloadResponseV3Wire>
         var firstOffset = SszCodecHelpers.DecodeSszOffset(data.Slice(0, 4));
         int count = SszCodecHelpers.ValidateSszVariableItemCount(data, firstOffset, $"{nameof(GetPayloadResponseV3Wire)}[]");
         container = new GetPayloadResponseV3Wire[count];
-        var next = firstOffset;
+        var itemStart = firstOffset;
         var pos = 4;
         for (var i = 0; i < count - 1; i++)
         {
             var nextOffset = SszCodecHelpers.DecodeSszOffset(data.Slice(pos, 4));
-            SszCodecHelpers.ValidateSszNextOffset(data, next, nextOffset, $"{nameof(GetPayloadResponseV3Wire)}[]");
-            Decode(data.Slice(next, nextOffset - next), out container[i]);
-            next = nextOffset;
+            SszCodecHelpers.ValidateSszNextOffset(data, itemStart, nextOffset, $"{nameof(GetPayloadResponseV3Wire)}[]");
+            Decode(data.Slice(itemStart, nextOffset - itemStart), out container[i]);
+            itemStart = nextOffset;
             pos += 4;
         }
         // The last item runs to the end of data; the earlier ones are bounded by the next offset.
-        Decode(data.Slice(next), out container[^1]);
+        Decode(data.Slice(itemStart), out container[^1]);
     }
 
     public static void Merkleize(GetPayloadResponseV3Wire container, out UInt256 root)

@@ -81,21 +81,21 @@ public struct GetPayloadResponseV6Wire
         // ExecutionRequests runs from the final offset to the end of the buffer, so the buffer
         // must be exactly GetLength long.
         int offset = 45;
-        int __offset_ExecutionPayload = offset;
+        int executionPayloadOffset = offset;
         offset += SszExecutionPayloadV4.GetLength(container.ExecutionPayload);
-        int __offset_BlobsBundle = offset;
+        int blobsBundleOffset = offset;
         offset += BlobsBundleV2Wire.GetLength(container.BlobsBundle);
-        global::Valteren.Serialization.SszCodecHelpers.EncodeSszOffset(data.Slice(0, 4), __offset_ExecutionPayload);
+        global::Valteren.Serialization.SszCodecHelpers.EncodeSszOffset(data.Slice(0, 4), executionPayloadOffset);
         UInt256SszBasicTypeConverter.ToSpan(data.Slice(4, 32), container.BlockValue);
-        global::Valteren.Serialization.SszCodecHelpers.EncodeSszOffset(data.Slice(36, 4), __offset_BlobsBundle);
+        global::Valteren.Serialization.SszCodecHelpers.EncodeSszOffset(data.Slice(36, 4), blobsBundleOffset);
         global::Valteren.Serialization.SszCodecHelpers.EncodeSszOffset(data.Slice(40, 4), offset);
         global::Valteren.Serialization.Ssz.SszBasicTypeConverters.BooleanSszBasicTypeConverter.ToSpan(data.Slice(44, 1), container.ShouldOverrideBuilder);
         if (container.ExecutionPayload is not null)
         {
-            SszExecutionPayloadV4.Encode(data.Slice(__offset_ExecutionPayload, __offset_BlobsBundle - __offset_ExecutionPayload), container.ExecutionPayload);
+            SszExecutionPayloadV4.Encode(data.Slice(executionPayloadOffset, blobsBundleOffset - executionPayloadOffset), container.ExecutionPayload);
         }
 
-        BlobsBundleV2Wire.Encode(data.Slice(__offset_BlobsBundle, offset - __offset_BlobsBundle), container.BlobsBundle);
+        BlobsBundleV2Wire.Encode(data.Slice(blobsBundleOffset, offset - blobsBundleOffset), container.BlobsBundle);
         if (container.ExecutionRequests is not null)
         {
             SszTransaction.Encode(data.Slice(offset, data.Length - offset), container.ExecutionRequests.AsSpan());
@@ -113,11 +113,11 @@ public struct GetPayloadResponseV6Wire
     {
         // The offset table comes first, so the first body starts after one 4-byte slot per item.
         int offset = items.Length * 4;
-        int dataOffset = 0;
+        int offsetPosition = 0;
         foreach (GetPayloadResponseV6Wire item in items)
         {
-            global::Valteren.Serialization.SszCodecHelpers.EncodeSszOffset(data.Slice(dataOffset, 4), offset);
-            dataOffset += 4;
+            global::Valteren.Serialization.SszCodecHelpers.EncodeSszOffset(data.Slice(offsetPosition, 4), offset);
+            offsetPosition += 4;
             var length = GetLength(item);
             Encode(data.Slice(offset, length), item);
             offset += length;
@@ -130,29 +130,29 @@ public struct GetPayloadResponseV6Wire
         // point outside the data or before the fixed part.
         global::Valteren.Serialization.SszCodecHelpers.ValidateSszMinimumLength(data.Length, 45, "GetPayloadResponseV6Wire");
         container = new GetPayloadResponseV6Wire();
-        int offsetExecutionPayload = global::Valteren.Serialization.SszCodecHelpers.DecodeSszOffset(data.Slice(0, 4));
+        int executionPayloadOffset = global::Valteren.Serialization.SszCodecHelpers.DecodeSszOffset(data.Slice(0, 4));
         container.BlockValue = UInt256SszBasicTypeConverter.FromSpan(data.Slice(4, 32));
-        int offsetBlobsBundle = global::Valteren.Serialization.SszCodecHelpers.DecodeSszOffset(data.Slice(36, 4));
-        int offsetExecutionRequests = global::Valteren.Serialization.SszCodecHelpers.DecodeSszOffset(data.Slice(40, 4));
+        int blobsBundleOffset = global::Valteren.Serialization.SszCodecHelpers.DecodeSszOffset(data.Slice(36, 4));
+        int executionRequestsOffset = global::Valteren.Serialization.SszCodecHelpers.DecodeSszOffset(data.Slice(40, 4));
         container.ShouldOverrideBuilder = global::Valteren.Serialization.Ssz.SszBasicTypeConverters.BooleanSszBasicTypeConverter.FromSpan(data.Slice(44, 1));
-        global::Valteren.Serialization.SszCodecHelpers.ValidateSszDynamicOffsets(data, 45, "GetPayloadResponseV6Wire", offsetExecutionPayload, offsetBlobsBundle, offsetExecutionRequests);
-        SszExecutionPayloadV4.Decode(data.Slice(offsetExecutionPayload, offsetBlobsBundle - offsetExecutionPayload), out SszExecutionPayloadV4 decodedExecutionPayload);
+        global::Valteren.Serialization.SszCodecHelpers.ValidateSszDynamicOffsets(data, 45, "GetPayloadResponseV6Wire", executionPayloadOffset, blobsBundleOffset, executionRequestsOffset);
+        SszExecutionPayloadV4.Decode(data.Slice(executionPayloadOffset, blobsBundleOffset - executionPayloadOffset), out SszExecutionPayloadV4 decodedExecutionPayload);
         container.ExecutionPayload = decodedExecutionPayload;
-        BlobsBundleV2Wire.Decode(data.Slice(offsetBlobsBundle, offsetExecutionRequests - offsetBlobsBundle), out BlobsBundleV2Wire decodedBlobsBundle);
+        BlobsBundleV2Wire.Decode(data.Slice(blobsBundleOffset, executionRequestsOffset - blobsBundleOffset), out BlobsBundleV2Wire decodedBlobsBundle);
         container.BlobsBundle = decodedBlobsBundle;
         // The first offset of the nested list also ends its offset table, so dividing it by 4
         // gives the item count. This rejects more than 256 items before SszTransaction.Decode
         // allocates for them.
-        if (data.Slice(offsetExecutionRequests, data.Length - offsetExecutionRequests).Length >= 4)
+        if (data.Slice(executionRequestsOffset, data.Length - executionRequestsOffset).Length >= 4)
         {
-            int __firstOffset_ExecutionRequests = global::Valteren.Serialization.SszCodecHelpers.DecodeSszOffset(data.Slice(offsetExecutionRequests, data.Length - offsetExecutionRequests).Slice(0, 4));
-            if (__firstOffset_ExecutionRequests / 4 > 256)
+            int executionRequestsFirstOffset = global::Valteren.Serialization.SszCodecHelpers.DecodeSszOffset(data.Slice(executionRequestsOffset, data.Length - executionRequestsOffset).Slice(0, 4));
+            if (executionRequestsFirstOffset / 4 > 256)
             {
-                throw new InvalidDataException($"GetPayloadResponseV6Wire.ExecutionRequests: list count {__firstOffset_ExecutionRequests / 4} exceeds SSZ limit 256");
+                throw new InvalidDataException($"GetPayloadResponseV6Wire.ExecutionRequests: list count {executionRequestsFirstOffset / 4} exceeds SSZ limit 256");
             }
         }
         // ExecutionRequests is the last variable field and takes every remaining byte.
-        SszTransaction.Decode(data.Slice(offsetExecutionRequests, data.Length - offsetExecutionRequests), out SszTransaction[] decodedExecutionRequests);
+        SszTransaction.Decode(data.Slice(executionRequestsOffset, data.Length - executionRequestsOffset), out SszTransaction[] decodedExecutionRequests);
         container.ExecutionRequests = decodedExecutionRequests;
         if (container.ExecutionRequests is not null)
         {
@@ -196,12 +196,12 @@ public struct GetPayloadResponseV6Wire
         global::Valteren.Serialization.SszCodecHelpers.ValidateSszMinimumLength(data.Length, 4, "GetPayloadResponseV6Wire[]");
         int offset = global::Valteren.Serialization.SszCodecHelpers.DecodeSszOffset(data.Slice(0, 4));
         // The first offset marks the end of the offset table, so it fixes the element count.
-        int __listCount = global::Valteren.Serialization.SszCodecHelpers.ValidateSszVariableItemCount(data, offset, "GetPayloadResponseV6Wire[]");
-        var items = new GetPayloadResponseV6Wire[__listCount];
+        int count = global::Valteren.Serialization.SszCodecHelpers.ValidateSszVariableItemCount(data, offset, "GetPayloadResponseV6Wire[]");
+        var items = new GetPayloadResponseV6Wire[count];
         container = items;
         int itemStart = offset;
         int offsetPointer = 4;
-        for (int i = 0; i < __listCount - 1; i++)
+        for (int i = 0; i < count - 1; i++)
         {
             var nextOffset = global::Valteren.Serialization.SszCodecHelpers.DecodeSszOffset(data.Slice(offsetPointer, 4));
             global::Valteren.Serialization.SszCodecHelpers.ValidateSszNextOffset(data, itemStart, nextOffset, "GetPayloadResponseV6Wire[]");
@@ -210,7 +210,7 @@ public struct GetPayloadResponseV6Wire
             offsetPointer += 4;
         }
         // The last element has no following offset and runs to the end of the data.
-        Decode(data.Slice(itemStart), out items[__listCount - 1]);
+        Decode(data.Slice(itemStart), out items[count - 1]);
     }
 
     public static void Merkleize(GetPayloadResponseV6Wire container, out UInt256 root)
@@ -221,28 +221,28 @@ public struct GetPayloadResponseV6Wire
         }
 
         Span<UInt256> fieldRoots = stackalloc UInt256[4];
-        Merkleizer m = new Merkleizer(fieldRoots);
-        UInt256 fieldRoot_ExecutionPayload;
-        SszExecutionPayloadV4.Merkleize(container.ExecutionPayload, out fieldRoot_ExecutionPayload);
-        m.Feed(fieldRoot_ExecutionPayload);
-        UInt256SszBasicTypeConverter.Feed(ref m, container.BlockValue);
-        UInt256 fieldRoot_BlobsBundle;
-        BlobsBundleV2Wire.Merkleize(container.BlobsBundle, out fieldRoot_BlobsBundle);
-        m.Feed(fieldRoot_BlobsBundle);
-        UInt256 fieldRoot_ExecutionRequests;
+        Merkleizer merkleizer = new Merkleizer(fieldRoots);
+        UInt256 executionPayloadRoot;
+        SszExecutionPayloadV4.Merkleize(container.ExecutionPayload, out executionPayloadRoot);
+        merkleizer.Feed(executionPayloadRoot);
+        UInt256SszBasicTypeConverter.Feed(ref merkleizer, container.BlockValue);
+        UInt256 blobsBundleRoot;
+        BlobsBundleV2Wire.Merkleize(container.BlobsBundle, out blobsBundleRoot);
+        merkleizer.Feed(blobsBundleRoot);
+        UInt256 executionRequestsRoot;
         // Null is hashed as an empty list with the same limit, so null and empty give the same
         // root.
         if (container.ExecutionRequests is null)
         {
-            SszTransaction.MerkleizeList(ReadOnlySpan<SszTransaction>.Empty, 256UL, out fieldRoot_ExecutionRequests);
+            SszTransaction.MerkleizeList(ReadOnlySpan<SszTransaction>.Empty, 256UL, out executionRequestsRoot);
         }
         else
         {
-            SszTransaction.MerkleizeList(container.ExecutionRequests.AsSpan(), 256UL, out fieldRoot_ExecutionRequests);
+            SszTransaction.MerkleizeList(container.ExecutionRequests.AsSpan(), 256UL, out executionRequestsRoot);
         }
-        m.Feed(fieldRoot_ExecutionRequests);
-        global::Valteren.Serialization.Ssz.SszBasicTypeConverters.BooleanSszBasicTypeConverter.Feed(ref m, container.ShouldOverrideBuilder);
-        m.CalculateRoot(out root);
+        merkleizer.Feed(executionRequestsRoot);
+        global::Valteren.Serialization.Ssz.SszBasicTypeConverters.BooleanSszBasicTypeConverter.Feed(ref merkleizer, container.ShouldOverrideBuilder);
+        merkleizer.CalculateRoot(out root);
     }
 
     public static void MerkleizeVector(ReadOnlySpan<GetPayloadResponseV6Wire> container, out UInt256 root)

@@ -116,23 +116,23 @@ namespace Valteren.Merge.Plugin.SszRest
             // At least the 4-byte field offset must be present before it is read.
             Valteren.Serialization.SszCodecHelpers.ValidateSszMinimumLength(data.Length, 4, nameof(InclusionListResponseWire));
             container = new();
-            int offset4 = Valteren.Serialization.SszCodecHelpers.DecodeSszOffset(data.Slice(0, 4));
+            int transactionsOffset = Valteren.Serialization.SszCodecHelpers.DecodeSszOffset(data.Slice(0, 4));
             // The offset is checked against the 4-byte fixed part and the data length before it is
             // used to slice.
-            Valteren.Serialization.SszCodecHelpers.ValidateSszDynamicOffsets(data, 4, nameof(InclusionListResponseWire), offset4);
+            Valteren.Serialization.SszCodecHelpers.ValidateSszDynamicOffsets(data, 4, nameof(InclusionListResponseWire), transactionsOffset);
             // The count is bounded before any transaction is decoded. The inner list's first
             // offset divided by 4 is taken as its item count, e.g. 32 gives 8. Fewer than 4
             // remaining bytes means an empty list, and the check is skipped.
-            if (data.Slice(offset4, data.Length - offset4).Length >= 4)
+            if (data.Slice(transactionsOffset, data.Length - transactionsOffset).Length >= 4)
             {
-                int listItemCount = Valteren.Serialization.SszCodecHelpers.DecodeSszOffset(data.Slice(offset4, data.Length - offset4).Slice(0, 4)) / 4;
+                int listItemCount = Valteren.Serialization.SszCodecHelpers.DecodeSszOffset(data.Slice(transactionsOffset, data.Length - transactionsOffset).Slice(0, 4)) / 4;
                 if (listItemCount > 8192)
                 {
                     throw new InvalidDataException($"{nameof(InclusionListResponseWire)}.Transactions: list count {listItemCount} exceeds SSZ limit 8192");
                 }
             }
-            Valteren.Merge.Plugin.SszRest.SszTransaction.Decode(data.Slice(offset4, data.Length - offset4), out SszTransaction[] val1);
-            container.Transactions = val1;
+            Valteren.Merge.Plugin.SszRest.SszTransaction.Decode(data.Slice(transactionsOffset, data.Length - transactionsOffset), out SszTransaction[] transactions);
+            container.Transactions = transactions;
             // The limit is checked again on the decoded array, which also covers lists whose count
             // was not read above.
             if (container.Transactions is not null)
@@ -208,14 +208,14 @@ namespace Valteren.Merge.Plugin.SszRest
             
             Span<UInt256> chunks = stackalloc UInt256[1];
             Valteren.Serialization.Ssz.Merkleization.Merkleizer merkleizer = new(chunks);
-            UInt256 feedRoot_Transactions;
+            UInt256 transactionsRoot;
             // A null list is merkleized as an empty list with the same 8192 limit, so it hashes
             // the same as an empty array.
             if (container.Transactions is null)
-                SszTransaction.MerkleizeList(ReadOnlySpan<SszTransaction>.Empty, 8192, out feedRoot_Transactions);
+                SszTransaction.MerkleizeList(ReadOnlySpan<SszTransaction>.Empty, 8192, out transactionsRoot);
             else
-                SszTransaction.MerkleizeList(container.Transactions, 8192, out feedRoot_Transactions);
-            merkleizer.Feed(feedRoot_Transactions);
+                SszTransaction.MerkleizeList(container.Transactions, 8192, out transactionsRoot);
+            merkleizer.Feed(transactionsRoot);
             merkleizer.CalculateRoot(out root);
         }
 

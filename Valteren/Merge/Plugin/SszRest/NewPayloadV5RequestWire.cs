@@ -62,7 +62,7 @@ public struct NewPayloadV5RequestWire : ISszCodec<NewPayloadV5RequestWire>
 
     /// <summary>
     /// data must be exactly GetLength(container) long, because the request list fills everything
-    /// after pos.
+    /// after executionRequestsOffset.
     /// </summary>
     public static void Encode(Span<byte> data, NewPayloadV5RequestWire container)
     {
@@ -70,14 +70,14 @@ public struct NewPayloadV5RequestWire : ISszCodec<NewPayloadV5RequestWire>
         {
             SszCodecHelpers.ValidateSszListLimit(container.ExecutionRequests.Length, 256, nameof(NewPayloadV5RequestWire), nameof(ExecutionRequests));
         }
-        // Variable fields start right after the 40-byte fixed part. pos ends where
-        // ExecutionRequests begin, e.g. 40 + 500 = 540.
-        int start = 40;
-        int pos = start;
+        // Variable fields start right after the 40-byte fixed part. executionRequestsOffset ends
+        // where ExecutionRequests begin, e.g. 40 + 500 = 540.
+        int executionPayloadOffset = 40;
+        int executionRequestsOffset = executionPayloadOffset;
 
-        pos += SszExecutionPayloadV4.GetLength(container.ExecutionPayload);
+        executionRequestsOffset += SszExecutionPayloadV4.GetLength(container.ExecutionPayload);
 
-        SszCodecHelpers.EncodeSszOffset(data.Slice(0, 4), start);
+        SszCodecHelpers.EncodeSszOffset(data.Slice(0, 4), executionPayloadOffset);
 
         if (container.ParentBeaconBlockRoot == null)
         {
@@ -88,16 +88,16 @@ public struct NewPayloadV5RequestWire : ISszCodec<NewPayloadV5RequestWire>
             Hash256SszVectorTypeConverter.ToSpan(data.Slice(4, 32), container.ParentBeaconBlockRoot);
         }
 
-        SszCodecHelpers.EncodeSszOffset(data.Slice(36, 4), pos);
+        SszCodecHelpers.EncodeSszOffset(data.Slice(36, 4), executionRequestsOffset);
 
         if (container.ExecutionPayload != null)
         {
-            SszExecutionPayloadV4.Encode(data.Slice(start, pos - start), container.ExecutionPayload);
+            SszExecutionPayloadV4.Encode(data.Slice(executionPayloadOffset, executionRequestsOffset - executionPayloadOffset), container.ExecutionPayload);
         }
 
         if (container.ExecutionRequests != null)
         {
-            SszTransaction.Encode(data.Slice(pos, data.Length - pos), container.ExecutionRequests);
+            SszTransaction.Encode(data.Slice(executionRequestsOffset, data.Length - executionRequestsOffset), container.ExecutionRequests);
         }
     }
 
@@ -114,12 +114,12 @@ public struct NewPayloadV5RequestWire : ISszCodec<NewPayloadV5RequestWire>
         // Bodies follow a table of one 4-byte offset per item, so with two items the first body
         // begins at byte 8.
         int offset = items.Length * 4;
-        int currentOffset = 0;
+        int offsetPosition = 0;
 
         foreach (NewPayloadV5RequestWire item in items)
         {
-            SszCodecHelpers.EncodeSszOffset(data.Slice(currentOffset, 4), offset);
-            currentOffset += 4;
+            SszCodecHelpers.EncodeSszOffset(data.Slice(offsetPosition, 4), offset);
+            offsetPosition += 4;
 
             int itemLength = GetLength(item);
             Encode(data.Slice(offset, itemLength), item);
@@ -133,29 +133,30 @@ public struct NewPayloadV5RequestWire : ISszCodec<NewPayloadV5RequestWire>
         int requiredLength = 40 + 0 + 0;
         SszCodecHelpers.ValidateSszMinimumLength(data.Length, requiredLength, nameof(NewPayloadV5RequestWire));
         container = default;
-        int offset = SszCodecHelpers.DecodeSszOffset(data.Slice(0, 4));
+        int executionPayloadOffset = SszCodecHelpers.DecodeSszOffset(data.Slice(0, 4));
         container.ParentBeaconBlockRoot = Hash256SszVectorTypeConverter.FromSpan(data.Slice(4, 32));
 
-        int offset3 = SszCodecHelpers.DecodeSszOffset(data.Slice(36, 4));
+        int executionRequestsOffset = SszCodecHelpers.DecodeSszOffset(data.Slice(36, 4));
 
-        // The slices below use offset and offset3 directly, so both must pass this check first.
-        SszCodecHelpers.ValidateSszDynamicOffsets(data, 40, nameof(NewPayloadV5RequestWire), offset, offset3);
-        SszExecutionPayloadV4.Decode(data.Slice(offset, offset3 - offset), out SszExecutionPayloadV4 executionPayload);
+        // The slices below use executionPayloadOffset and executionRequestsOffset directly, so both
+        // must pass this check first.
+        SszCodecHelpers.ValidateSszDynamicOffsets(data, 40, nameof(NewPayloadV5RequestWire), executionPayloadOffset, executionRequestsOffset);
+        SszExecutionPayloadV4.Decode(data.Slice(executionPayloadOffset, executionRequestsOffset - executionPayloadOffset), out SszExecutionPayloadV4 executionPayload);
         container.ExecutionPayload = executionPayload;
 
         // A list's first 4 bytes are the offset of its first element, so dividing by 4 gives the
         // element count. Checking it here rejects an oversized list before it is decoded. A first
         // offset of 1028 means 257 entries and throws.
-        if (data.Slice(offset3, data.Length - offset3).Length >= 4)
+        if (data.Slice(executionRequestsOffset, data.Length - executionRequestsOffset).Length >= 4)
         {
-            int listCount_ExecutionRequests = SszCodecHelpers.DecodeSszOffset(data.Slice(offset3, data.Length - offset3).Slice(0, 4)) / 4;
-            if (listCount_ExecutionRequests > 256)
+            int executionRequestCount = SszCodecHelpers.DecodeSszOffset(data.Slice(executionRequestsOffset, data.Length - executionRequestsOffset).Slice(0, 4)) / 4;
+            if (executionRequestCount > 256)
             {
-                throw new System.IO.InvalidDataException($"NewPayloadV5RequestWire.ExecutionRequests: list count {listCount_ExecutionRequests} exceeds SSZ limit 256");
+                throw new System.IO.InvalidDataException($"NewPayloadV5RequestWire.ExecutionRequests: list count {executionRequestCount} exceeds SSZ limit 256");
             }
 
         }
-        SszTransaction.Decode(data.Slice(offset3, data.Length - offset3), out SszTransaction[] executionRequests);
+        SszTransaction.Decode(data.Slice(executionRequestsOffset, data.Length - executionRequestsOffset), out SszTransaction[] executionRequests);
         container.ExecutionRequests = executionRequests;
         // The limit is checked again on the decoded array.
         if (container.ExecutionRequests != null)
@@ -226,26 +227,26 @@ public struct NewPayloadV5RequestWire : ISszCodec<NewPayloadV5RequestWire>
         {
             SszCodecHelpers.ValidateSszListLimit(container.ExecutionRequests.Length, 256, nameof(NewPayloadV5RequestWire), nameof(ExecutionRequests));
         }
-        Span<UInt256> tmp = stackalloc UInt256[3];
-        Merkleizer merkleizer = new Merkleizer(tmp);
-        UInt256 val_ExecutionPayload;
+        Span<UInt256> levels = stackalloc UInt256[3];
+        Merkleizer merkleizer = new Merkleizer(levels);
+        UInt256 executionPayloadRoot;
         // Field roots are fed in declaration order, and reordering them changes the root.
-        SszExecutionPayloadV4.Merkleize(container.ExecutionPayload, out val_ExecutionPayload);
-        merkleizer.Feed(val_ExecutionPayload);
+        SszExecutionPayloadV4.Merkleize(container.ExecutionPayload, out executionPayloadRoot);
+        merkleizer.Feed(executionPayloadRoot);
         Hash256SszVectorTypeConverter.Feed(ref merkleizer, container.ParentBeaconBlockRoot);
-        UInt256 val_ExecutionRequests;
+        UInt256 executionRequestsRoot;
         // A null list is hashed as an empty list with the same 256 limit, so null and empty give
         // equal roots.
         if (container.ExecutionRequests == null)
         {
-            SszTransaction.MerkleizeList(ReadOnlySpan<SszTransaction>.Empty, 256, out val_ExecutionRequests);
+            SszTransaction.MerkleizeList(ReadOnlySpan<SszTransaction>.Empty, 256, out executionRequestsRoot);
         }
         else
         {
-            SszTransaction.MerkleizeList(container.ExecutionRequests.AsSpan(), 256, out val_ExecutionRequests);
+            SszTransaction.MerkleizeList(container.ExecutionRequests.AsSpan(), 256, out executionRequestsRoot);
         }
 
-        merkleizer.Feed(val_ExecutionRequests);
+        merkleizer.Feed(executionRequestsRoot);
 
         merkleizer.CalculateRoot(out root);
     }

@@ -70,7 +70,7 @@ public struct NewPayloadV6RequestWire : ISszCodec<NewPayloadV6RequestWire>
 
     /// <summary>
     /// data must be exactly GetLength(container) long, because the inclusion list fills everything
-    /// after off_ExecutionRequests.
+    /// after inclusionListOffset.
     /// </summary>
     public static void Encode(Span<byte> data, NewPayloadV6RequestWire container)
     {
@@ -82,18 +82,18 @@ public struct NewPayloadV6RequestWire : ISszCodec<NewPayloadV6RequestWire>
         {
             SszCodecHelpers.ValidateSszListLimit(container.InclusionListTransactions.Length, 131072, nameof(NewPayloadV6RequestWire), nameof(InclusionListTransactions));
         }
-        int start = 44;
-        int pos = start;
+        int executionPayloadOffset = 44;
+        int executionRequestsOffset = executionPayloadOffset;
 
-        pos += SszExecutionPayloadV4.GetLength(container.ExecutionPayload);
+        executionRequestsOffset += SszExecutionPayloadV4.GetLength(container.ExecutionPayload);
 
-        // off_ExecutionRequests is the byte where ExecutionRequests end, which is where
+        // inclusionListOffset is the byte where ExecutionRequests end, which is where
         // InclusionListTransactions begin. For example, a 500-byte payload and a 100-byte request
-        // list give pos 544 and off_ExecutionRequests 644.
-        int off_ExecutionRequests = container.ExecutionRequests == null ? 0 : SszTransaction.GetLength(container.ExecutionRequests.AsSpan());
-        off_ExecutionRequests += pos;
+        // list give executionRequestsOffset 544 and inclusionListOffset 644.
+        int inclusionListOffset = container.ExecutionRequests == null ? 0 : SszTransaction.GetLength(container.ExecutionRequests.AsSpan());
+        inclusionListOffset += executionRequestsOffset;
 
-        SszCodecHelpers.EncodeSszOffset(data.Slice(0, 4), start);
+        SszCodecHelpers.EncodeSszOffset(data.Slice(0, 4), executionPayloadOffset);
 
         if (container.ParentBeaconBlockRoot == null)
         {
@@ -104,25 +104,25 @@ public struct NewPayloadV6RequestWire : ISszCodec<NewPayloadV6RequestWire>
             Hash256SszVectorTypeConverter.ToSpan(data.Slice(4, 32), container.ParentBeaconBlockRoot);
         }
 
-        SszCodecHelpers.EncodeSszOffset(data.Slice(36, 4), pos);
+        SszCodecHelpers.EncodeSszOffset(data.Slice(36, 4), executionRequestsOffset);
 
-        SszCodecHelpers.EncodeSszOffset(data.Slice(40, 4), off_ExecutionRequests);
+        SszCodecHelpers.EncodeSszOffset(data.Slice(40, 4), inclusionListOffset);
 
         if (container.ExecutionPayload != null)
         {
-            SszExecutionPayloadV4.Encode(data.Slice(start, pos - start), container.ExecutionPayload);
+            SszExecutionPayloadV4.Encode(data.Slice(executionPayloadOffset, executionRequestsOffset - executionPayloadOffset), container.ExecutionPayload);
         }
 
         if (container.ExecutionRequests != null)
         {
-            // The request list is bounded by off_ExecutionRequests so it cannot run into the
+            // The request list is bounded by inclusionListOffset so it cannot run into the
             // inclusion list's bytes.
-            SszTransaction.Encode(data.Slice(pos, off_ExecutionRequests - pos), container.ExecutionRequests);
+            SszTransaction.Encode(data.Slice(executionRequestsOffset, inclusionListOffset - executionRequestsOffset), container.ExecutionRequests);
         }
 
         if (container.InclusionListTransactions != null)
         {
-            SszTransaction.Encode(data.Slice(off_ExecutionRequests, data.Length - off_ExecutionRequests), container.InclusionListTransactions);
+            SszTransaction.Encode(data.Slice(inclusionListOffset, data.Length - inclusionListOffset), container.InclusionListTransactions);
         }
     }
 
@@ -139,12 +139,12 @@ public struct NewPayloadV6RequestWire : ISszCodec<NewPayloadV6RequestWire>
         // Bodies follow a table of one 4-byte offset per item, so with two items the first body
         // begins at byte 8.
         int offset = items.Length * 4;
-        int currentOffset = 0;
+        int offsetPosition = 0;
 
         foreach (NewPayloadV6RequestWire item in items)
         {
-            SszCodecHelpers.EncodeSszOffset(data.Slice(currentOffset, 4), offset);
-            currentOffset += 4;
+            SszCodecHelpers.EncodeSszOffset(data.Slice(offsetPosition, 4), offset);
+            offsetPosition += 4;
 
             int itemLength = GetLength(item);
             Encode(data.Slice(offset, itemLength), item);
@@ -158,32 +158,32 @@ public struct NewPayloadV6RequestWire : ISszCodec<NewPayloadV6RequestWire>
         int requiredLength = 44 + 0 + 0 + 0;
         SszCodecHelpers.ValidateSszMinimumLength(data.Length, requiredLength, nameof(NewPayloadV6RequestWire));
         container = default;
-        int offset = SszCodecHelpers.DecodeSszOffset(data.Slice(0, 4));
+        int executionPayloadOffset = SszCodecHelpers.DecodeSszOffset(data.Slice(0, 4));
         container.ParentBeaconBlockRoot = Hash256SszVectorTypeConverter.FromSpan(data.Slice(4, 32));
 
-        int offset3 = SszCodecHelpers.DecodeSszOffset(data.Slice(36, 4));
+        int executionRequestsOffset = SszCodecHelpers.DecodeSszOffset(data.Slice(36, 4));
 
         // This offset is the boundary between the two lists.
-        int off_ExecutionRequests= SszCodecHelpers.DecodeSszOffset(data.Slice(40, 4));
+        int inclusionListOffset= SszCodecHelpers.DecodeSszOffset(data.Slice(40, 4));
 
         // All three offsets must pass this check before they are used as slice bounds below.
-        SszCodecHelpers.ValidateSszDynamicOffsets(data, 44, nameof(NewPayloadV6RequestWire), offset, offset3, off_ExecutionRequests);
-        SszExecutionPayloadV4.Decode(data.Slice(offset, offset3 - offset), out SszExecutionPayloadV4 executionPayload);
+        SszCodecHelpers.ValidateSszDynamicOffsets(data, 44, nameof(NewPayloadV6RequestWire), executionPayloadOffset, executionRequestsOffset, inclusionListOffset);
+        SszExecutionPayloadV4.Decode(data.Slice(executionPayloadOffset, executionRequestsOffset - executionPayloadOffset), out SszExecutionPayloadV4 executionPayload);
         container.ExecutionPayload = executionPayload;
 
         // The request list ends at the next offset, not at the end of data.
-        if (data.Slice(offset3, off_ExecutionRequests - offset3).Length >= 4)
+        if (data.Slice(executionRequestsOffset, inclusionListOffset - executionRequestsOffset).Length >= 4)
         {
             // A list's first 4 bytes are the offset of its first element, so dividing by 4 gives
             // its count. A first offset of 1028 means 257 entries and throws before decoding.
-            int listCount_ExecutionRequests = SszCodecHelpers.DecodeSszOffset(data.Slice(offset3, off_ExecutionRequests - offset3).Slice(0, 4)) / 4;
-            if (listCount_ExecutionRequests > 256)
+            int executionRequestCount = SszCodecHelpers.DecodeSszOffset(data.Slice(executionRequestsOffset, inclusionListOffset - executionRequestsOffset).Slice(0, 4)) / 4;
+            if (executionRequestCount > 256)
             {
-                throw new System.IO.InvalidDataException($"NewPayloadV6RequestWire.ExecutionRequests: list count {listCount_ExecutionRequests} exceeds SSZ limit 256");
+                throw new System.IO.InvalidDataException($"NewPayloadV6RequestWire.ExecutionRequests: list count {executionRequestCount} exceeds SSZ limit 256");
             }
 
         }
-        SszTransaction.Decode(data.Slice(offset3, off_ExecutionRequests - offset3), out SszTransaction[] executionRequests);
+        SszTransaction.Decode(data.Slice(executionRequestsOffset, inclusionListOffset - executionRequestsOffset), out SszTransaction[] executionRequests);
         container.ExecutionRequests = executionRequests;
         if (container.ExecutionRequests != null)
         {
@@ -192,16 +192,16 @@ public struct NewPayloadV6RequestWire : ISszCodec<NewPayloadV6RequestWire>
 
         // The same pre-decode count check applies with the 131072 limit. A first offset of 524292
         // means 131073 entries and throws.
-        if (data.Slice(off_ExecutionRequests, data.Length - off_ExecutionRequests).Length >= 4)
+        if (data.Slice(inclusionListOffset, data.Length - inclusionListOffset).Length >= 4)
         {
-            int listCount_InclusionListTransactions = SszCodecHelpers.DecodeSszOffset(data.Slice(off_ExecutionRequests, data.Length - off_ExecutionRequests).Slice(0, 4)) / 4;
-            if (listCount_InclusionListTransactions > 131072)
+            int inclusionListCount = SszCodecHelpers.DecodeSszOffset(data.Slice(inclusionListOffset, data.Length - inclusionListOffset).Slice(0, 4)) / 4;
+            if (inclusionListCount > 131072)
             {
-                throw new System.IO.InvalidDataException($"NewPayloadV6RequestWire.InclusionListTransactions: list count {listCount_InclusionListTransactions} exceeds SSZ limit 131072");
+                throw new System.IO.InvalidDataException($"NewPayloadV6RequestWire.InclusionListTransactions: list count {inclusionListCount} exceeds SSZ limit 131072");
             }
 
         }
-        SszTransaction.Decode(data.Slice(off_ExecutionRequests, data.Length - off_ExecutionRequests), out SszTransaction[] inclusionListTransactions);
+        SszTransaction.Decode(data.Slice(inclusionListOffset, data.Length - inclusionListOffset), out SszTransaction[] inclusionListTransactions);
         container.InclusionListTransactions = inclusionListTransactions;
         // The limit is checked again on the decoded array.
         if (container.InclusionListTransactions != null)
@@ -276,38 +276,38 @@ public struct NewPayloadV6RequestWire : ISszCodec<NewPayloadV6RequestWire>
         {
             SszCodecHelpers.ValidateSszListLimit(container.InclusionListTransactions.Length, 131072, nameof(NewPayloadV6RequestWire), nameof(InclusionListTransactions));
         }
-        Span<UInt256> tmp = stackalloc UInt256[3];
-        Merkleizer merkleizer = new Merkleizer(tmp);
-        UInt256 val_ExecutionPayload;
+        Span<UInt256> levels = stackalloc UInt256[3];
+        Merkleizer merkleizer = new Merkleizer(levels);
+        UInt256 executionPayloadRoot;
         // Field roots are fed in declaration order, and reordering them changes the root.
-        SszExecutionPayloadV4.Merkleize(container.ExecutionPayload, out val_ExecutionPayload);
-        merkleizer.Feed(val_ExecutionPayload);
+        SszExecutionPayloadV4.Merkleize(container.ExecutionPayload, out executionPayloadRoot);
+        merkleizer.Feed(executionPayloadRoot);
         Hash256SszVectorTypeConverter.Feed(ref merkleizer, container.ParentBeaconBlockRoot);
-        UInt256 val_ExecutionRequests;
+        UInt256 executionRequestsRoot;
         // A null list is hashed as an empty list with the same 256 limit, so null and empty give
         // equal roots.
         if (container.ExecutionRequests == null)
         {
-            SszTransaction.MerkleizeList(ReadOnlySpan<SszTransaction>.Empty, 256, out val_ExecutionRequests);
+            SszTransaction.MerkleizeList(ReadOnlySpan<SszTransaction>.Empty, 256, out executionRequestsRoot);
         }
         else
         {
-            SszTransaction.MerkleizeList(container.ExecutionRequests.AsSpan(), 256, out val_ExecutionRequests);
+            SszTransaction.MerkleizeList(container.ExecutionRequests.AsSpan(), 256, out executionRequestsRoot);
         }
 
-        merkleizer.Feed(val_ExecutionRequests);
-        UInt256 val_InclusionListTransactions;
+        merkleizer.Feed(executionRequestsRoot);
+        UInt256 inclusionListRoot;
         // A null inclusion list is likewise hashed as empty, with its own 131072 limit.
         if (container.InclusionListTransactions == null)
         {
-            SszTransaction.MerkleizeList(ReadOnlySpan<SszTransaction>.Empty, 131072, out val_InclusionListTransactions);
+            SszTransaction.MerkleizeList(ReadOnlySpan<SszTransaction>.Empty, 131072, out inclusionListRoot);
         }
         else
         {
-            SszTransaction.MerkleizeList(container.InclusionListTransactions.AsSpan(), 131072, out val_InclusionListTransactions);
+            SszTransaction.MerkleizeList(container.InclusionListTransactions.AsSpan(), 131072, out inclusionListRoot);
         }
 
-        merkleizer.Feed(val_InclusionListTransactions);
+        merkleizer.Feed(inclusionListRoot);
 
         merkleizer.CalculateRoot(out root);
     }

@@ -139,7 +139,7 @@ public struct PayloadAttributesV1Wire : ISszPayloadAttributesWire, ISszCodec<Pay
         try
         {
             data.CopyTo(rented.AsSpan(0, length));
-            Decode((ReadOnlySpan<byte>)rented.AsSpan(0, length), out container);
+            Decode(rented.AsSpan(0, length), out container);
         }
         finally
         {
@@ -196,7 +196,7 @@ public struct PayloadAttributesV1Wire : ISszPayloadAttributesWire, ISszCodec<Pay
 
             // This is a vector, whose length is fixed by its type, so no length is mixed in.
             // MerkleizeList below differs only in its limit and the MixIn.
-            Merkle.Merkleize(out root, (ReadOnlySpan<UInt256>)roots.AsSpan(0, count), 0UL);
+            Merkle.Merkleize(out root, roots.AsSpan(0, count), 0UL);
         }
         finally
         {
@@ -216,7 +216,7 @@ public struct PayloadAttributesV1Wire : ISszPayloadAttributesWire, ISszCodec<Pay
                 Merkleize(container[i], out roots[i]);
             }
 
-            Merkle.Merkleize(out root, (ReadOnlySpan<UInt256>)roots.AsSpan(0, count), limit);
+            Merkle.Merkleize(out root, roots.AsSpan(0, count), limit);
         }
         finally
         {
@@ -240,7 +240,7 @@ public struct PayloadAttributesV1Wire : ISszPayloadAttributesWire, ISszCodec<Pay
                 Merkleize(container[i], out roots[i]);
             }
 
-            Merkle.MerkleizeProgressive(out root, (ReadOnlySpan<UInt256>)roots.AsSpan(0, count), 1UL);
+            Merkle.MerkleizeProgressive(out root, roots.AsSpan(0, count), 1UL);
         }
         finally
         {
@@ -271,7 +271,7 @@ public struct PayloadAttributesV2Wire : ISszPayloadAttributesWire, ISszCodec<Pay
         // The 64-byte fixed part is 8 timestamp + 32 randao + 20 fee recipient + a 4-byte
         // withdrawals offset. The withdrawals follow at 44 bytes each, so 3 withdrawals give 64 +
         // 3 * 44 = 196 bytes, and the cap of 16 gives at most 768.
-        return 64 + (container.Withdrawals is null ? 0 : SszWithdrawal.GetLength((ReadOnlySpan<SszWithdrawal>)container.Withdrawals));
+        return 64 + (container.Withdrawals is null ? 0 : SszWithdrawal.GetLength(container.Withdrawals));
     }
 
     public static int GetLength(ReadOnlySpan<PayloadAttributesV2Wire> container)
@@ -328,7 +328,7 @@ public struct PayloadAttributesV2Wire : ISszPayloadAttributesWire, ISszCodec<Pay
 
         if (container.Withdrawals is not null)
         {
-            SszWithdrawal.Encode(data.Slice(withdrawalsOffset), (ReadOnlySpan<SszWithdrawal>)container.Withdrawals);
+            SszWithdrawal.Encode(data.Slice(withdrawalsOffset), container.Withdrawals);
         }
     }
 
@@ -404,7 +404,7 @@ public struct PayloadAttributesV2Wire : ISszPayloadAttributesWire, ISszCodec<Pay
         try
         {
             data.CopyTo(rented.AsSpan(0, length));
-            Decode((ReadOnlySpan<byte>)rented.AsSpan(0, length), out container);
+            Decode(rented.AsSpan(0, length), out container);
         }
         finally
         {
@@ -471,7 +471,7 @@ public struct PayloadAttributesV2Wire : ISszPayloadAttributesWire, ISszCodec<Pay
         }
         else
         {
-            SszWithdrawal.MerkleizeList((ReadOnlySpan<SszWithdrawal>)container.Withdrawals, 16UL, out withdrawalsRoot);
+            SszWithdrawal.MerkleizeList(container.Withdrawals, 16UL, out withdrawalsRoot);
         }
 
         // The withdrawals subtree root is fed as the fourth field after the three fixed fields.
@@ -492,7 +492,7 @@ public struct PayloadAttributesV2Wire : ISszPayloadAttributesWire, ISszCodec<Pay
                 Merkleize(container[i], out roots[i]);
             }
 
-            Merkle.Merkleize(out root, (ReadOnlySpan<UInt256>)roots.AsSpan(0, count), 0UL);
+            Merkle.Merkleize(out root, roots.AsSpan(0, count), 0UL);
         }
         finally
         {
@@ -512,7 +512,7 @@ public struct PayloadAttributesV2Wire : ISszPayloadAttributesWire, ISszCodec<Pay
                 Merkleize(container[i], out roots[i]);
             }
 
-            Merkle.Merkleize(out root, (ReadOnlySpan<UInt256>)roots.AsSpan(0, count), limit);
+            Merkle.Merkleize(out root, roots.AsSpan(0, count), limit);
         }
         finally
         {
@@ -534,7 +534,7 @@ public struct PayloadAttributesV2Wire : ISszPayloadAttributesWire, ISszCodec<Pay
                 Merkleize(container[i], out roots[i]);
             }
 
-            Merkle.MerkleizeProgressive(out root, (ReadOnlySpan<UInt256>)roots.AsSpan(0, count), 1UL);
+            Merkle.MerkleizeProgressive(out root, roots.AsSpan(0, count), 1UL);
         }
         finally
         {

@@ -50,9 +50,9 @@ namespace Valteren.Merge.Plugin.SszRest
 
         public static byte[] Encode(PayloadBodiesV1ResponseWire container)
         {
-            byte[] container_bytes = GC.AllocateUninitializedArray<byte>(GetLength(container));
-            Encode(container_bytes, container);
-            return container_bytes;
+            byte[] buffer = GC.AllocateUninitializedArray<byte>(GetLength(container));
+            Encode(buffer, container);
+            return buffer;
         }
 
         /// <summary>
@@ -62,14 +62,14 @@ namespace Valteren.Merge.Plugin.SszRest
         {
             if (container.Entries is not null)
                 SszCodecHelpers.ValidateSszListLimit(container.Entries.AsSpan().Length, 32UL, nameof(PayloadBodiesV1ResponseWire), nameof(container.Entries));
-            int encodedSize = 4;
+            int entriesOffset = 4;
             // Entries is the only field, so its offset is always 4.
-            SszCodecHelpers.EncodeSszOffset(data.Slice(0, 4), encodedSize);
+            SszCodecHelpers.EncodeSszOffset(data.Slice(0, 4), entriesOffset);
             if (container.Entries != null)
             {
                 // With null Entries nothing follows the offset, and Decode then returns an empty
                 // array, not null.
-                BodyEntryV1Wire.Encode(data.Slice(encodedSize, data.Length - encodedSize), container.Entries);
+                BodyEntryV1Wire.Encode(data.Slice(entriesOffset, data.Length - entriesOffset), container.Entries);
             }
         }
 
@@ -78,9 +78,9 @@ namespace Valteren.Merge.Plugin.SszRest
         /// </summary>
         public static byte[] Encode(ReadOnlySpan<PayloadBodiesV1ResponseWire> items)
         {
-            byte[] container_bytes = GC.AllocateUninitializedArray<byte>(GetLength(items));
-            Encode(container_bytes, items);
-            return container_bytes;
+            byte[] buffer = GC.AllocateUninitializedArray<byte>(GetLength(items));
+            Encode(buffer, items);
+            return buffer;
         }
 
         /// <summary>
@@ -98,9 +98,9 @@ namespace Valteren.Merge.Plugin.SszRest
                 SszCodecHelpers.EncodeSszOffset(data.Slice(currentPosition, 4), currentOffset);
                 currentPosition += 4;
 
-                int dynOffset = GetLength(item);
-                Encode(data.Slice(currentOffset, dynOffset), item);
-                currentOffset += dynOffset;
+                int itemLength = GetLength(item);
+                Encode(data.Slice(currentOffset, itemLength), item);
+                currentOffset += itemLength;
             }
         }
 
@@ -109,23 +109,23 @@ namespace Valteren.Merge.Plugin.SszRest
             // The 4-byte offset must be present before anything is read.
             SszCodecHelpers.ValidateSszMinimumLength(data.Length, 4, nameof(PayloadBodiesV1ResponseWire));
             container = new();
-            int o1 = SszCodecHelpers.DecodeSszOffset(data.Slice(0, 4));
+            int entriesOffset = SszCodecHelpers.DecodeSszOffset(data.Slice(0, 4));
 
-            SszCodecHelpers.ValidateSszDynamicOffsets(data, 4, nameof(PayloadBodiesV1ResponseWire), o1);
+            SszCodecHelpers.ValidateSszDynamicOffsets(data, 4, nameof(PayloadBodiesV1ResponseWire), entriesOffset);
             // With fewer than 4 bytes there is no offset table to peek at. An empty list decodes
             // normally, and other short lengths are left to BodyEntryV1Wire.Decode.
-            if (data.Slice(o1, data.Length - o1).Length >= 4)
+            if (data.Slice(entriesOffset, data.Length - entriesOffset).Length >= 4)
             {
                 // The first offset divided by 4 is the entry count. Reading it here rejects an
                 // over-long list before the entry array is allocated; for example, 132 gives 33
                 // and throws.
-                int listCount = SszCodecHelpers.DecodeSszOffset(data.Slice(o1, data.Length - o1).Slice(0, 4)) / 4;
+                int listCount = SszCodecHelpers.DecodeSszOffset(data.Slice(entriesOffset, data.Length - entriesOffset).Slice(0, 4)) / 4;
                 if (listCount > 32)
                     throw new System.IO.InvalidDataException($"{nameof(PayloadBodiesV1ResponseWire)}.{nameof(container.Entries)}: list count {listCount} exceeds SSZ limit 32");
             }
             // Entries runs from its offset to the end of the data.
-            BodyEntryV1Wire.Decode(data.Slice(o1, data.Length - o1), out BodyEntryV1Wire[] tmp_entries);
-            container.Entries = tmp_entries;
+            BodyEntryV1Wire.Decode(data.Slice(entriesOffset, data.Length - entriesOffset), out BodyEntryV1Wire[] entries);
+            container.Entries = entries;
             // The decoded count is checked against the cap of 32 once more.
             if (container.Entries is not null)
                 SszCodecHelpers.ValidateSszListLimit(container.Entries.AsSpan().Length, 32UL, nameof(PayloadBodiesV1ResponseWire), nameof(container.Entries));
@@ -172,8 +172,8 @@ namespace Valteren.Merge.Plugin.SszRest
             // The first offset marks the end of the offset table and so fixes the number of
             // responses.
             int itemsCount = SszCodecHelpers.ValidateSszVariableItemCount(data, offset, nameof(PayloadBodiesV1ResponseWire) + "[]");
-            PayloadBodiesV1ResponseWire[] tmp_container = new PayloadBodiesV1ResponseWire[itemsCount];
-            container = tmp_container;
+            PayloadBodiesV1ResponseWire[] items = new PayloadBodiesV1ResponseWire[itemsCount];
+            container = items;
 
             int currentOffset = offset;
             int currentPosition = 4;
@@ -182,13 +182,13 @@ namespace Valteren.Merge.Plugin.SszRest
             {
                 int nextOffset = SszCodecHelpers.DecodeSszOffset(data.Slice(currentPosition, 4));
                 SszCodecHelpers.ValidateSszNextOffset(data, currentOffset, nextOffset, nameof(PayloadBodiesV1ResponseWire) + "[]");
-                Decode(data.Slice(currentOffset, nextOffset - currentOffset), out tmp_container[i]);
+                Decode(data.Slice(currentOffset, nextOffset - currentOffset), out items[i]);
                 currentOffset = nextOffset;
                 currentPosition += 4;
             }
 
             // The last response runs to the end of the data, because no offset follows it.
-            Decode(data.Slice(currentOffset), out tmp_container[itemsCount-1]);
+            Decode(data.Slice(currentOffset), out items[itemsCount-1]);
         }
 
         /// <summary>
@@ -204,8 +204,8 @@ namespace Valteren.Merge.Plugin.SszRest
 
             // Entries is hashed as a list with limit 32 and its count mixed in. Null hashes the
             // same as an empty list.
-            BodyEntryV1Wire.MerkleizeList(container.Entries == null ? ReadOnlySpan<BodyEntryV1Wire>.Empty : container.Entries.AsSpan(), 32UL, out UInt256 c0);
-            merkleizer.Feed(c0);
+            BodyEntryV1Wire.MerkleizeList(container.Entries == null ? ReadOnlySpan<BodyEntryV1Wire>.Empty : container.Entries.AsSpan(), 32UL, out UInt256 entriesRoot);
+            merkleizer.Feed(entriesRoot);
 
             merkleizer.CalculateRoot(out root);
         }

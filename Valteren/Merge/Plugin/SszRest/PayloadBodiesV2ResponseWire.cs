@@ -35,7 +35,7 @@ public partial struct PayloadBodiesV2ResponseWire : ISszCodec<PayloadBodiesV2Res
   public static byte[] Encode(PayloadBodiesV2ResponseWire container)
 {
   byte[] buffer = GC.AllocateUninitializedArray<byte>(GetLength(container));
-  Encode((Span<byte>)buffer, container);
+  Encode(buffer, container);
   return buffer;
 }
 
@@ -51,7 +51,7 @@ public static void Encode(Span<byte> data, PayloadBodiesV2ResponseWire container
 public static byte[] Encode(ReadOnlySpan<PayloadBodiesV2ResponseWire> items)
 {
   byte[] buffer = GC.AllocateUninitializedArray<byte>(GetLength(items));
-  Encode((Span<byte>)buffer, items);
+  Encode(buffer, items);
   return buffer;
 }
 
@@ -81,10 +81,10 @@ public static void Decode(ReadOnlySpan<byte> data, out PayloadBodiesV2ResponseWi
     // The first list offset divided by 4 gives the entry count. It is checked against 32 here,
     // before the list decoder allocates an array of that size. For example, an offset of 12 means
     // 3 entries.
-    int listScratchCount = Valteren.Serialization.SszCodecHelpers.DecodeSszOffset(data.Slice(entriesOffset, data.Length - entriesOffset).Slice(0, 4)) / 4;
-    if (listScratchCount > 32)
+    int entryCount = Valteren.Serialization.SszCodecHelpers.DecodeSszOffset(data.Slice(entriesOffset, data.Length - entriesOffset).Slice(0, 4)) / 4;
+    if (entryCount > 32)
     {
-      throw new InvalidDataException($"{nameof(PayloadBodiesV2ResponseWire)}.{nameof(Entries)}: list count {listScratchCount} exceeds SSZ limit 32");
+      throw new InvalidDataException($"{nameof(PayloadBodiesV2ResponseWire)}.{nameof(Entries)}: list count {entryCount} exceeds SSZ limit 32");
     }
   }
   // An empty tail decodes to an empty array. A null Entries therefore comes back as empty after a
@@ -170,7 +170,7 @@ public static void MerkleizeVector(scoped ReadOnlySpan<PayloadBodiesV2ResponseWi
       Merkleize(container[i], out chunkPoolLease[i]);
     }
 
-    Merkle.Merkleize(out root, new ReadOnlySpan<UInt256>(chunkPoolLease, 0, itemCount), (ulong)0);
+    Merkle.Merkleize(out root, new ReadOnlySpan<UInt256>(chunkPoolLease, 0, itemCount), 0);
   }
   finally
   {

@@ -58,18 +58,18 @@ public struct PayloadStatusWithWitnessWire : ISszCodec<PayloadStatusWithWitnessW
         }
         // The first field always starts right after the 8-byte offset table, and the witness
         // starts where the status ends.
-        int offset = 8;
-        int nextOffset = offset + PayloadStatusWire.GetLength(container.PayloadStatus);
+        int payloadStatusOffset = 8;
+        int witnessOffset = payloadStatusOffset + PayloadStatusWire.GetLength(container.PayloadStatus);
 
-        SszCodecHelpers.EncodeSszOffset(data.Slice(0, 4), offset);
-        SszCodecHelpers.EncodeSszOffset(data.Slice(4, 4), nextOffset);
-        PayloadStatusWire.Encode(data.Slice(offset, nextOffset - offset), container.PayloadStatus);
+        SszCodecHelpers.EncodeSszOffset(data.Slice(0, 4), payloadStatusOffset);
+        SszCodecHelpers.EncodeSszOffset(data.Slice(4, 4), witnessOffset);
+        PayloadStatusWire.Encode(data.Slice(payloadStatusOffset, witnessOffset - payloadStatusOffset), container.PayloadStatus);
         if (container.Witness != null)
         {
-            // The witness takes everything after nextOffset, so data must be exactly
+            // The witness takes everything after witnessOffset, so data must be exactly
             // GetLength(container) bytes long, or the extra bytes end up inside the witness. A
             // null witness writes nothing after the status.
-            ExecutionWitnessV1Wire.Encode(data.Slice(nextOffset, data.Length - nextOffset), container.Witness.AsSpan() );
+            ExecutionWitnessV1Wire.Encode(data.Slice(witnessOffset, data.Length - witnessOffset), container.Witness.AsSpan() );
         }
     }
 
@@ -85,12 +85,12 @@ public struct PayloadStatusWithWitnessWire : ISszCodec<PayloadStatusWithWitnessW
         // Offsets count from the start of the list bytes. For two items of 60 and 70 bytes, the
         // table is 8 bytes, the offsets are 8 and 68, and the total is 138 bytes.
         int fixedPartSize = items.Length * 4;
-        int offset = 0;
+        int offsetPosition = 0;
         int totalLength = 0;
         foreach (PayloadStatusWithWitnessWire item in items)
         {
-            SszCodecHelpers.EncodeSszOffset(data.Slice(offset, 4), totalLength + fixedPartSize);
-            offset += 4;
+            SszCodecHelpers.EncodeSszOffset(data.Slice(offsetPosition, 4), totalLength + fixedPartSize);
+            offsetPosition += 4;
             int length = GetLength(item);
             Encode(data.Slice(fixedPartSize + totalLength, length), item);
             totalLength += length;
@@ -114,10 +114,10 @@ public struct PayloadStatusWithWitnessWire : ISszCodec<PayloadStatusWithWitnessW
         // decode. With fewer than 4 bytes the list is empty and there is nothing to check.
         if (data.Slice(witnessOffset, data.Length - witnessOffset).Length >= 4)
         {
-            int sszListCount = SszCodecHelpers.DecodeSszOffset(data.Slice(witnessOffset, data.Length - witnessOffset).Slice(0, 4)) / 4;
-            if (sszListCount > 1)
+            int witnessCount = SszCodecHelpers.DecodeSszOffset(data.Slice(witnessOffset, data.Length - witnessOffset).Slice(0, 4)) / 4;
+            if (witnessCount > 1)
             {
-                throw new InvalidDataException($"PayloadStatusWithWitnessWire.Witness: list count {sszListCount} exceeds SSZ limit {1}");
+                throw new InvalidDataException($"PayloadStatusWithWitnessWire.Witness: list count {witnessCount} exceeds SSZ limit {1}");
             }
         }
         ExecutionWitnessV1Wire.Decode(data.Slice(witnessOffset, data.Length - witnessOffset), out ExecutionWitnessV1Wire[] witness);
@@ -197,19 +197,19 @@ public struct PayloadStatusWithWitnessWire : ISszCodec<PayloadStatusWithWitnessW
         // One chunk for each of the two fields.
         Span<UInt256> chunks = stackalloc UInt256[2];
         var merkleizer = new Merkleizer(chunks) ;
-        PayloadStatusWire.Merkleize(container.PayloadStatus, out UInt256 payloadStatus);
-        merkleizer.Feed(payloadStatus);
+        PayloadStatusWire.Merkleize(container.PayloadStatus, out UInt256 payloadStatusRoot);
+        merkleizer.Feed(payloadStatusRoot);
         // A null Witness hashes as an empty list with the same limit, so null and empty give the
         // same root.
         if (container.Witness == null)
         {
-            ExecutionWitnessV1Wire.MerkleizeList(ReadOnlySpan<ExecutionWitnessV1Wire>.Empty, 1, out UInt256 witness);
-            merkleizer.Feed(witness);
+            ExecutionWitnessV1Wire.MerkleizeList(ReadOnlySpan<ExecutionWitnessV1Wire>.Empty, 1, out UInt256 witnessRoot);
+            merkleizer.Feed(witnessRoot);
         }
         else
         {
-            ExecutionWitnessV1Wire.MerkleizeList(container.Witness.AsSpan() , 1, out UInt256 witness);
-            merkleizer.Feed(witness);
+            ExecutionWitnessV1Wire.MerkleizeList(container.Witness.AsSpan() , 1, out UInt256 witnessRoot);
+            merkleizer.Feed(witnessRoot);
         }
         merkleizer.CalculateRoot(out root);
     }

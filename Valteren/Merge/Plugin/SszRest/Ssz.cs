@@ -27,8 +27,8 @@ public static int GetLength(ReadOnlySpan<BlobV1EntryWire> container) => containe
 
 public static byte[] Encode(BlobV1EntryWire container)
 {
-long length = GetLength(container);
-byte[] data = GC.AllocateUninitializedArray<byte>((int)length);
+int length = GetLength(container);
+byte[] data = GC.AllocateUninitializedArray<byte>(length);
 Encode(data, container);
 return data;
 }
@@ -42,8 +42,8 @@ BlobAndProofV1Wire.Encode(data.Slice(1, 131120), container.Contents);
 
 public static byte[] Encode(ReadOnlySpan<BlobV1EntryWire> items)
 {
-long length = GetLength(items);
-byte[] data = GC.AllocateUninitializedArray<byte>((int)length);
+int length = GetLength(items);
+byte[] data = GC.AllocateUninitializedArray<byte>(length);
 Encode(data, items);
 return data;
 }
@@ -67,8 +67,8 @@ public static void Decode(ReadOnlySpan<byte> data, out BlobV1EntryWire container
 SszCodecHelpers.ValidateSszExactLength(data.Length, 131121, "BlobV1EntryWire");
 container = new BlobV1EntryWire() ;
 container.Available = SszBasicTypeConverters.BooleanSszBasicTypeConverter.FromSpan(data.Slice(0, 1));
-BlobAndProofV1Wire.Decode(data.Slice(1, 131120), out BlobAndProofV1Wire Contents);
-container.Contents = Contents;
+BlobAndProofV1Wire.Decode(data.Slice(1, 131120), out BlobAndProofV1Wire contents);
+container.Contents = contents;
 }
 
 /// <summary>
@@ -127,8 +127,8 @@ public static void Merkleize(BlobV1EntryWire container, out UInt256 root)
 Span<UInt256> data = stackalloc UInt256[2];
 var merkleizer = new Merkleizer(data);
 SszBasicTypeConverters.BooleanSszBasicTypeConverter.Feed(ref merkleizer, container.Available);
-BlobAndProofV1Wire.Merkleize(container.Contents, out UInt256 Contents);
-merkleizer.Feed(Contents);
+BlobAndProofV1Wire.Merkleize(container.Contents, out UInt256 contentsRoot);
+merkleizer.Feed(contentsRoot);
 merkleizer.CalculateRoot(out root);
 }
 
@@ -136,38 +136,38 @@ public static void MerkleizeVector(ReadOnlySpan<BlobV1EntryWire> container, out 
 {
 int count = container.Length;
 // The rented array may be longer than count, so only the first count roots are hashed.
-var _scratch = ArrayPool<UInt256>.Shared.Rent(count);
+var roots = ArrayPool<UInt256>.Shared.Rent(count);
 try
 {
 for (int i = 0; i < count; ++i)
 {
-Merkleize(container[i], out _scratch[i]);
+Merkleize(container[i], out roots[i]);
 }
 
-Merkle.Merkleize(out root, _scratch.AsSpan(0, count));
+Merkle.Merkleize(out root, roots.AsSpan(0, count));
 }
 finally
 {
-ArrayPool<UInt256>.Shared.Return(_scratch);
+ArrayPool<UInt256>.Shared.Return(roots);
 }
 }
 
 public static void MerkleizeList(ReadOnlySpan<BlobV1EntryWire> container, ulong limit, out UInt256 root)
 {
 int count = container.Length;
-var _scratch = ArrayPool<UInt256>.Shared.Rent(count);
+var roots = ArrayPool<UInt256>.Shared.Rent(count);
 try
 {
 for (int i = 0; i < count; ++i)
 {
-Merkleize(container[i], out _scratch[i]);
+Merkleize(container[i], out roots[i]);
 }
 
-Merkle.Merkleize(out root, _scratch.AsSpan(0, count), limit);
+Merkle.Merkleize(out root, roots.AsSpan(0, count), limit);
 }
 finally
 {
-ArrayPool<UInt256>.Shared.Return(_scratch);
+ArrayPool<UInt256>.Shared.Return(roots);
 }
 // The element count, not the limit, is mixed into the root, so lists with the same items but
 // different lengths hash differently.
@@ -177,19 +177,19 @@ Merkle.MixIn(ref root, count);
 public static void MerkleizeProgressiveList(ReadOnlySpan<BlobV1EntryWire> container, out UInt256 root)
 {
 int count = container.Length;
-var _scratch = ArrayPool<UInt256>.Shared.Rent(count);
+var roots = ArrayPool<UInt256>.Shared.Rent(count);
 try
 {
 for (int i = 0; i < count; ++i)
 {
-Merkleize(container[i], out _scratch[i]);
+Merkleize(container[i], out roots[i]);
 }
 
-Merkle.MerkleizeProgressive(out root, _scratch.AsSpan(0, count), 1);
+Merkle.MerkleizeProgressive(out root, roots.AsSpan(0, count), 1);
 }
 finally
 {
-ArrayPool<UInt256>.Shared.Return(_scratch);
+ArrayPool<UInt256>.Shared.Return(roots);
 }
 Merkle.MixIn(ref root, count);
 }
@@ -224,8 +224,8 @@ public static int GetLength(ReadOnlySpan<BlobAndProofV1Wire> container) => conta
 
 public static byte[] Encode(BlobAndProofV1Wire container)
 {
-long length = GetLength(container);
-byte[] data = GC.AllocateUninitializedArray<byte>((int)length);
+int length = GetLength(container);
+byte[] data = GC.AllocateUninitializedArray<byte>(length);
 Encode(data, container);
 return data;
 }
@@ -242,8 +242,8 @@ if (container.Proof is null) data.Slice(131072, 48).Clear(); else SszBasicTypeCo
 
 public static byte[] Encode(ReadOnlySpan<BlobAndProofV1Wire> items)
 {
-long length = GetLength(items);
-byte[] data = GC.AllocateUninitializedArray<byte>((int)length);
+int length = GetLength(items);
+byte[] data = GC.AllocateUninitializedArray<byte>(length);
 Encode(data, items);
 return data;
 }
@@ -265,10 +265,8 @@ SszCodecHelpers.ValidateSszExactLength(data.Length, 131120, "BlobAndProofV1Wire"
 container = new BlobAndProofV1Wire() ;
 // Decoding always produces non-null arrays, so a value encoded from null fields does not
 // round-trip to null.
-byte[] Blob=SszCodecHelpers.DecodeSszByteVector(data.Slice(0, 131072), 131072, "BlobAndProofV1Wire", "Blob");
-container.Blob = Blob;
-byte[] Proof=SszCodecHelpers.DecodeSszByteVector(data.Slice(131072, 48), 48, "BlobAndProofV1Wire", "Proof");
-container.Proof = Proof;
+container.Blob = SszCodecHelpers.DecodeSszByteVector(data.Slice(0, 131072), 131072, "BlobAndProofV1Wire", "Blob");
+container.Proof = SszCodecHelpers.DecodeSszByteVector(data.Slice(131072, 48), 48, "BlobAndProofV1Wire", "Proof");
 }
 
 public static void Decode(ReadOnlySequence<byte> data, out BlobAndProofV1Wire container)
@@ -322,52 +320,52 @@ if (container.Blob is not null) SszCodecHelpers.ValidateSszVectorLength<byte>(co
 if (container.Proof is not null) SszCodecHelpers.ValidateSszVectorLength<byte>(container.Proof.AsSpan(), 48, "BlobAndProofV1Wire", "Proof");
 Span<UInt256> data = stackalloc UInt256[2];
 var merkleizer = new Merkleizer(data);
-UInt256 Blob;
+UInt256 blobRoot;
 // A null Blob is hashed from an empty span with the vector length fixed at 131072, rather than by
 // dereferencing the array.
-if (container.Blob is null) SszCodecHelpers.MerkleizeBasicVectorWithConverter<byte>(ReadOnlySpan<byte>.Empty, 1, 131072, SszBasicTypeConverters.ByteSszBasicTypeConverter.ToSpan, out Blob); else SszCodecHelpers.MerkleizeBasicVector<byte>(container.Blob.AsSpan(), 1, 131072, out Blob);
-merkleizer.Feed(Blob);
-UInt256 Proof;
-if (container.Proof is null) SszCodecHelpers.MerkleizeBasicVectorWithConverter<byte>(ReadOnlySpan<byte>.Empty, 1, 48, SszBasicTypeConverters.ByteSszBasicTypeConverter.ToSpan, out Proof); else SszCodecHelpers.MerkleizeBasicVector<byte>(container.Proof.AsSpan(), 1, 48, out Proof);
-merkleizer.Feed(Proof);
+if (container.Blob is null) SszCodecHelpers.MerkleizeBasicVectorWithConverter<byte>(ReadOnlySpan<byte>.Empty, 1, 131072, SszBasicTypeConverters.ByteSszBasicTypeConverter.ToSpan, out blobRoot); else SszCodecHelpers.MerkleizeBasicVector<byte>(container.Blob.AsSpan(), 1, 131072, out blobRoot);
+merkleizer.Feed(blobRoot);
+UInt256 proofRoot;
+if (container.Proof is null) SszCodecHelpers.MerkleizeBasicVectorWithConverter<byte>(ReadOnlySpan<byte>.Empty, 1, 48, SszBasicTypeConverters.ByteSszBasicTypeConverter.ToSpan, out proofRoot); else SszCodecHelpers.MerkleizeBasicVector<byte>(container.Proof.AsSpan(), 1, 48, out proofRoot);
+merkleizer.Feed(proofRoot);
 merkleizer.CalculateRoot(out root);
 }
 
 public static void MerkleizeVector(ReadOnlySpan<BlobAndProofV1Wire> container, out UInt256 root)
 {
 int count = container.Length;
-var _scratch = ArrayPool<UInt256>.Shared.Rent(count);
+var roots = ArrayPool<UInt256>.Shared.Rent(count);
 try
 {
 for (int i = 0; i < count; ++i)
 {
-Merkleize(container[i], out _scratch[i]);
+Merkleize(container[i], out roots[i]);
 }
 
-Merkle.Merkleize(out root, _scratch.AsSpan(0, count));
+Merkle.Merkleize(out root, roots.AsSpan(0, count));
 }
 finally
 {
-ArrayPool<UInt256>.Shared.Return(_scratch);
+ArrayPool<UInt256>.Shared.Return(roots);
 }
 }
 
 public static void MerkleizeList(ReadOnlySpan<BlobAndProofV1Wire> container, ulong limit, out UInt256 root)
 {
 int count = container.Length;
-var _scratch = ArrayPool<UInt256>.Shared.Rent(count);
+var roots = ArrayPool<UInt256>.Shared.Rent(count);
 try
 {
 for (int i = 0; i < count; ++i)
 {
-Merkleize(container[i], out _scratch[i]);
+Merkleize(container[i], out roots[i]);
 }
 
-Merkle.Merkleize(out root, _scratch.AsSpan(0, count), limit);
+Merkle.Merkleize(out root, roots.AsSpan(0, count), limit);
 }
 finally
 {
-ArrayPool<UInt256>.Shared.Return(_scratch);
+ArrayPool<UInt256>.Shared.Return(roots);
 }
 Merkle.MixIn(ref root, count);
 }
@@ -375,19 +373,19 @@ Merkle.MixIn(ref root, count);
 public static void MerkleizeProgressiveList(ReadOnlySpan<BlobAndProofV1Wire> container, out UInt256 root)
 {
 int count = container.Length;
-var _scratch = ArrayPool<UInt256>.Shared.Rent(count);
+var roots = ArrayPool<UInt256>.Shared.Rent(count);
 try
 {
 for (int i = 0; i < count; ++i)
 {
-Merkleize(container[i], out _scratch[i]);
+Merkleize(container[i], out roots[i]);
 }
 
-Merkle.MerkleizeProgressive(out root, _scratch.AsSpan(0, count), 1);
+Merkle.MerkleizeProgressive(out root, roots.AsSpan(0, count), 1);
 }
 finally
 {
-ArrayPool<UInt256>.Shared.Return(_scratch);
+ArrayPool<UInt256>.Shared.Return(roots);
 }
 Merkle.MixIn(ref root, count);
 }
@@ -424,8 +422,8 @@ return total;
 
 public static byte[] Encode(GetBlobsV1ResponseWire container)
 {
-long length = GetLength(container);
-byte[] data = GC.AllocateUninitializedArray<byte>((int)length);
+int length = GetLength(container);
+byte[] data = GC.AllocateUninitializedArray<byte>(length);
 Encode(data, container);
 return data;
 }
@@ -442,8 +440,8 @@ if (container.Entries is not null) BlobV1EntryWire.Encode(data.Slice(offset, dat
 
 public static byte[] Encode(ReadOnlySpan<GetBlobsV1ResponseWire> items)
 {
-long length = GetLength(items);
-byte[] data = GC.AllocateUninitializedArray<byte>((int)length);
+int length = GetLength(items);
+byte[] data = GC.AllocateUninitializedArray<byte>(length);
 Encode(data, items);
 return data;
 }
@@ -476,13 +474,13 @@ SszCodecHelpers.ValidateSszDynamicOffsets(data, 4, "GetBlobsV1ResponseWire", off
 // The count is derived from the remaining byte count and checked against 128 before any entry is
 // decoded or allocated. For example, 131121 × 129 bytes of entries is rejected here. The
 // exact-multiple check happens inside the array decode.
-int length = data.Slice(offset, data.Length - offset).Length / 131121;
-if (length > 128)
+int entryCount = data.Slice(offset, data.Length - offset).Length / 131121;
+if (entryCount > 128)
 {
-    throw new System.IO.InvalidDataException($"GetBlobsV1ResponseWire.Entries: list count {length} exceeds SSZ limit 128");
+    throw new System.IO.InvalidDataException($"GetBlobsV1ResponseWire.Entries: list count {entryCount} exceeds SSZ limit 128");
 }
-BlobV1EntryWire.Decode(data.Slice(offset, data.Length - offset), out BlobV1EntryWire[] Entries);
-container.Entries = Entries;
+BlobV1EntryWire.Decode(data.Slice(offset, data.Length - offset), out BlobV1EntryWire[] entries);
+container.Entries = entries;
 if (container.Entries is not null) SszCodecHelpers.ValidateSszListLimit(container.Entries.AsSpan().Length, 128, "GetBlobsV1ResponseWire", "Entries");
 }
 
@@ -545,49 +543,49 @@ public static void Merkleize(GetBlobsV1ResponseWire container, out UInt256 root)
 if (container.Entries is not null) SszCodecHelpers.ValidateSszListLimit(container.Entries.AsSpan().Length, 128, "GetBlobsV1ResponseWire", "Entries");
 Span<UInt256> data = stackalloc UInt256[1];
 var merkleizer = new Merkleizer(data);
-UInt256 Entries;
+UInt256 entriesRoot;
 // A null list is hashed as an empty list with the same limit, so null and empty Entries share a
 // root.
-if (container.Entries is null) BlobV1EntryWire.MerkleizeList(System.ReadOnlySpan<BlobV1EntryWire>.Empty, 128, out Entries); else BlobV1EntryWire.MerkleizeList(container.Entries.AsSpan(), 128, out Entries);
-merkleizer.Feed(Entries);
+if (container.Entries is null) BlobV1EntryWire.MerkleizeList(System.ReadOnlySpan<BlobV1EntryWire>.Empty, 128, out entriesRoot); else BlobV1EntryWire.MerkleizeList(container.Entries.AsSpan(), 128, out entriesRoot);
+merkleizer.Feed(entriesRoot);
 merkleizer.CalculateRoot(out root);
 }
 
 public static void MerkleizeVector(ReadOnlySpan<GetBlobsV1ResponseWire> container, out UInt256 root)
 {
 int count = container.Length;
-var _scratch = ArrayPool<UInt256>.Shared.Rent(count);
+var roots = ArrayPool<UInt256>.Shared.Rent(count);
 try
 {
 for (int i = 0; i < count; ++i)
 {
-Merkleize(container[i], out _scratch[i]);
+Merkleize(container[i], out roots[i]);
 }
 
-Merkle.Merkleize(out root, _scratch.AsSpan(0, count));
+Merkle.Merkleize(out root, roots.AsSpan(0, count));
 }
 finally
 {
-ArrayPool<UInt256>.Shared.Return(_scratch);
+ArrayPool<UInt256>.Shared.Return(roots);
 }
 }
 
 public static void MerkleizeList(ReadOnlySpan<GetBlobsV1ResponseWire> container, ulong limit, out UInt256 root)
 {
 int count = container.Length;
-var _scratch = ArrayPool<UInt256>.Shared.Rent(count);
+var roots = ArrayPool<UInt256>.Shared.Rent(count);
 try
 {
 for (int i = 0; i < count; ++i)
 {
-Merkleize(container[i], out _scratch[i]);
+Merkleize(container[i], out roots[i]);
 }
 
-Merkle.Merkleize(out root, _scratch.AsSpan(0, count), limit);
+Merkle.Merkleize(out root, roots.AsSpan(0, count), limit);
 }
 finally
 {
-ArrayPool<UInt256>.Shared.Return(_scratch);
+ArrayPool<UInt256>.Shared.Return(roots);
 }
 Merkle.MixIn(ref root, count);
 }
@@ -595,19 +593,19 @@ Merkle.MixIn(ref root, count);
 public static void MerkleizeProgressiveList(ReadOnlySpan<GetBlobsV1ResponseWire> container, out UInt256 root)
 {
 int count = container.Length;
-var _scratch = ArrayPool<UInt256>.Shared.Rent(count);
+var roots = ArrayPool<UInt256>.Shared.Rent(count);
 try
 {
 for (int i = 0; i < count; ++i)
 {
-Merkleize(container[i], out _scratch[i]);
+Merkleize(container[i], out roots[i]);
 }
 
-Merkle.MerkleizeProgressive(out root, _scratch.AsSpan(0, count), 1);
+Merkle.MerkleizeProgressive(out root, roots.AsSpan(0, count), 1);
 }
 finally
 {
-ArrayPool<UInt256>.Shared.Return(_scratch);
+ArrayPool<UInt256>.Shared.Return(roots);
 }
 Merkle.MixIn(ref root, count);
 }

@@ -212,8 +212,7 @@ public struct BlobAndProofV2Wire : ISszCodec<BlobAndProofV2Wire>
     {
         SszCodecHelpers.ValidateSszMinimumLength(data.Length, BlobSize + 4, nameof(BlobAndProofV2Wire));
         container = new BlobAndProofV2Wire();
-        byte[] item = SszCodecHelpers.DecodeSszByteVector(data.Slice(0, BlobSize), BlobSize, nameof(BlobAndProofV2Wire), nameof(container.Blob));
-        container.Blob = item;
+        container.Blob = SszCodecHelpers.DecodeSszByteVector(data.Slice(0, BlobSize), BlobSize, nameof(BlobAndProofV2Wire), nameof(container.Blob));
         int offset = SszCodecHelpers.DecodeSszOffset(data.Slice(BlobSize, 4));
         // The single offset must point exactly at the end of the fixed part, 131076. Otherwise
         // there would be gaps or overlap.

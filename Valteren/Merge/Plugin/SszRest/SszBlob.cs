@@ -167,16 +167,16 @@ namespace Valteren.Merge.Plugin.SszRest
             // One chunk, because the container has one field whose root is the only leaf.
             Span<UInt256> chunks = stackalloc UInt256[1];
             Valteren.Serialization.Ssz.Merkleization.Merkleizer merkleizer = new(chunks);
-            UInt256 feedRoot_Bytes;
+            UInt256 bytesRoot;
             // A null Bytes is merkleized through the converter with default input, matching the
             // zero-filled encoding instead of throwing.
             if (container.Bytes is null)
                 Valteren.Serialization.SszCodecHelpers.MerkleizeBasicVectorWithConverter<byte>(
                     default, 1, 131072, static (data, span) =>
-                        Valteren.Serialization.Ssz.SszBasicTypeConverters.ByteSszBasicTypeConverter.ToSpan(data, span), out feedRoot_Bytes);
+                        Valteren.Serialization.Ssz.SszBasicTypeConverters.ByteSszBasicTypeConverter.ToSpan(data, span), out bytesRoot);
             else
-                Valteren.Serialization.SszCodecHelpers.MerkleizeBasicVector<byte>(container.Bytes, 1, 131072, out feedRoot_Bytes);
-            merkleizer.Feed(feedRoot_Bytes);
+                Valteren.Serialization.SszCodecHelpers.MerkleizeBasicVector<byte>(container.Bytes, 1, 131072, out bytesRoot);
+            merkleizer.Feed(bytesRoot);
             merkleizer.CalculateRoot(out root);
         }
 

@@ -70,15 +70,15 @@ public struct SszWitnessHeader : ISszCodec<SszWitnessHeader>
     {
         // Item data starts right after the offset table. Each offset records where its item
         // begins.
-        int dynOffset = items.Length * SszCodecHelpers.SszOffsetSize;
-        int offset = 0;
+        int itemOffset = items.Length * SszCodecHelpers.SszOffsetSize;
+        int offsetPosition = 0;
         foreach (SszWitnessHeader item in items)
         {
-            SszCodecHelpers.EncodeSszOffset(data.Slice(offset, SszCodecHelpers.SszOffsetSize), dynOffset);
-            offset += SszCodecHelpers.SszOffsetSize;
+            SszCodecHelpers.EncodeSszOffset(data.Slice(offsetPosition, SszCodecHelpers.SszOffsetSize), itemOffset);
+            offsetPosition += SszCodecHelpers.SszOffsetSize;
             int itemLength = GetLength(item);
-            Encode(data.Slice(dynOffset, itemLength), item);
-            dynOffset += itemLength;
+            Encode(data.Slice(itemOffset, itemLength), item);
+            itemOffset += itemLength;
         }
     }
 
@@ -134,16 +134,12 @@ public struct SszWitnessHeader : ISszCodec<SszWitnessHeader>
         {
             int nextOffset = SszCodecHelpers.DecodeSszOffset(data.Slice(nextHeadOffset, SszCodecHelpers.SszOffsetSize));
             SszCodecHelpers.ValidateSszNextOffset(data, itemStart, nextOffset, "SszWitnessHeader[]");
-            byte[]? bytes_sszItem;
-            bytes_sszItem = SszCodecHelpers.DecodeSszByteList(data.Slice(itemStart, nextOffset - itemStart), 1024ul, "SszWitnessHeader", "Bytes");
-            result[i].Bytes = bytes_sszItem;
+            result[i].Bytes = SszCodecHelpers.DecodeSszByteList(data.Slice(itemStart, nextOffset - itemStart), 1024ul, "SszWitnessHeader", "Bytes");
             itemStart = nextOffset;
             nextHeadOffset += SszCodecHelpers.SszOffsetSize;
         }
 
-        byte[]? bytes_sszLastItem;
-        bytes_sszLastItem = SszCodecHelpers.DecodeSszByteList(data.Slice(itemStart), 1024ul, "SszWitnessHeader", "Bytes");
-        result[itemCount - 1].Bytes = bytes_sszLastItem;
+        result[itemCount - 1].Bytes = SszCodecHelpers.DecodeSszByteList(data.Slice(itemStart), 1024ul, "SszWitnessHeader", "Bytes");
     }
     public static void Merkleize(SszWitnessHeader container, out UInt256 root)
     {
